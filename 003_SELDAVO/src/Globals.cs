@@ -1,0 +1,11 @@
+namespace SELDAVO
+{
+	public class Globals
+	{
+		public static Server Server;
+
+		public Globals()
+		{
+		}
+	}
+}
