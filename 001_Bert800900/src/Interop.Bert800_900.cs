@@ -658,11 +658,11 @@ namespace Bert800_900 {
         }
         
         /// <summary>
-        /// After Dispose has run, the finalizer will not run again. The cleanup itself is done by
-        /// Finalize.
+        /// After Dispose has run, the finalizer will not run again. The cleanup itself is the
+        /// finalizer's.
         /// </summary>
         public void Dispose() {
-            this.Finalize();
+            this.Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }
