@@ -187,9 +187,8 @@ namespace SELDAVO
                             Configuring.Dispose();
                         Configuring = new Configuring(this, "Copying Output Cal... Please Wait");
 
-                        // Setting MdiParent requires this form to be an MDI container; Windows
-                        // Forms throws ArgumentException otherwise.
-                        Configuring.MdiParent = (Form)this;
+                        // The wait form belongs to the main window, which is the MDI container.
+                        Configuring.MdiParent = Creater;
 
                         // Places the wait form near the bottom and about centred. For an 800×600
                         // form, Top is 475 and Left is 300.
