@@ -325,7 +325,11 @@ namespace SELDAVO
 
         // READ will read settings from the PCB and populate the member variables
         // Send will take member values and send them to the PCB
-        public void Send(String cmd, String val)
+        public void Send(BData.SEND cmd)
+        {
+            Send(cmd.ToString(), "");
+        }
+        public void Send(String cmd, String val = "")
         {
             ushort[] shOutput = new ushort[1];
             UInt16[] arrSend16 = new UInt16[2];

@@ -377,7 +377,6 @@ namespace SELDAVO
         private System.Windows.Forms.ToolStripTextBox toolStripTxtExtAnalog2;
         private System.Windows.Forms.ToolStripMenuItem dQMTesterInstalledToolStripMenuItem;
 
-        public delegate void ExtAnalog2EventHandler(string EntryString);
         /// <summary>
         /// Null while no handler is attached, so it must be checked for null before it is raised.
         /// </summary>

@@ -13,6 +13,23 @@ namespace SELDAVO
         public string m_serverAddress;
         public string m_serverPort;
         public byte[] dataBuffer = new byte[2048];
+        // The status console's side of a connection.
+        public ChassisSocket m_currentChassisSocket;
+        public int m_clientNumber;
+        public bool m_GotName;
+        public string m_clientName;
+        public string m_clientAddress;
+        public byte[] m_byCommandArray;
+        public SocketPacket(ChassisSocket chsSoc, int clientNumber, bool clientGotName, string clientName, byte[] byCommandArray)
+        {
+            m_currentChassisSocket = chsSoc;
+            m_currentSocket = chsSoc.mySocket;
+            m_clientNumber = clientNumber;
+            m_GotName = clientGotName;
+            m_clientName = clientName;
+            m_byCommandArray = byCommandArray;
+            m_clientAddress = ((IPEndPoint)m_currentSocket.RemoteEndPoint).Address.ToString();
+        }
         public SocketPacket(System.Net.Sockets.Socket socket)
         {
             m_currentSocket = socket;
@@ -29,6 +46,29 @@ namespace SELDAVO
         private byte[] byCommandArray = new byte[0];
         public SELDAVO Creater;
         public bool bReset;
+
+        // A request is its reply - 0x80 (Constants' read and save codes).
+        public enum CmdType : byte
+        {
+            REFRESH = Constants.rSYSCFG,
+            CARD_CONFIG = Constants.sSYSCFG,
+            REQ_SLAVEMODE = Constants.rSLVCFG,
+            SLAVEMODE = Constants.sSLVCFG,
+            REQ_NAMINGOPTIONS = Constants.rSYSNAMES,
+            TCPNAMINGOPTIONS = Constants.sSYSNAMES,
+            REQ_CMD_TITLE = Constants.rSYSNME,
+            CMD_TITLE = Constants.sSYSNME,
+            REQ_PRESETS = Constants.rOTPCFGS,
+            PRESETS = Constants.sOTPCFGS,
+            REQ_SHUTDOWN = Constants.rRMTSHDN,
+            REQ_SYSTEMSETTINGS = Constants.rSYSSETT,
+            SYSTEMSETTINGS = Constants.sSYSSETT,
+            SET_SIGGEN_SETTINGS = Constants.sSGNSETT,
+            // The tree fixes none of these three: codes no other message uses.
+            SET_SYSTEMSETTINGS = 0x91,
+            SET_TITLE = 0x93,
+            PRESET_NAME = 0x94
+        }
 
         //DQM
         public TimerCallback timerDelegate;

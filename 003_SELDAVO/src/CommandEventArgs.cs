@@ -9,6 +9,7 @@ namespace SELDAVO
         private string strAddr = "";
         private string strCmd = "";
         private string strCmdData = "";
+        private int intClientNumber = 0;
 
         public CommandEventArgs(string Addr, string Cmd, string CmdData)
         {
@@ -34,6 +35,12 @@ namespace SELDAVO
             get { return strCmdData; }
             set { strCmdData = value; }
             }
+
+        public int ClientNumber
+        {
+            get { return intClientNumber; }
+            set { intClientNumber = value; }
+        }
 
         }
 

@@ -10,6 +10,59 @@ namespace SELDAVO
     /// </summary>
     public class Commands
     {
+        // Message types of the TCP link (Client.Send / Server.Send and the TCPCommand switches).
+        // Each is the save form of its code in Constants, which both ends share.
+        public const byte Command = Constants.sSERCMD;
+        public const byte ACome_Command = 0xC0;
+        public const byte PC = ACome_Command;
+        public const byte Prompt = Constants.rSYSSETT;
+        public const byte SystemSettings = Constants.sSYSSETT;
+        public const byte CEREFLEVEL = Constants.sOUTLVL;
+        public const byte CHPO = Constants.sHPOMDE;
+        public const byte FADERON = Constants.sFADRON;
+        public const byte CB = Constants.sBSNCODEIN;
+        public const byte CPT = Constants.sBSNPTRN;
+        public const byte CBT = Constants.sBSNPRD;
+        public const byte CBON = Constants.sBSNSTRT;
+        public const byte CBON_Request = Constants.rBSNSTRT;
+        public const byte CP = Constants.sBSNPOL;
+        public const byte CT = Constants.sBSLOOP;
+        public const byte CTONFIL = Constants.sFILESTRT;
+        public const byte CTOFFFIL = Constants.sFILESTOP;
+        public const byte CLOOPF = Constants.sFILELOOP;
+        public const byte FilePlaybackStatus_Request = Constants.rFILEINFO;
+        public const byte FilePlaybackStatus = Constants.sFILEINFO;
+        public const byte F = Constants.sFILESEND;
+        public const byte TS_Slave_checkHiZTS0 = Constants.sBSHIZ;
+        public const byte TS_Slave_checkOffsetTS0 = Constants.sBSDCOFF;
+        public const byte TS_Slave_checkAGCTS0 = Constants.sBSAGC;
+        public const byte TS_Slave_checkFilterTS0 = Constants.sBSFILT;
+        public const byte TS_Slave_FEC = Constants.sBSGENFEC;
+        public const byte TS_Slave_BS0_ClockRate = Constants.sBS0RATE;
+        public const byte TS_Slave_comboUncodeTS0 = Constants.sBSDESC;
+        public const byte TS_Slave_button_restart_TS0 = Constants.sBERRESTRT;
+        public const byte TS_Slave_button_Err = Constants.sINSERROR;
+        public const byte TS_Slave_button_FS_TS0 = Constants.sFSSTRT;
+        public const byte TS_Slave_button_G103 = Constants.sINS103;
+        public const byte TS_Slave_comboBoxTS0ClkPhase = Constants.sBSCLKPH;
+        public const byte TS_Slave_comboBoxViterbiTS0 = Constants.sBS0VIT;
+        public const byte TS_Slave_comboFSpTS0 = Constants.sFSPTRN;
+        public const byte TS_Slave_textFS_WLTS0 = Constants.sFSWL;
+        public const byte TS_Slave_comboBPWTS0 = Constants.sFSBPW;
+        public const byte TS_Slave_comboBoxFSTS0 = Constants.sFSWPF;
+        public const byte TS_Slave_textFS_TSTS0 = Constants.sFSTHRE;
+        public const byte TS_Slave_comboPattTS0 = Constants.sPNPAT;
+        public const byte TS_Slave_comboPNTS0 = Constants.sPNCODE;
+        public const byte TS_Slave_BitrateSetTS0 = UIUPDATE.MOD_BITRATE;
+        public const byte TS_Slave_switches_Invert256 = cTCPClient.SigGenCtls.VitG2Inv;
+        public const byte TS_Slave_LdpcRandomizer = cTCPClient.SigGenCtls.LdpcRndsz;
+        public const byte TS_Slave_LDPC_Rate = cTCPClient.SigGenCtls.LdpcRate;
+        public const byte TS_Slave_LDPC_Block_Size = cTCPClient.SigGenCtls.LdpcBlkSz;
+        public const byte OSCSHELF = cTCPClient.SigGenCtls.RsEncCtrl;
+        public const byte OSCRSENCASM = cTCPClient.SigGenCtls.RsEncAsm;
+        public const uint TT_Master_ok = Constants.rExtAnalogInput2Installed_x;
+        public const uint TT_Slaved_ptt_command = Constants.sExtAnalogInput2Installed_x;
+
         public SELDAVO Creater;
         /// <summary>
         /// Used as the address in every bracketed command except Start and Done, which take their

@@ -426,6 +426,15 @@ namespace SELDAVO
         }
 
         /// <summary>
+        /// The touch-screen callers queue their panel commands with this form, at the delay the
+        /// others give the panel.
+        /// </summary>
+        public void AddToOutputQueue(string Cmd)
+        {
+            AddToOutputQueue(Cmd, 100);
+        }
+
+        /// <summary>
         /// Each port has its own queue on the creator, chosen by the port name given at
         /// construction.
         /// </summary>

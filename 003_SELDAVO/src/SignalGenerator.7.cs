@@ -4,12 +4,6 @@ using System.Windows.Forms;
 using System.Diagnostics.Eventing.Reader;
 using System.Globalization;
 
-using CreaterR;
-using CreaterPresets; //engineering presets
-
-using clsPresets; // Show/Hide Hex Test and RF Test in comboMode
-
-using NModem;
 
 
 
@@ -18,6 +12,9 @@ namespace SELDAVO
 {
     public partial class SignalGenerator : Form
     {
+        // This file reaches the main window as CreaterR.Creater, the others as Creater.
+        private SignalGenerator CreaterR => this;
+
         private void cboModeScreen(int intSelectedMode)
         {
             {

@@ -855,7 +855,7 @@ namespace SELDAVO
                 // Update TS
                 if (Creater.TS != null && Creater.TS.CurrentMenuState == TouchScreen.MENUSTATE.ModDev)
                 {
-                    WriteDeviationModMenu(curmenu: true);
+                    WriteDeviationModMenu(boolFM: true);
                 }
             }
         }
@@ -882,7 +882,7 @@ namespace SELDAVO
             // Update TS
             if (Creater.TS != null && Creater.TS.CurrentMenuState == TouchScreen.MENUSTATE.ModDev)
             {
-                WriteDeviationModMenu(curmenu: true);
+                WriteDeviationModMenu(boolFM: true);
             }
 
             setChkPcmFMDevLabel();

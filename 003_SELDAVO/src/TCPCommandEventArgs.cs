@@ -20,6 +20,22 @@ public class TCPCommandEventArgs : EventArgs
     int intChan;
     Object objData;
     CommandEventArgs SerCmdEvArgs;
+    int intClientNumber;
+    string strClientName = "";
+
+    /// <summary>
+    /// A command the status console received from the client of SockPkt. A name message (0x84)
+    /// carries the client's name.
+    /// </summary>
+    public TCPCommandEventArgs(byte[] CmdArray, SocketPacket SockPkt) : this(CmdArray)
+    {
+        intClientNumber = SockPkt.m_clientNumber;
+        strClientName = (byCmdType == 0x84) ? strCmd : SockPkt.m_clientName;
+        if (SerCmdEvArgs != null)
+        {
+            SerCmdEvArgs.ClientNumber = intClientNumber;
+        }
+    }
 public TCPCommandEventArgs(byte[] CmdArray) : base()// Constructor
     {
         BinaryFormatter bf = new BinaryFormatter();
@@ -221,6 +237,28 @@ public TCPCommandEventArgs(byte[] CmdArray) : base()// Constructor
         set
         {
             intChan = value;
+        }
+    }
+    public int ClientNumber
+    {
+        get
+        {
+            return intClientNumber;
+        }
+        set
+        {
+            intClientNumber = value;
+        }
+    }
+    public string ClientName
+    {
+        get
+        {
+            return strClientName;
+        }
+        set
+        {
+            strClientName = value;
         }
     }
     public CommandEventArgs CmdEvArgs
