@@ -1,0 +1,86 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SELDAVO.Tests
+{
+    /// <summary>
+    /// Starts the program's main window once, as Program does, on a UI thread of its own that runs
+    /// the message loop; tests reach the windows through Ui().
+    /// </summary>
+    public class ProgramFixture : IDisposable
+    {
+        public SELDAVO Main;
+        private readonly Thread uiThread;
+
+        public ProgramFixture()
+        {
+            Exception failure = null;
+            var ready = new ManualResetEvent(false);
+            uiThread = new Thread(() =>
+            {
+                try
+                {
+                    Main = new SELDAVO();
+                    Main.Shown += (s, e) => ready.Set();
+                    Application.Run(Main);
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                    ready.Set();
+                }
+            });
+            uiThread.SetApartmentState(ApartmentState.STA);
+            uiThread.IsBackground = true;
+            uiThread.Start();
+            ready.WaitOne(TimeSpan.FromMinutes(3));
+            if (failure != null)
+                throw failure;
+        }
+
+        /// <summary>Runs f on the UI thread and returns its result.</summary>
+        public T Ui<T>(Func<T> f)
+        {
+            return (T)Main.Invoke(f);
+        }
+
+        public void Ui(Action a)
+        {
+            Main.Invoke(a);
+        }
+
+        /// <summary>Waits, while the UI thread goes on, until cond holds on the UI thread.</summary>
+        public bool WaitFor(Func<bool> cond, int ms = 10000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end)
+            {
+                if (Ui(cond))
+                    return true;
+                Thread.Sleep(50);
+            }
+            return Ui(cond);
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                Ui(() => Main.Close());
+            }
+            catch (Exception)
+            {
+            }
+            uiThread.Join(TimeSpan.FromSeconds(30));
+        }
+    }
+
+    [CollectionDefinition("Program")]
+    public class ProgramCollection : ICollectionFixture<ProgramFixture>
+    {
+    }
+}
