@@ -852,18 +852,34 @@ namespace SELDAVO
 
         private void rbtnExtraAttenON_CH1_CheckedChanged(object sender, EventArgs e)
         {
+            if (rbtnExtraAttenON_CH1.Checked == true)
+            {
+                CmdsOut.CSWE(1, 1);
+            }
         }
 
         private void rbtnExtraAttenOFF_CH1_CheckedChanged(object sender, EventArgs e)
         {
+            if (rbtnExtraAttenOFF_CH1.Checked == true)
+            {
+                CmdsOut.CSWE(1, 0);
+            }
         }
 
         private void rbtnExtraAttenON_CH2_CheckedChanged(object sender, EventArgs e)
         {
+            if (rbtnExtraAttenON_CH2.Checked == true)
+            {
+                CmdsOut.CSWE(2, 1);
+            }
         }
 
         private void rbtnExtraAttenOFF_CH2_CheckedChanged(object sender, EventArgs e)
         {
+            if (rbtnExtraAttenOFF_CH2.Checked == true)
+            {
+                CmdsOut.CSWE(2, 0);
+            }
         }
 
         private void pBandControlsToolStripMenuItem_Click(object sender, EventArgs e)
