@@ -2,7 +2,7 @@
 // '[' + address(4) + command(4) + data + ']' + checksum (sum of '[' .. ']' mod 256) and answers
 // "[" + address + command + data + "]\r". RNME is answered by every card with its name; each other
 // frame by the card at its address, if there is one, from what the card holds: its identity (RVER,
-// RPNM, RRNM, RSNM), its fitted parts (RAMP amplifier, RMTD modes, RFDS fader, RFRD bands), its
+// RPNM, RRNM, RSNM), its fitted parts (RAMP amplifier, RMTD modes, RFDS fader, RFRD band code), its
 // synthesizer lock (RLCK: the frequency lies in a band it holds), and every value a C command set,
 // read back by the matching R (or M) command in the form the program's parsers take. C, STRT and
 // DONE frames are echoed, but for CLVL, CFDP and CFDR, which the card answers only once (through
@@ -71,11 +71,12 @@ namespace SerialStandIn
     /// <summary>One signal-generator card and what it holds.</summary>
     public class Card
     {
-        // Band, its bit in the RFRD code (SS600 digit), and a window of it in MHz.
-        private static readonly (string Band, int Bit, int Ss600, decimal Low, decimal High)[] Windows =
+        // A band window in MHz and the band's bit in a two-digit band code (less one) and in a
+        // one-digit code (the older family's, which has no C or P band).
+        private static readonly (int Bit, int Digit, decimal Low, decimal High)[] Windows =
         {
-            ("C", 16, 0, 4400, 4940), ("C", 16, 0, 5090, 5250), ("S", 8, 4, 2185, 2485), ("L2", 4, 2, 1650, 1850),
-            ("L1", 2, 1, 1415, 1585), ("P", 1, 0, 200, 500), ("P", 1, 0, 610, 1150),
+            (16, 0, 4400, 4940), (16, 0, 5090, 5250), (8, 4, 2185, 2485), (4, 2, 1650, 1850),
+            (2, 1, 1415, 1585), (1, 0, 200, 500), (1, 0, 610, 1150),
         };
         // Set command (without its C) -> characters of its data that pick the slot, and the value
         // taken after them: n > 0 the next n characters, n <= 0 the rest but its last -n.
@@ -92,25 +93,36 @@ namespace SerialStandIn
         private static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
 
         public string Name, Addr, Version, PartNum, RevNum, SerNum;
-        public string[] Bands;
+        /// <summary>The bands it has, as RFRD answers: "00".."30" or, for the older family, "1".."7".</summary>
+        public string BandCode;
         public string Amp = "0", Modes = "6", Fader = "1";
         /// <summary>Values set by C commands, by command and slot, e.g. "FDC" or "FDD1".</summary>
         public readonly Dictionary<string, string> Held = new Dictionary<string, string>();
 
-        /// <summary>From "NAME@ADDR:VERSION[:BANDS[:PART[:REV[:SERIAL]]]]".</summary>
+        /// <summary>From "NAME@ADDR:VERSION[:BANDCODE[:PART[:REV[:SERIAL]]]]".</summary>
         public Card(string setting)
         {
             string[] f = setting.Split('@')[1].Split(':');
             Name = setting.Split('@')[0];
             Addr = f[0];
             Version = f[1];
-            Bands = (f.Length > 2 ? f[2] : "C/S/L2/L1/P").Split('/');
+            BandCode = f.Length > 2 ? f[2] : "30";
             PartNum = f.Length > 3 ? f[3] : Name;
             RevNum = f.Length > 4 ? f[4] : "A";
             SerNum = f.Length > 5 ? f[5] : "SN" + Addr;
             // Powered up at the lowest frequency it makes, with its clock trim centred.
-            Held["FDC"] = Windows.Where(w => Bands.Contains(w.Band)).Select(w => w.Low).DefaultIfEmpty().Min().ToString("0000.0", Inv);
+            Held["FDC"] = Windows.Where(Has).Select(w => w.Low).DefaultIfEmpty().Min().ToString("0000.0", Inv);
             Held["CLK"] = "32768";
+        }
+
+        private bool OlderFamily
+        {
+            get { return BandCode.Length == 1; }
+        }
+
+        private bool Has((int Bit, int Digit, decimal Low, decimal High) window)
+        {
+            return OlderFamily ? (int.Parse(BandCode) & window.Digit) != 0 : ((int.Parse(BandCode) + 1) & window.Bit) != 0;
         }
 
         private decimal VersionNumber
@@ -139,10 +151,8 @@ namespace SerialStandIn
                 case "RLCK":
                     decimal f;
                     return decimal.TryParse(Held["FDC"], NumberStyles.Number, Inv, out f)
-                        && Windows.Any(w => Bands.Contains(w.Band) && w.Low <= f && f <= w.High) ? "1" : "0";
-                case "RFRD":
-                    var held = Windows.Where(w => Bands.Contains(w.Band)).GroupBy(w => w.Band).Select(g => g.First()).ToList();
-                    return Name.Contains("SS600") ? held.Sum(w => w.Ss600).ToString() : (held.Sum(w => w.Bit) - 1).ToString("00");
+                        && Windows.Any(w => Has(w) && w.Low <= f && f <= w.High) ? "1" : "0";
+                case "RFRD": return BandCode;
             }
             string fn = cmd.Substring(1);
             int[] layout;
@@ -177,7 +187,7 @@ namespace SerialStandIn
                 case "VAL": return key + (cmd[0] == 'M' ? value.Substring(0, 3) : value);
                 case "CLK": return (int.Parse(value, Inv) - 32768).ToString(Inv);
                 case "FDP": return old ? (int.Parse(value, Inv) * 10).ToString("0000", Inv) : value;
-                case "FDD": return old && Name.Contains("SS600") ? value : key + value;
+                case "FDD": return old && OlderFamily ? value : key + value;
                 default: return key + value;
             }
         }

@@ -4,9 +4,11 @@
 //   COM1  CardChassis: the chassis of signal-generator cards, bracket protocol (CardChassis.cs)
 //   COM2  IqCard: the I/Q modulator card, STX text EOT protocol (IqCard.cs)
 // Settings, read from the environment at first use:
-//   SELDAVO_CHASSIS  the cards of the chassis, "NAME@ADDR:VERSION[:BANDS[:PART[:REV[:SERIAL]]]]" joined
-//                    by ';', BANDS from C/S/L2/L1/P joined by '/' (all five if left out), e.g.
-//                    "TSS200D+@0170:V1.60;SS600@0270:V1.50:S/L1". Default "TSS200D+@0170:V1.60".
+//   SELDAVO_CHASSIS  the cards of the chassis, "NAME@ADDR:VERSION[:BANDCODE[:PART[:REV[:SERIAL]]]]"
+//                    joined by ';', e.g. "SSG@0170:V1.60;SSG@0270:V1.50:13". BANDCODE is the bands
+//                    it has as RFRD answers: two digits, the sum of C 16, S 8, L2 4, L1 2, P 1 less
+//                    one ("30", all, if left out), or one digit, S 4 + L2 2 + L1 1, for the older
+//                    family of cards that the program tells by name. Default "SSG@0170:V1.60".
 //   SELDAVO_IQCARD   the I/Q card's two-digit version, default "12"; empty for a chassis without one.
 // A test reaches a device with Devices.Get("COM1").
 using System;
@@ -22,7 +24,7 @@ namespace SerialStandIn
         // Port name -> maker of its device (null when the setting leaves the device out).
         private static readonly Dictionary<string, Func<Device>> makers = new Dictionary<string, Func<Device>>
         {
-            { "COM1", () => new CardChassis(Setting("SELDAVO_CHASSIS", "TSS200D+@0170:V1.60")) },
+            { "COM1", () => new CardChassis(Setting("SELDAVO_CHASSIS", "SSG@0170:V1.60")) },
             { "COM2", () => Setting("SELDAVO_IQCARD", "12") == "" ? null : new IqCard(Setting("SELDAVO_IQCARD", "12")) },
         };
         private static readonly Dictionary<string, Device> made = new Dictionary<string, Device>();
