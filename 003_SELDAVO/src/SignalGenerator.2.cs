@@ -12,7 +12,7 @@ namespace SELDAVO
         {
             if (InvokeRequired)
             {
-                BeginInvoke(new StringEventHandler(Comm2_CmdHandlerXlx), new object[] { sender, e });
+                BeginInvoke(new StringEventHandler(Comm2_CmdHandlerXlx_IQChkVersion), new object[] { sender, e });
                 return;
             }
             if (e.Data1.Contains("Version"))

@@ -648,6 +648,11 @@ namespace SELDAVO
             // Create frame of data to calculate over
             LoadFile FL = new LoadFile(Creater, 1);
 
+            // With the FilePlaybackAddress setting the packets go to that address alone, from a
+            // port of its own, instead of being broadcast from the playback adapter.
+            string playbackTo = Properties.Settings.Default.FilePlaybackAddress;
+            if (playbackTo != "") Creater.FilePlaybackIPAddr = IPAddress.Parse(playbackTo);
+
             if (Creater.FilePlaybackIPAddr == null)
             {
                 MessageBox.Show("Error 'File Playback Connection' Ethernet Adapter not found");
@@ -660,8 +665,8 @@ namespace SELDAVO
 
             // Outgoing packets are bound to the playback adapter's address on port 11004 and
             // broadcast to port 11004, while replies are read on local port 11003.
-            UdpClient udpClient = new UdpClient(new IPEndPoint(Creater.FilePlaybackIPAddr, 11004));
-            IPEndPoint filePlaybackEndPoint = new IPEndPoint(IPAddress.Broadcast, 11004);
+            UdpClient udpClient = new UdpClient(new IPEndPoint(Creater.FilePlaybackIPAddr, playbackTo == "" ? 11004 : 0));
+            IPEndPoint filePlaybackEndPoint = new IPEndPoint(playbackTo == "" ? IPAddress.Broadcast : Creater.FilePlaybackIPAddr, 11004);
             UdpClient udpClientInput = new UdpClient(11003);
             IPEndPoint ipPlaybackInput = new IPEndPoint(Creater.FilePlaybackIPAddr, 11003);
             UdpState udpState = new UdpState

@@ -118,6 +118,22 @@ namespace SELDAVO.Properties {
             }
         }
         
+        /// <summary>
+        /// The address file playback sends to, instead of broadcasting from the "File Playback
+        /// Connection" adapter; empty (the default) keeps the adapter and the broadcast.
+        /// </summary>
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string FilePlaybackAddress {
+            get {
+                return ((string)(this["FilePlaybackAddress"]));
+            }
+            set {
+                this["FilePlaybackAddress"] = value;
+            }
+        }
+        
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
