@@ -3,8 +3,15 @@
 // setting (Devices.cs); a lone CR (the program's flush) with ACK (0x06); a setting, two capital
 // letters and a value ("MR1000", "SC2,1500": the slot runs to the comma), is kept in Held and
 // acknowledged with ACK; anything else gets NAK (0x15).
+// File playback data comes by UDP to 127.0.0.1:11004 (the program's FilePlaybackAddress setting):
+// packets of "SN" + 8-digit number + 1024 data bytes + 0x55. One in that form is kept in Playback
+// under its number and answered ACK (0x06) + its number's low byte to the sender's port 11003, any
+// other NAK (0x15); "ST4" clears Playback.
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 
 namespace SerialStandIn
 {
@@ -14,10 +21,37 @@ namespace SerialStandIn
         /// <summary>Settings by slot, e.g. "MR" or "SC2".</summary>
         public readonly Dictionary<string, string> Held = new Dictionary<string, string>();
         private readonly List<byte> rx = new List<byte>();
+        /// <summary>File playback data by packet number.</summary>
+        public readonly SortedDictionary<int, byte[]> Playback = new SortedDictionary<int, byte[]>();
+        private UdpClient udp;
 
         public IqCard(string version)
         {
             Version = version;
+            try
+            {
+                udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 11004));
+                udp.BeginReceive(Packet, null);
+            }
+            catch (SocketException)
+            {
+                // the port is taken: this card takes no playback data
+            }
+        }
+
+        private void Packet(IAsyncResult ar)
+        {
+            IPEndPoint from = null;
+            byte[] p = udp.EndReceive(ar, ref from);
+            int n = -1;
+            bool ok = p.Length == 1035 && p[0] == 'S' && p[1] == 'N' && p[1034] == 0x55 && int.TryParse(Text(p.ToList(), 2, 8), out n);
+            lock (this)
+            {
+                if (ok)
+                    Playback[n] = p.Skip(10).Take(1024).ToArray();
+            }
+            udp.Send(new byte[] { (byte)(ok ? 0x06 : 0x15), (byte)n }, 2, new IPEndPoint(from.Address, 11003));
+            udp.BeginReceive(Packet, null);
         }
 
         public override void Receive(byte[] bytes)
@@ -44,6 +78,8 @@ namespace SerialStandIn
                 return "Version " + Version + "\x04";
             if (text == "\r")
                 return "\x06";
+            if (text == "ST4")
+                Playback.Clear();
             if (text.Length < 2 || !text.Take(2).All(c => c >= 'A' && c <= 'Z'))
                 return "\x15";
             int comma = text.IndexOf(',');
