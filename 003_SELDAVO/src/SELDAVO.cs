@@ -745,7 +745,7 @@ namespace SELDAVO
                 {
                     if (SigGen.Presets.ExtAmpOnOtherConnected == 0)
                     {
-                        realGain = -20;
+                        realGain -= 20;
                     }
                     else if (SigGen.Presets.ExtAmpOnOtherConnected == 1 && SigGen.Presets.ExtAmpOnOff == 1)
                     {
@@ -876,7 +876,7 @@ namespace SELDAVO
                     SigGen.bsbertCtl.chkDC_Value = SigGen.Presets.xbDCON2;
                     SigGen.bsbertCtl.chkFilt_Value = SigGen.Presets.xbFILTON2;
                     SigGen.bsbertCtl.chkHiZ_Value = SigGen.Presets.xbHiZON2;
-                    SigGen.bsbertCtl.cboCode0Output_Value = SigGen.Presets.Code0Output;
+                    SigGen.bsbertCtl.cboCode0Output_Value = SigGen.Presets.Code0Output2;
                     SigGen.bsbertCtl.cboFec_value = SigGen.Presets.xintBsGenFec;
                     SigGen.bsbertCtl.chkG2Inv_value = SigGen.Presets.bBsGenG2Inv;
 
