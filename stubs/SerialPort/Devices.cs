@@ -3,11 +3,14 @@
 // and keeps its state for the life of the process, as powered hardware would.
 //   COM1  CardChassis: the chassis of signal-generator cards, bracket protocol (CardChassis.cs)
 //   COM2  IqCard: the I/Q modulator card, STX text EOT protocol (IqCard.cs)
+//   COM3  TouchPanel: the front-panel touch screen, text lines (TouchPanel.cs)
 // Settings, read from the environment at first use:
 //   SELDAVO_CHASSIS  the cards of the chassis, "NAME@ADDR:VERSION[:BANDS[:PART[:REV[:SERIAL]]]]" joined
 //                    by ';', BANDS from C/S/L2/L1/P joined by '/' (all five if left out), e.g.
 //                    "TSS200D+@0170:V1.60;SS600@0270:V1.50:S/L1". Default "TSS200D+@0170:V1.60".
 //   SELDAVO_IQCARD   the I/Q card's two-digit version, default "12"; empty for a chassis without one.
+//   SELDAVO_TOUCHPANEL  the touch screen's type and version, "TYPE VERSION", default "4.3 1.07.02";
+//                    empty for a chassis without one. SELDAVO_TOUCHES: touches for a run (TouchPanel.cs).
 // A test reaches a device with Devices.Get("COM1").
 using System;
 using System.Collections.Generic;
@@ -24,6 +27,7 @@ namespace SerialStandIn
         {
             { "COM1", () => new CardChassis(Setting("SELDAVO_CHASSIS", "TSS200D+@0170:V1.60")) },
             { "COM2", () => Setting("SELDAVO_IQCARD", "12") == "" ? null : new IqCard(Setting("SELDAVO_IQCARD", "12")) },
+            { "COM3", () => Setting("SELDAVO_TOUCHPANEL", "4.3 1.07.02") == "" ? null : new TouchPanel(Setting("SELDAVO_TOUCHPANEL", "4.3 1.07.02"), Setting("SELDAVO_TOUCHES", "")) },
         };
         private static readonly Dictionary<string, Device> made = new Dictionary<string, Device>();
 
