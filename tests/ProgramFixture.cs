@@ -24,7 +24,11 @@ namespace SELDAVO.Tests
             {
                 try
                 {
+                    // The start runs in the foreground, as Program's does: SerialTermClass.OutputData
+                    // takes a background thread for its own output thread and never returns on one.
+                    Thread.CurrentThread.IsBackground = false;
                     Main = new SELDAVO();
+                    Thread.CurrentThread.IsBackground = true;
                     Main.Shown += (s, e) => ready.Set();
                     Application.Run(Main);
                 }
