@@ -613,8 +613,7 @@ namespace SELDAVO
                     WritePCB(12, 2, arrSend16);
                     break;
                 case "BS1_Rate":
-                    // BS1_Rate is computed from xintBS0Rate, not a BS1 field.
-                    uint iRate1 = (UInt32)bsd.xintBS0Rate;
+                    uint iRate1 = (UInt32)bsd.xintBS1Rate;
                     arrSend16 = splitInt(iRate1, 2);
                     WritePCB(32, 2, arrSend16);
                     break;
@@ -880,7 +879,7 @@ namespace SELDAVO
                     break;
                 case "422OUT":
                     shArray = readPCB(4, 1);
-                    bsd.xintBSOut = System.Convert.ToInt32(shArray[0]);
+                    bsd.xint422Out = System.Convert.ToInt32(shArray[0]);
                     break;
                 case "FSOUT":
                     shArray = readPCB(5, 1);
@@ -892,7 +891,7 @@ namespace SELDAVO
                     break;
                 case "ENCOUT":
                     shArray = readPCB(7, 1);
-                    bsd.xintBSOut = System.Convert.ToInt32(shArray[0]);
+                    bsd.xintENCOut = System.Convert.ToInt32(shArray[0]);
                     break;
                 // DEC0_CFG
                 case "DEC0_CFG":
@@ -1067,12 +1066,13 @@ namespace SELDAVO
                     bsd.xulCErrors = lval;
 
                     // After RestartBERT, the first three CONT_ERR reads (counter 0..2) are
-                    // captured as the baseline error count, and capture stops on the fourth.
+                    // captured as the baseline error count the test BER subtracts, and capture
+                    // stops on the fourth.
                     if (bFirstErrors)
                     {
                         if (iFirstCounter <= 2)
                         {
-                            bsd.xulFirstErrors = lval;
+                            bsd.xintTestFirstErrors = (uint)lval;
                             iFirstCounter++;
                         }
                         else
