@@ -3,6 +3,7 @@
 // and keeps its state for the life of the process, as powered hardware would.
 //   COM1  CardChassis: the chassis of signal-generator cards, bracket protocol (CardChassis.cs)
 //   COM2  IqCard: the I/Q modulator card, STX text EOT protocol (IqCard.cs)
+//   COM4, COM5  BertBoardDevice: the bit-sync/BER boards, Modbus RTU (BertBoardDevice.cs)
 // Settings, read from the environment at first use:
 //   SELDAVO_CHASSIS  the cards of the chassis, "NAME@ADDR:VERSION[:BANDCODE[:PART[:REV[:SERIAL]]]]"
 //                    joined by ';', e.g. "SSG@0170:V1.60;SSG@0270:V1.50:13". BANDCODE is the bands
@@ -10,6 +11,7 @@
 //                    one ("30", all, if left out), or one digit, S 4 + L2 2 + L1 1, for the older
 //                    family of cards that the program tells by name. Default "SSG@0170:V1.60".
 //   SELDAVO_IQCARD   the I/Q card's two-digit version, default "12"; empty for a chassis without one.
+//   SELDAVO_BERTS    how many bit-sync/BER boards (COM4, then COM5), default 2.
 // A test reaches a device with Devices.Get("COM1").
 using System;
 using System.Collections.Generic;
@@ -26,6 +28,8 @@ namespace SerialStandIn
         {
             { "COM1", () => new CardChassis(Setting("SELDAVO_CHASSIS", "SSG@0170:V1.60")) },
             { "COM2", () => Setting("SELDAVO_IQCARD", "12") == "" ? null : new IqCard(Setting("SELDAVO_IQCARD", "12")) },
+            { "COM4", () => BertBoardDevice.Make(1) },
+            { "COM5", () => BertBoardDevice.Make(2) },
         };
         private static readonly Dictionary<string, Device> made = new Dictionary<string, Device>();
 
