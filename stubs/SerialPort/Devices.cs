@@ -4,6 +4,7 @@
 //   COM1  CardChassis: the chassis of signal-generator cards, bracket protocol (CardChassis.cs)
 //   COM2  IqCard: the I/Q modulator card, STX text EOT protocol (IqCard.cs)
 //   COM3  TouchPanel: the front-panel touch screen, text lines (TouchPanel.cs)
+//   COM4, COM5  BertBoardDevice: the bit-sync/BER boards, Modbus RTU (BertBoardDevice.cs)
 // Settings, read from the environment at first use:
 //   SELDAVO_CHASSIS  the cards of the chassis, "NAME@ADDR:VERSION[:BANDCODE[:PART[:REV[:SERIAL]]]]"
 //                    joined by ';', e.g. "SSG@0170:V1.60;SSG@0270:V1.50:13". BANDCODE is the bands
@@ -13,6 +14,7 @@
 //   SELDAVO_IQCARD   the I/Q card's two-digit version, default "12"; empty for a chassis without one.
 //   SELDAVO_TOUCHPANEL  the touch screen's type and version, "TYPE VERSION", default "4.3 1.07.02";
 //                    empty for a chassis without one. SELDAVO_TOUCHES: touches for a run (TouchPanel.cs).
+//   SELDAVO_BERTS    how many bit-sync/BER boards (COM4, then COM5), default 2.
 // A test reaches a device with Devices.Get("COM1").
 using System;
 using System.Collections.Generic;
@@ -30,6 +32,8 @@ namespace SerialStandIn
             { "COM1", () => new CardChassis(Setting("SELDAVO_CHASSIS", "SSG@0170:V1.60")) },
             { "COM2", () => Setting("SELDAVO_IQCARD", "12") == "" ? null : new IqCard(Setting("SELDAVO_IQCARD", "12")) },
             { "COM3", () => Setting("SELDAVO_TOUCHPANEL", "4.3 1.07.02") == "" ? null : new TouchPanel(Setting("SELDAVO_TOUCHPANEL", "4.3 1.07.02"), Setting("SELDAVO_TOUCHES", "")) },
+            { "COM4", () => BertBoardDevice.Make(1) },
+            { "COM5", () => BertBoardDevice.Make(2) },
         };
         private static readonly Dictionary<string, Device> made = new Dictionary<string, Device>();
 
