@@ -102,7 +102,9 @@ namespace SELDAVO
 
         private void Configuring_Load(object sender, EventArgs e)
         {
-            backgroundWorker1.RunWorkerAsync();
+            // Mono raises Load again when setting MdiParent re-creates the handle.
+            if (!backgroundWorker1.IsBusy)
+                backgroundWorker1.RunWorkerAsync();
         }
 
         #region Windows Form Designer generated code

@@ -394,6 +394,7 @@ namespace SELDAVO
             "CPM"});
             this.cboMode.Location = new System.Drawing.Point(15, 25);
             this.cboMode.Size = new System.Drawing.Size(130, 21);
+            this.cboMode.SelectedIndex = 0;
             this.cboMode.SelectedIndexChanged += new System.EventHandler(this.cboMode_SelectedIndexChanged);
             this.cboMode.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboMode_MouseDown);
 

@@ -70,6 +70,9 @@ namespace SELDAVO
 
         {
             InitializeComponent();
+            // Mono makes no handle for an MDI child until its parent shows, and without one
+            // InvokeRequired is false: the serial replies below would run on the serial threads.
+            CreateHandle();
 
             // Initialize any SystemCard (i.e. card not in the TSS200C+) vars here in the Constructor
 
