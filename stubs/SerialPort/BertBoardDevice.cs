@@ -15,8 +15,8 @@
 //           in 1000 bits while bit 14 is set, and one each time bit 15 is written set.
 //   124-135 framer counts: frame-sync locks and unlocks, and a DQM of the last reading
 //           (-100 log10 of errors/bits since the reading before, errors counted at least 1) with
-//           its maximum, minimum and smoothed value (7 old + 1 new, over 8). Writes to 125-127
-//           (Reed-Solomon settings) are held apart from these.
+//           its maximum, minimum and smoothed value (7 old + 1 new, over 8; the first as read).
+//           Writes to 125-127 (Reed-Solomon settings) are held apart from these.
 // Setting SELDAVO_BERTS: how many boards answer (COM4, then COM5), default 2.
 using System;
 using System.Collections.Generic;
@@ -124,9 +124,9 @@ namespace SerialStandIn
             if (reg == 128)
             {
                 dqm = (uint)Math.Round(-100 * Math.Log10(Math.Max(dqmErrors, 1) / Math.Max(dqmBits, 1)));
+                dqmSmoothed = dqmMin == uint.MaxValue ? dqm : (7 * dqmSmoothed + dqm) / 8;
                 dqmMax = Math.Max(dqmMax, dqm);
                 dqmMin = Math.Min(dqmMin, dqm);
-                dqmSmoothed = (7 * dqmSmoothed + dqm) / 8;
                 dqmBits = dqmErrors = 0;
             }
             uint[] counts = { lockCount, unlockCount, dqm, dqmMax, dqmMin == uint.MaxValue ? 0 : dqmMin, dqmSmoothed };

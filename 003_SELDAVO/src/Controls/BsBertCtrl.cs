@@ -47,6 +47,8 @@ namespace SELDAVO_Controls
             bsd.xintBS0Rate = (int)decimal.Parse(lblBS0rate.Text, NumberStyles.AllowThousands);
             bs.Send("BS0_Rate", "");
             setPN();
+            bsd.xintBERPOLY = cboPattern.SelectedIndex;
+            bs.Send("BER_POLY", "");
             if (bsd.xintFPGA >= 670)
             {
                 btnFec.Visible = fec.Available = true;
@@ -593,7 +595,7 @@ namespace SELDAVO_Controls
             bsd.ldpcRate = fec.LdpcRate_value;
             bsd.ldpcBlockSize = fec.LdpcBlockSize_value;
             bsd.ldpcRandomizer = fec.LdpcRandomizer_value;
-            btnFec.Text = fec.Fec_value == 0 ? "FEC - Off" : "FEC - " + fec.Fec_value;
+            btnFec.Text = new[] { "FEC - Off", "FEC - Conv Enc", "FEC - LDPC", "FEC - RS Enc" }[fec.Fec_value];
             setPN();
         }
 
