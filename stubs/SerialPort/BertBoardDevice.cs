@@ -98,14 +98,20 @@ namespace SerialStandIn
         {
             bits += newBits;
             errors += newErrors;
-            periodBits += newBits;
-            periodErrors += newErrors;
             uint length = Long(82);
-            if (length > 0 && periodBits >= length)
+            double rate = newBits > 0 ? newErrors / newBits : 0;
+            if (length > 0 && periodBits + newBits >= length)
             {
-                periodResult = (uint)periodErrors;
-                periodBits %= length;
-                periodErrors = 0;
+                // the last period that ended: the one running, or one wholly within the new bits
+                double rest = (periodBits + newBits) % length;
+                periodResult = (uint)Math.Round(newBits - rest >= length ? length * rate : periodErrors + (length - periodBits) * rate);
+                periodBits = rest;
+                periodErrors = rest * rate;
+            }
+            else
+            {
+                periodBits += newBits;
+                periodErrors += newErrors;
             }
         }
 

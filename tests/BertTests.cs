@@ -1,0 +1,276 @@
+using System;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using SerialStandIn;
+using Xunit;
+
+namespace SELDAVO.Tests
+{
+    /// <summary>
+    /// The bit-sync/BER boards' jobs, from the program's start with the stand-in boards on COM4 and
+    /// COM5: what the window shows, and what the boards hold.
+    /// </summary>
+    [Collection("Program")]
+    public class BertTests
+    {
+        private readonly ProgramFixture fx;
+        private readonly SignalGenerator sg;
+
+        public BertTests(ProgramFixture fx)
+        {
+            this.fx = fx;
+            sg = fx.Main.SigGen[0];
+        }
+
+        private static T F<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static ushort[] Board(int n)
+        {
+            return ((BertBoardDevice)Devices.Get(n == 1 ? "COM4" : "COM5")).Held;
+        }
+
+        private static uint Long(ushort[] held, int reg)
+        {
+            return held[reg] | (uint)held[reg + 1] << 16;
+        }
+
+        private string Text(object o, string label)
+        {
+            return fx.Ui(() => F<Control>(o, label).Text);
+        }
+
+        private void Click(object o, string button)
+        {
+            fx.Ui(() => F<Button>(o, button).PerformClick());
+        }
+
+        private static double Num(string text)
+        {
+            double value;
+            return double.TryParse(text, out value) ? value : 0;
+        }
+
+        /// <summary>PN generator on with the BER pattern equal to its pattern, the test running with 1E-3 errors.</summary>
+        private void RunWithErrors(bool second)
+        {
+            var ctl = sg.bsbertCtl;
+            fx.Ui(() =>
+            {
+                if (second)
+                {
+                    ctl.cboPNPattern_Value = ctl.cboPatternCode_Value = ctl.cboTestPeriod_Value = 2;
+                    ctl.BER_ON = true;
+                }
+                else
+                {
+                    sg.cboSource_Value = 1;
+                    sg.cboPNPattern_Value = sg.cboPatternCode_Value = sg.cboTestPeriod_Value = 2;
+                    sg.BER_ON = true;
+                }
+            });
+            if (!(second ? ctl.bsd : fx.Main.bsd).xb103Errors)
+                Click(second ? (object)ctl : sg, "btn103Errors");
+            Assert.True(fx.WaitFor(() => (second ? ctl.lblBERstatus : sg.lblBERstatus).Text == "SYNC"));
+        }
+
+        [Fact]
+        public void EachBoardIsFoundWithItsVersions()
+        {
+            Assert.NotNull(fx.Main.bs);
+            Assert.NotNull(fx.Main.bs2);
+            Assert.NotNull(sg.bsbertCtl);
+            var cards = fx.Main.SystemCards.Where(c => c != null && c.Name == "BSBERT").ToList();
+            Assert.Equal(2, cards.Count);
+            Assert.All(cards, c => Assert.Equal("765:13", c.Version));
+        }
+
+        [Fact]
+        public void BitSyncAndPnGeneratorSettingsReachTheBoard()
+        {
+            fx.Ui(() =>
+            {
+                sg.cboCode0Input_Value = 5;
+                sg.lblBS0rate_Value = 2000000;
+                sg.cboLoopBW_Value = 2;
+                sg.cboData0Polarity_Value = 1;
+                sg.cboClk0Phase_Value = 1;
+                sg.cboSource_Value = 1;
+                sg.cboPNPattern_Value = 2;
+                sg.cboPNCode_Value = 4;
+            });
+            ushort[] b = Board(1);
+            Assert.Equal(4000000u, Long(b, 12));        // codes above 3 run the bit sync at twice the rate
+            Assert.Equal(655, b[14]);
+            Assert.Equal(0x908, b[10]);                  // NRZ-S, negative data
+            Assert.Equal(1, b[110] & 1);                 // negative clock
+            Assert.True(fx.WaitFor(() => Text(sg, "lblBSstatus0") == "LOCK"));
+            Assert.Equal(24576, b[95]);
+            Assert.Equal(4, b[107] & 0x0F);              // BIP-L: the PN generator at twice the data rate
+            Assert.Equal((uint)(2 * fx.Ui(() => sg.numUpDnBitRate_Value)), Long(b, 98));
+            Assert.Equal(0x11, b[1] & 0x11);
+        }
+
+        [Fact]
+        public void BerTestCountsInjectedErrors()
+        {
+            RunWithErrors(false);
+            Assert.Equal(100000u, Long(Board(1), 82));
+            Assert.True(fx.WaitFor(() => Text(sg, "lblBERcurrent") == "1E-03"));
+            Assert.True(fx.WaitFor(() => Num(sg.lblBERAvg.Text) > 5e-4));
+            Click(sg, "btnRestart");
+            Assert.Equal("0E+00", Text(sg, "lblAccErrors"));
+            Assert.True(fx.WaitFor(() => Num(Text(sg, "lblAccErrors")) > 0));
+            fx.Ui(() => sg.cboPatternCode_Value = 3);
+            Assert.True(fx.WaitFor(() => sg.lblBERstatus.Text == "LOSS"));
+            fx.Ui(() => sg.BER_ON = false);
+            Assert.Equal("OFF", Text(sg, "lblBERstatus"));
+        }
+
+        [Fact]
+        public void FrameSyncLocksAndFecSettingsReachTheBoard()
+        {
+            fx.Ui(() =>
+            {
+                sg.cboFS_Pat_value = "FAC4";
+                sg.txtFS_WL_Value = 16;
+                sg.cboFS_BPW_Value = 16;
+                sg.cboFS_WPF_Value = 64;
+                sg.cboFS_Thresh_Value = 15;
+            });
+            if (Text(sg, "lblFSLock") == "OFF")
+                Click(sg, "btnFS");
+            Assert.True(fx.WaitFor(() => Text(sg, "lblFSLock") == "LOCK"));
+            ushort[] b = Board(1);
+            Assert.Equal(new ushort[] { 16, 64 }, b.Skip(100).Take(2));
+            Assert.Equal(new ushort[] { 16, 15 }, b.Skip(104).Take(2));
+            Assert.Contains((ushort)0xFAC4, b.Skip(102).Take(2));
+
+            fx.Ui(() =>
+            {
+                sg.cboFec_value = 3;
+                sg.LdpcRate_value = 1;
+                sg.LdpBlockSize_value = 1;
+                sg.LdpcRandomizer_value = 2;
+                sg.rsEncCodeRate = 1;
+                sg.rsEncAsmEn = true;
+                sg.rsEncAsm = 0x1ACFFC1D;
+            });
+            Assert.Equal(0x2B20, b[107] & 0x3B60);       // Reed-Solomon; LDPC rate 1, block size 1, randomizer 2
+            Assert.Equal(new ushort[] { 3, 0xFC1D, 0x1ACF }, b.Skip(125).Take(3));
+            fx.Ui(() => sg.cboFec_value = 0);
+        }
+
+        [Fact]
+        public void SecondBoardsPanelDoesTheSameOnCom5()
+        {
+            var ctl = sg.bsbertCtl;
+            fx.Ui(() =>
+            {
+                ctl.cboCode0Input_Value = 5;
+                ctl.lblBS0rate_Value = 2000000;
+                ctl.cboLoopBW_Value = 2;
+                ctl.cboData0Polarity_Value = 1;
+                ctl.cboClk0Phase_Value = 1;
+                ctl.cboFS_Pat_value = "FAC4";
+                ctl.cboFS_Thresh_Value = 15;
+                ctl.cboFec_value = 1;
+                ctl.rsEncAsm = 0x1ACFFC1D;
+            });
+            ushort[] b = Board(2);
+            Assert.Equal(4000000u, Long(b, 12));
+            Assert.Equal(655, b[14]);
+            Assert.Equal(0x908, b[10]);
+            Assert.Equal(1, b[110] & 1);
+            Assert.Equal(1, b[107] >> 8 & 3);
+            Assert.Equal(new ushort[] { 0xFC1D, 0x1ACF }, b.Skip(126).Take(2));
+            Assert.True(fx.WaitFor(() => Text(ctl, "lblBSstatus0") == "LOCK"));
+
+            RunWithErrors(true);
+            Assert.True(fx.WaitFor(() => Text(ctl, "lblBERcurrent") == "1E-03"));
+            Click(ctl, "btnFS");
+            Assert.True(fx.WaitFor(() => Text(ctl, "lblFSLock") == "LOCK"));
+            Assert.Equal(0x1111, b[1]);                  // bit sync, PN, BERT and frame sync on
+            fx.Ui(() => ctl.BER_ON = false);
+        }
+
+        [Fact]
+        public void FrameSyncWindowsShowTheFramerCounts()
+        {
+            foreach (int n in new[] { 1, 2 })
+            {
+                object panel = n == 1 ? (object)sg : sg.bsbertCtl;
+                if (Text(panel, "lblFSLock") == "OFF")
+                    Click(panel, "btnFS");
+                var item = F<MenuItem>(fx.Main, "menuItemFramerCount" + n);
+                fx.Main.BeginInvoke(new Action(() => item.PerformClick()));
+                Answer("Configure Framer/BitSync-rate for DQM (1 of 2)", "2048");
+                Answer("Configure Framer/BitSync-rate for DQM (2 of 2)", "1M");
+                Form counts = null;
+                Assert.True(fx.WaitFor(() => (counts = Application.OpenForms.OfType<FramerCountsDisplay>().FirstOrDefault(f => f.Text.EndsWith("[" + n + "]"))) != null));
+                Assert.Equal(260, Board(n)[101]);           // (2048 + 32) / 8 words a frame
+                Assert.True(fx.WaitFor(() => Num(Text(counts, "lblLock")) >= 1 && Num(Text(counts, "lblDqm")) > 0));
+                fx.Ui(() => counts.Close());
+            }
+        }
+
+        /// <summary>Types into the open prompt with this caption and presses its Ok.</summary>
+        private void Answer(string caption, string text)
+        {
+            Form prompt = null;
+            Assert.True(fx.WaitFor(() => (prompt = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == caption)) != null));
+            fx.Ui(() =>
+            {
+                prompt.Controls.OfType<TextBox>().First().Text = text;
+                prompt.Controls.OfType<Button>().First(b => b.Text == "Ok").PerformClick();
+            });
+        }
+
+        [Fact]
+        public void AutoBertSweepsTheLevelAndPrintsItsPlot()
+        {
+            RunWithErrors(false);
+            RunWithErrors(true);
+            fx.Ui(() => F<MenuItem>(fx.Main, "menuItemAutoBERT").PerformClick());
+            var auto = fx.Ui(() => Application.OpenForms.OfType<AutoBERT>().First());
+            fx.Ui(() =>
+            {
+                F<NumericUpDown>(auto, "nudBertStart").Value = -90;
+                F<NumericUpDown>(auto, "nudBertStop").Value = -91;
+                F<NumericUpDown>(auto, "nudBertStep").Value = 1;
+                F<ComboBox>(auto, "cboBertGate1").SelectedIndex = F<ComboBox>(auto, "cboBertGate2").SelectedIndex = 1;
+                F<CheckBox>(auto, "chkSel_I").Checked = F<CheckBox>(auto, "chkSel_Q").Checked = true;
+                F<CheckBox>(auto, "btnBertStart").Checked = true;
+            });
+            Assert.True(fx.WaitFor(() => !F<CheckBox>(auto, "btnBertStart").Checked, 60000));
+            var rows = fx.Ui(() => F<ListView>(auto, "lsvBertData").Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToList());
+            Assert.Equal(new[] { -90.0, -91.0 }, rows.Select(r => Num(r[0])));
+            Assert.All(rows.SelectMany(r => r.Skip(1)), ber => Assert.InRange(Num(ber), 5e-4, 2e-3));
+            Assert.Equal(2, fx.Ui(() => F<Chart>(auto, "chartBERT").Series[1].Points.Count));
+
+            fx.Main.BeginInvoke(new Action(() => F<Button>(auto, "btnBertTestPrint").PerformClick()));
+            BertPrintForm print = null;
+            Assert.True(fx.WaitFor(() => (print = Application.OpenForms.OfType<BertPrintForm>().FirstOrDefault()) != null));
+            Assert.StartsWith("SELDAVO BERT", fx.Ui(() => print.Text));
+            using (var page = new Bitmap(850, 1100))
+            {
+                fx.Ui(() =>
+                {
+                    using (Graphics g = Graphics.FromImage(page))
+                        typeof(BertPrintForm).GetMethod("printDocument1_PrintPage", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(print, new object[] { null, new PrintPageEventArgs(g, new Rectangle(50, 50, 750, 1000), new Rectangle(0, 0, 850, 1100), null) });
+                });
+                // the curve of bit sync 1 is drawn in blue
+                Assert.Contains(Enumerable.Range(0, 170 * 220), i => { Color c = page.GetPixel(i % 170 * 5, i / 170 * 5); return c.B > 200 && c.R < 80 && c.G < 80; });
+            }
+            fx.Ui(() => print.Close());
+            fx.Ui(() => auto.Close());
+        }
+    }
+}
