@@ -77,7 +77,8 @@ namespace SELDAVO.Tests
             });
             if (!(second ? ctl.bsd : fx.Main.bsd).xb103Errors)
                 Click(second ? (object)ctl : sg, "btn103Errors");
-            Assert.True(fx.WaitFor(() => (second ? ctl.lblBERstatus : sg.lblBERstatus).Text == "SYNC"));
+            Label status = second ? ctl.lblBERstatus : sg.lblBERstatus;
+            Assert.True(fx.WaitFor(() => status.Text == "SYNC"), fx.Ui(() => status.Text));
         }
 
         [Fact]
@@ -110,7 +111,7 @@ namespace SELDAVO.Tests
             Assert.Equal(655, b[14]);
             Assert.Equal(0x908, b[10]);                  // NRZ-S, negative data
             Assert.Equal(1, b[110] & 1);                 // negative clock
-            Assert.True(fx.WaitFor(() => Text(sg, "lblBSstatus0") == "LOCK"));
+            Assert.True(fx.WaitFor(() => Text(sg, "lblBSstatus0") == "LOCK"), Text(sg, "lblBSstatus0"));
             Assert.Equal(24576, b[95]);
             Assert.Equal(4, b[107] & 0x0F);              // BIP-L: the PN generator at twice the data rate
             Assert.Equal((uint)(2 * fx.Ui(() => sg.numUpDnBitRate_Value)), Long(b, 98));
@@ -122,7 +123,7 @@ namespace SELDAVO.Tests
         {
             RunWithErrors(false);
             Assert.Equal(100000u, Long(Board(1), 82));
-            Assert.True(fx.WaitFor(() => Text(sg, "lblBERcurrent") == "1E-03"));
+            Assert.True(fx.WaitFor(() => Text(sg, "lblBERcurrent") == "1E-03"), Text(sg, "lblBERcurrent"));
             Assert.True(fx.WaitFor(() => Num(sg.lblBERAvg.Text) > 5e-4));
             Click(sg, "btnRestart");
             Assert.Equal("0E+00", Text(sg, "lblAccErrors"));
@@ -146,7 +147,7 @@ namespace SELDAVO.Tests
             });
             if (Text(sg, "lblFSLock") == "OFF")
                 Click(sg, "btnFS");
-            Assert.True(fx.WaitFor(() => Text(sg, "lblFSLock") == "LOCK"));
+            Assert.True(fx.WaitFor(() => Text(sg, "lblFSLock") == "LOCK"), Text(sg, "lblFSLock"));
             ushort[] b = Board(1);
             Assert.Equal(new ushort[] { 16, 64 }, b.Skip(100).Take(2));
             Assert.Equal(new ushort[] { 16, 15 }, b.Skip(104).Take(2));
@@ -190,12 +191,12 @@ namespace SELDAVO.Tests
             Assert.Equal(1, b[110] & 1);
             Assert.Equal(1, b[107] >> 8 & 3);
             Assert.Equal(new ushort[] { 0xFC1D, 0x1ACF }, b.Skip(126).Take(2));
-            Assert.True(fx.WaitFor(() => Text(ctl, "lblBSstatus0") == "LOCK"));
+            Assert.True(fx.WaitFor(() => Text(ctl, "lblBSstatus0") == "LOCK"), Text(ctl, "lblBSstatus0"));
 
             RunWithErrors(true);
-            Assert.True(fx.WaitFor(() => Text(ctl, "lblBERcurrent") == "1E-03"));
+            Assert.True(fx.WaitFor(() => Text(ctl, "lblBERcurrent") == "1E-03"), Text(ctl, "lblBERcurrent"));
             Click(ctl, "btnFS");
-            Assert.True(fx.WaitFor(() => Text(ctl, "lblFSLock") == "LOCK"));
+            Assert.True(fx.WaitFor(() => Text(ctl, "lblFSLock") == "LOCK"), Text(ctl, "lblFSLock"));
             Assert.Equal(0x1111, b[1]);                  // bit sync, PN, BERT and frame sync on
             fx.Ui(() => ctl.BER_ON = false);
         }
