@@ -29,14 +29,17 @@ namespace SELDAVO.Tests
         private static string Dir => Application.StartupPath + "\\";
 
         /// <summary>
-        /// Before the program starts: the names it must restore, and a server address (on this
-        /// machine) for Network Settings.
+        /// Before the program starts: the names it must restore, a server address (on this
+        /// machine) for Network Settings, and the icons the program ships, in the folder the
+        /// program takes for its own (the test host's).
         /// </summary>
         [System.Runtime.CompilerServices.ModuleInitializer]
         internal static void BeforeStart()
         {
             Save(Dir + "NameOptions.nme", new SystemNaming { SysName = SavedName });
             File.WriteAllText(Dir + "Client.ini", "ServerAddress:127.0.0.1:1\r\n");
+            foreach (string icon in new[] { "Antenna Grn.ico", "Antenna Red.ico" })
+                File.Copy(Path.Combine(Path.GetDirectoryName(typeof(SELDAVO).Assembly.Location), icon), Dir + icon, true);
         }
 
         public MainWindowTests(ProgramFixture fixture)
@@ -211,7 +214,7 @@ namespace SELDAVO.Tests
         public void StepFunctionWindowStepsFrequencyAndLevel()
         {
             decimal f = InBand();
-            decimal level = fx.Ui(() => Main.SigGen[0].numUpDnRefLev.Value) - 1;
+            decimal level = -20;
             fx.Main.BeginInvoke(new Action(() => Menu("Windows", "Step Function Window").PerformClick()));
             Assert.True(fx.WaitFor(() => Open<autostep>() != null));
             fx.Ui(() =>
