@@ -113,7 +113,7 @@ namespace SELDAVO
 		
 			while (!exitFlag)
 			{
-				Creater.SplashWindow.Label = "Obtaining System Configuration..." + Creater.SyncdOutputCmdsQueue.Count.ToString();
+				Creater.SplashWin.label1.Text = "Obtaining System Configuration..." + Creater.SyncdOutputCmdsQueue.Count.ToString();
 			}
 		}
 

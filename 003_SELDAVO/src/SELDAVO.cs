@@ -17,7 +17,7 @@ using System.Xml.Serialization;
 
 namespace SELDAVO
 {
-    public class SELDAVO : System.Windows.Forms.Form
+    public partial class SELDAVO : System.Windows.Forms.Form
     {
         public string strTSType = "NONE";
         public string strTSVersion = "x.xx.xx";

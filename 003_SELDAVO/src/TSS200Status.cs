@@ -415,7 +415,7 @@ namespace SELDAVO
 		{
 			for (int i = 0; i < this.MdiChildren.Length; i ++)
 			{
-				if (this.MdiChildren[i].GetType().ToString() != "RC600A.Chassis") 
+				if (this.MdiChildren[i].GetType().ToString() != "SELDAVO.Chassis") 
 				{
 					this.MdiChildren[i].MdiParent = null; //Removes MDI property
 				}
