@@ -45,6 +45,8 @@ namespace SELDAVO
             PlaceWindows();
             NamingWindow.SysNames = chassis.SystemNames;
             NamingWindow.UpdateSystemNames();
+            bCardConfigDone = true;
+            bSystemUpdated = true;
             LoadSystemSettings();
 
             RemoteOutput = new OutputTimer(this);

@@ -1,0 +1,204 @@
+using System;
+using System.ComponentModel;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using SerialStandIn;
+using Xunit;
+
+namespace SELDAVO.Tests
+{
+    /// <summary>
+    /// Starts the status console's window, as its Main does, on a UI thread of its own in the test
+    /// process; it listens on the port of StatusServer.ini, which Client.ini gives the program.
+    /// </summary>
+    public class ConsoleFixture : IDisposable
+    {
+        public TSS200Status Window;
+
+        public ConsoleFixture()
+        {
+            // Both ends read their .ini from Application.StartupPath, which under the test host is not
+            // the test folder; the program takes Client.ini there at its next Reset Connection.
+            foreach (string ini in new[] { "Client.ini", "StatusServer.ini" })
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ini), Path.Combine(Application.StartupPath, ini), true);
+            Exception failure = null;
+            var ready = new ManualResetEvent(false);
+            var thread = new Thread(() =>
+            {
+                try
+                {
+                    Window = new TSS200Status();
+                    Window.Shown += (s, e) => ready.Set();
+                    Application.Run(Window);
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                    ready.Set();
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            ready.WaitOne(TimeSpan.FromMinutes(1));
+            if (failure != null)
+                throw failure;
+        }
+
+        public T Ui<T>(Func<T> f)
+        {
+            return (T)Window.Invoke(f);
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                Window.Invoke(new Action(Window.Close));
+            }
+            catch (Exception)
+            {
+            }
+            File.Delete(Path.Combine(Application.StartupPath, "Client.ini"));
+            File.Delete(Path.Combine(Application.StartupPath, "StatusServer.ini"));
+        }
+    }
+
+    [Collection("Program")]
+    public class RemoteTests : IClassFixture<ConsoleFixture>
+    {
+        private readonly ProgramFixture fx;
+        private readonly ConsoleFixture cs;
+
+        public RemoteTests(ProgramFixture fx, ConsoleFixture cs)
+        {
+            this.fx = fx;
+            this.cs = cs;
+            if (Newest() == null)
+                Reconnect();
+        }
+
+        /// <summary>The console's window of this program's connection, shown once its settings came.</summary>
+        private Chassis Newest()
+        {
+            int port = fx.Ui(() => fx.Main.Client.m_serverSocket?.Connected == true ? ((IPEndPoint)fx.Main.Client.m_serverSocket.LocalEndPoint).Port : 0);
+            return cs.Ui(() => cs.Window.MdiChildren.OfType<Chassis>().FirstOrDefault(c => c.Visible && c.myChassisSocket.mySocket != null && ((IPEndPoint)c.myChassisSocket.mySocket.RemoteEndPoint).Port == port));
+        }
+
+        /// <summary>Network Settings, Reset Connection, in the program; then waits for its new system window.</summary>
+        private void Reconnect()
+        {
+            int before = Newest()?.ClientNumber ?? 0;
+            fx.Ui(() => fx.Main.menuRemoteReset.PerformClick());
+            Assert.True(Until(() => (Newest()?.ClientNumber ?? 0) > before, 30000));
+        }
+
+        private bool Until(Func<bool> cond, int ms = 10000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!cond() && DateTime.Now < end)
+                Thread.Sleep(100);
+            return cond();
+        }
+
+        private static Card Card()
+        {
+            return ((CardChassis)Devices.Get("COM1")).Cards[0];
+        }
+
+        private static decimal CardFreq()
+        {
+            return decimal.Parse(Card().Held["FDC"], CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>Answers a file dialog, once it is open on the console's UI thread, with a file and OK.</summary>
+        private void Answer(CommonDialog dialog, string file)
+        {
+            var form = (Form)typeof(CommonDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+            Assert.True(Until(() => cs.Ui(() => form.Visible)));
+            cs.Ui(() => { ((FileDialog)dialog).FileName = file; form.DialogResult = DialogResult.OK; return 0; });
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        [Fact]
+        public void ProgramConnectsAndResetConnectionReconnects()
+        {
+            Reconnect();
+            Assert.True(fx.Ui(() => fx.Main.Client.IsConnected));
+            var antenna = fx.Ui(() => fx.Main.Icon.ToBitmap().GetPixel(16, 20));
+            Assert.True(antenna.G > 100 && antenna.R < 50);
+        }
+
+        [Fact]
+        public void ConsoleListsTheSystemAndFollowsItsChanges()
+        {
+            Chassis ch = Newest();
+            // the name, card-config and system-settings requests were answered
+            Assert.Equal(fx.Ui(() => fx.Main.NamingWindow.SysNames.SysName), cs.Ui(() => ch.Text));
+            Assert.Equal(fx.Ui(() => fx.Main.SystemCards[0].Name), cs.Ui(() => ch.MySystem.SysCardConfig[0].Name));
+            SignalGenerator_Status panel = cs.Ui(() => ch.SigGen[0]);
+            Assert.NotNull(panel);
+
+            int polarity = 1 - fx.Ui(() => fx.Main.SigGen[0].cboPolarity0_Value);
+            fx.Ui(() => fx.Main.SigGen[0].cboPolarity0_Value = polarity);
+            Assert.True(Until(() => cs.Ui(() => panel.Controls.Find("lblPolarityValue", true)[0].Text) == new[] { "NOR", "INV" }[polarity]));
+        }
+
+        [Fact]
+        public void GroupPresetIsSavedFromTheSystemsAndLoadedBackIntoThem()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "rc-group-" + Guid.NewGuid() + ".grp");
+            decimal saved = fx.Ui(() => fx.Main.SigGen[0].numUpDnFreq.Value);
+            MenuItem group = cs.Ui(() => cs.Window.mainMenu1.MenuItems.Cast<MenuItem>().First(m => m.Text == "Group Preset"));
+
+            cs.Ui(() => { group.MenuItems[1].PerformClick(); return 0; });  // Save
+            var creater = cs.Ui(() => Application.OpenForms.OfType<GroupPresetCreater>().Last());
+            cs.Ui(() => { Field<Button>(creater, "btnSelectAll").PerformClick(); return 0; });
+            cs.Window.BeginInvoke(new Action(() => Field<Button>(creater, "btnAssign").PerformClick()));
+            Answer(Field<SaveFileDialog>(creater, "saveFileDialogGroup"), file);
+            Assert.True(Until(() => File.Exists(file) && new FileInfo(file).Length > 0));
+            cs.Ui(() => { creater.Close(); return 0; });
+
+            fx.Ui(() => fx.Main.SigGen[0].numUpDnFreq.Value = saved + 10);
+            Assert.True(Until(() => CardFreq() == saved + 10));
+            cs.Window.BeginInvoke(new Action(() => group.MenuItems[0].PerformClick()));  // Load
+            Answer(Field<OpenFileDialog>(cs.Window, "openFileDialogGroup"), file);
+            Assert.True(fx.WaitFor(() => fx.Main.SigGen[0].numUpDnFreq.Value == saved));
+            Assert.True(Until(() => CardFreq() == saved));
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void ChannelSettingsFromTheConsoleReachTheProgramsWindowAndCard()
+        {
+            Chassis ch = Newest();
+            SigGenSettings settings = cs.Ui(() => ch.MySystem.SysSett.GetSigGenSetting(0));
+            decimal freq = fx.Ui(() => fx.Main.SigGen[0].numUpDnFreq.Value) + 5;
+            settings.OutputFreq = freq;
+            Globals.Server.Send(ch.ClientNumber, (byte)Client.CmdType.SET_SIGGEN_SETTINGS, 0, settings);
+            Assert.True(fx.WaitFor(() => fx.Main.SigGen[0].numUpDnFreq.Value == freq));
+            Assert.True(Until(() => CardFreq() == freq));
+        }
+
+        [Fact]
+        public void ControlWindowOfAChassisDrivesItsCardsThroughTheProgram()
+        {
+            Chassis ch = Newest();
+            SELDAVO ctrl = cs.Ui(() => { ch.ContextMenu.MenuItems[0].PerformClick(); return ch.CtrlWindow; });  // Control Window
+            Assert.Equal(cs.Ui(() => ch.Text), cs.Ui(() => ctrl.NamingWindow.SysName));
+            decimal freq = CardFreq() - 5;
+            cs.Ui(() => ctrl.SigGen[0].numUpDnFreq.Value = freq);
+            Assert.True(Until(() => CardFreq() == freq));
+            cs.Ui(() => { ctrl.Close(); return 0; });
+        }
+    }
+}
