@@ -156,6 +156,7 @@ namespace SELDAVO
         private void dQMTesterInstalledToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Settings.Default.DQMTesterInstalled = dQMTesterInstalledToolStripMenuItem.Checked;
+            Settings.Default.Save();
             DqmTesterInstalledEvent?.Invoke(this, dQMTesterInstalledToolStripMenuItem.Checked);
         }
     }

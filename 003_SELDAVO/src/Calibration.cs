@@ -406,6 +406,7 @@ namespace SELDAVO
             //
             InitializeComponent();
             Creater = myCreater;
+            dQMTesterInstalledToolStripMenuItem.Checked = Properties.Settings.Default.DQMTesterInstalled;
             // These subscriptions bind this form to Creater. Because closing only hides the form,
             // the handlers keep receiving Comm1 and CmdOutput events while the window is not
             // visible.

@@ -93,8 +93,9 @@ namespace SELDAVO
         {
             try
             {
-                port.BaseStream.EndRead(ar);
+                // Closed first: a read still waiting for bytes then ends, so EndRead cannot block.
                 port.Close();
+                port.BaseStream.EndRead(ar);
             }
             catch (Exception o)
             { }
@@ -111,6 +112,7 @@ namespace SELDAVO
 
         public void setDataRx()
         {
+            SerialDataRx -= ParseFrame; // the constructor attached it already; parsed once only
             SerialDataRx += ParseFrame;
         }
 
@@ -270,6 +272,8 @@ namespace SELDAVO
 
             //Check to see if any of the packetData is left over (i.e not enough for a full frame) 
             //and store it in a buffer for the next iteration
+            if (state == FrameState.go)
+                i--;    // a frame not yet whole keeps its start marker
             if (i <= (packetData.Length - 1))
             {
                 buffer = packetData.Skip(i).Take(packetData.Length - i).ToArray();
@@ -281,6 +285,10 @@ namespace SELDAVO
         }
 
         public bool ErrorOpening { get; }
+
+        public int FrameFoundCount { get { return frameFoundCnt; } }
+
+        public int FrameLossCount { get { return frameLossCnt; } }
 
 
         #endregion

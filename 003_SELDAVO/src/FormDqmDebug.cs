@@ -144,8 +144,8 @@ namespace SELDAVO
 
         private void CheckOpenCaputreClose()
         {
-                // Closing the stream also ends writes through binWriter, which still refers to it.
                 fsStream?.Close();
+                binWriter = null;
         }
         
         #endregion

@@ -9,16 +9,14 @@ namespace SELDAVO
     {
         event FrameAvailableEvent FrameRecieved;
 
-        bool Active { get; set; }
-
-        bool serverActive { get; set; }
-
         bool ErrorOpening { get; }
+
+        int FrameFoundCount { get; }
+
+        int FrameLossCount { get; }
 
         void setDataRx();
 
         void resetDataRx(object sender, FormClosingEventArgs e);
-
-        void close(object sender, FormClosingEventArgs e);
     }
 }

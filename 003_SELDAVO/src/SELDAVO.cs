@@ -358,7 +358,7 @@ namespace SELDAVO
                 }
                 catch { };
             };
-            CalibrationWindow.DqmTesterInstalledEvent += (object sender, bool b) => chkForDqmTester();
+            CalibrationWindow.DqmTesterInstalledEvent += (object sender, bool b) => chkForDqmTester(b);
 
             PresetsWindow = new Presets(this);
 
@@ -478,14 +478,15 @@ namespace SELDAVO
                 menuItemFramerCounter.Visible = true;
                 menuItemFramerCount2.Visible = true;
             }
-            chkForDqmTester();
+            chkForDqmTester(Properties.Settings.Default.DQMTesterInstalled);
         }
-        private void chkForDqmTester()
+        private void chkForDqmTester(bool installed)
         {
             string portname = "COM12";
-            menuItemDqmLog.Visible = true;
-            dqmStream = new DqmSerialPort(this, portname);
-            dqmLogger = new FormDqmCapture(SigGen[0], dqmStream);
+            menuItemDqmLog.Visible = installed;
+            dqmStream?.close(this, null);   // COM12 is let go before it is opened again
+            dqmStream = installed ? new DqmSerialPort(this, portname) : null;
+            dqmLogger?.Close();             // the menu opens a window on the new port
         }
         private void Bs_NewCard(object sender, UserTypes.CardInfoType newCard)
         {
@@ -1358,17 +1359,9 @@ namespace SELDAVO
                 if (dqmLogger != null)
                 {
                     dqmLogger.FramerConfigEvent -= updateDqmPharms;
+                    SigGen[0].FrameSyncOnEvent -= dqmLogger.FrameSyncOnChanged;
                 }
                 dqmLogger = new FormDqmCapture(SigGen[0], dqmStream);
-                dqmLogger.FramerConfigEvent += updateDqmPharms;
-                dqmLogger.ChangelLevelEvent += (object s, decimal lvl) =>
-                {
-                    SigGen[0].numUpDnRefLev_Value = lvl;
-                };
-                SigGen[0].FrameSyncOnEvent += dqmLogger.FrameSyncOnChanged;
-            }
-            else
-            {
                 dqmLogger.FramerConfigEvent += updateDqmPharms;
                 dqmLogger.ChangelLevelEvent += (object s, decimal lvl) =>
                 {

@@ -5,6 +5,7 @@
 //   COM2  IqCard: the I/Q modulator card, STX text EOT protocol (IqCard.cs)
 //   COM3  TouchPanel: the front-panel touch screen, text lines (TouchPanel.cs)
 //   COM4, COM5  BertBoardDevice: the bit-sync/BER boards, Modbus RTU (BertBoardDevice.cs)
+//   COM12 DqmTester: the DQM tester, a receive-only stream of frames (DqmTester.cs)
 // Settings, read from the environment at first use:
 //   SELDAVO_CHASSIS  the cards of the chassis, "NAME@ADDR:VERSION[:BANDCODE[:PART[:REV[:SERIAL]]]]"
 //                    joined by ';', e.g. "SSG@0170:V1.60;SSG@0270:V1.50:13". BANDCODE is the bands
@@ -34,6 +35,7 @@ namespace SerialStandIn
             { "COM3", () => Setting("SELDAVO_TOUCHPANEL", "4.3 1.07.02") == "" ? null : new TouchPanel(Setting("SELDAVO_TOUCHPANEL", "4.3 1.07.02"), Setting("SELDAVO_TOUCHES", "")) },
             { "COM4", () => BertBoardDevice.Make(1) },
             { "COM5", () => BertBoardDevice.Make(2) },
+            { "COM12", () => new DqmTester() },
         };
         private static readonly Dictionary<string, Device> made = new Dictionary<string, Device>();
 
