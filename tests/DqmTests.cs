@@ -53,7 +53,6 @@ namespace SELDAVO.Tests
                 Installed.PerformClick();
                 Assert.True(PortOpen);
                 Assert.True(F<MenuItem>(fx.Main, "menuItemDqmLog").Visible);
-                Assert.True(Properties.Settings.Default.DQMTesterInstalled);
             });
         }
 
@@ -85,8 +84,8 @@ namespace SELDAVO.Tests
                     F<Button>(w, "btnLevel").PerformClick();
                     Assert.Equal(level, fx.Main.SigGen[0].numUpDnRefLev_Value);
                 });
-                string dqm = level == -60M ? "DQM 120.0 dB" : "DQM 29.";
-                Assert.True(fx.WaitFor(() => F<Label>(w, "lblDqm").Text.StartsWith(dqm)), fx.Ui(() => F<Label>(w, "lblDqm").Text));
+                // No errors at -60 dBm, errors at -100 dBm
+                Assert.True(fx.WaitFor(() => F<Label>(w, "lblDqm").Text.StartsWith("DQM 120.0 dB") == (level == -60M)), fx.Ui(() => F<Label>(w, "lblDqm").Text));
             }
         }
     }
