@@ -20,7 +20,7 @@ namespace System.IO.Ports
     {
     }
 
-    public class SerialPort : IDisposable
+    public class SerialPort
     {
         private readonly object sync = new object();
         private readonly List<byte> input = new List<byte>();                       // arrived, not yet read
@@ -66,8 +66,12 @@ namespace System.IO.Ports
             if (IsOpen)
                 throw new InvalidOperationException("The port is already open.");
             device = SerialStandIn.Devices.Attach(PortName, this);
-            IsOpen = true;
-            int generation = ++opened;
+            int generation;
+            lock (sync)
+            {
+                IsOpen = true;
+                generation = ++opened;
+            }
             new Thread(() => Pump(generation)) { IsBackground = true, Name = PortName + " events" }.Start();
         }
 
@@ -83,11 +87,6 @@ namespace System.IO.Ports
                 wire.Clear();
                 Monitor.PulseAll(sync);
             }
-        }
-
-        public void Dispose()
-        {
-            Close();
         }
 
         public Stream BaseStream
