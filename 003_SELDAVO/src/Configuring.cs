@@ -102,7 +102,10 @@ namespace SELDAVO
 
         private void Configuring_Load(object sender, EventArgs e)
         {
-            backgroundWorker1.RunWorkerAsync();
+            // Mono raises Load again when setting MdiParent recreates the handle; the worker is
+            // already running then.
+            if (!backgroundWorker1.IsBusy)
+                backgroundWorker1.RunWorkerAsync();
         }
 
         #region Windows Form Designer generated code
