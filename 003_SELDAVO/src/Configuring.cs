@@ -102,8 +102,7 @@ namespace SELDAVO
 
         private void Configuring_Load(object sender, EventArgs e)
         {
-            // Mono raises Load again when setting MdiParent recreates the handle; the worker is
-            // already running then.
+            // Mono raises Load again when setting MdiParent re-creates the handle.
             if (!backgroundWorker1.IsBusy)
                 backgroundWorker1.RunWorkerAsync();
         }
