@@ -39,7 +39,7 @@ namespace SELDAVO.Tests
             Save(Dir + "NameOptions.nme", new SystemNaming { SysName = SavedName });
             File.WriteAllText(Dir + "Client.ini", "ServerAddress:127.0.0.1:1\r\n");
             foreach (string icon in new[] { "Antenna Grn.ico", "Antenna Red.ico" })
-                File.Copy(Path.Combine(Path.GetDirectoryName(typeof(SELDAVO).Assembly.Location), icon), Dir + icon, true);
+                File.Copy(Path.Combine(Path.GetDirectoryName(new Uri(typeof(SELDAVO).Assembly.CodeBase).LocalPath), icon), Dir + icon, true);
         }
 
         public MainWindowTests(ProgramFixture fixture)
@@ -77,12 +77,12 @@ namespace SELDAVO.Tests
             return Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
         }
 
-        /// <summary>The middle of the generator's first band (texts like "L1 : 1585.0 - 1415.0").</summary>
+        /// <summary>The middle of the generator's lowest band (texts like "L1 : 1585.0 - 1415.0").</summary>
         private decimal InBand()
         {
-            string band = fx.Ui(() => Main.SigGen[0].menuItem_FreqBands.MenuItems[0].Text);
-            decimal[] edges = band.Split(':')[1].Split(',')[0].Split('-').Select(s => decimal.Parse(s.Trim())).ToArray();
-            return Math.Round((edges[0] + edges[1]) / 2);
+            string[] bands = fx.Ui(() => Main.SigGen[0].menuItem_FreqBands.MenuItems.Cast<MenuItem>().Select(m => m.Text).ToArray());
+            return bands.Select(b => b.Split(':')[1].Split(',')[0].Split('-').Select(s => decimal.Parse(s.Trim())).Sum() / 2)
+                .Select(m => Math.Round(m)).Min();
         }
 
         private decimal Freq

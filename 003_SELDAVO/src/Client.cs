@@ -190,7 +190,7 @@ namespace SELDAVO
                 }
                 lock (strServerPort)
                 {
-                    _port = Convert.ToInt16(strServerPort);
+                    _port = Convert.ToInt32(strServerPort);
                 }
                 IPEndPoint ipEnd = new IPEndPoint(ipAddress, _port);
 

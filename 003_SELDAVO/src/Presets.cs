@@ -162,7 +162,7 @@ namespace SELDAVO
             // btnPreset6
             // 
             this.btnPreset6.Enabled = false;
-            this.btnPreset6.Location = new System.Drawing.Point(464, 4);
+            this.btnPreset6.Location = new System.Drawing.Point(4, 48);
             this.btnPreset6.Name = "btnPreset6";
             this.btnPreset6.Size = new System.Drawing.Size(88, 40);
             this.btnPreset6.TabIndex = 5;
@@ -172,7 +172,7 @@ namespace SELDAVO
             // btnPreset7
             // 
             this.btnPreset7.Enabled = false;
-            this.btnPreset7.Location = new System.Drawing.Point(556, 4);
+            this.btnPreset7.Location = new System.Drawing.Point(96, 48);
             this.btnPreset7.Name = "btnPreset7";
             this.btnPreset7.Size = new System.Drawing.Size(88, 40);
             this.btnPreset7.TabIndex = 6;
@@ -182,7 +182,7 @@ namespace SELDAVO
             // btnPreset8
             // 
             this.btnPreset8.Enabled = false;
-            this.btnPreset8.Location = new System.Drawing.Point(648, 4);
+            this.btnPreset8.Location = new System.Drawing.Point(188, 48);
             this.btnPreset8.Name = "btnPreset8";
             this.btnPreset8.Size = new System.Drawing.Size(88, 40);
             this.btnPreset8.TabIndex = 7;
@@ -192,7 +192,7 @@ namespace SELDAVO
             // btnPreset9
             // 
             this.btnPreset9.Enabled = false;
-            this.btnPreset9.Location = new System.Drawing.Point(740, 4);
+            this.btnPreset9.Location = new System.Drawing.Point(280, 48);
             this.btnPreset9.Name = "btnPreset9";
             this.btnPreset9.Size = new System.Drawing.Size(88, 40);
             this.btnPreset9.TabIndex = 8;
@@ -202,7 +202,7 @@ namespace SELDAVO
             // btnPreset10
             // 
             this.btnPreset10.Enabled = false;
-            this.btnPreset10.Location = new System.Drawing.Point(832, 4);
+            this.btnPreset10.Location = new System.Drawing.Point(372, 48);
             this.btnPreset10.Name = "btnPreset10";
             this.btnPreset10.Size = new System.Drawing.Size(88, 40);
             this.btnPreset10.TabIndex = 9;
@@ -212,7 +212,7 @@ namespace SELDAVO
             // Presets
             // 
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
-            this.ClientSize = new System.Drawing.Size(924, 48);
+            this.ClientSize = new System.Drawing.Size(464, 92);
             this.Controls.Add(this.btnPreset10);
             this.Controls.Add(this.btnPreset9);
             this.Controls.Add(this.btnPreset8);
