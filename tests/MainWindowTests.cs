@@ -29,17 +29,16 @@ namespace SELDAVO.Tests
         private static string Dir => Application.StartupPath + "\\";
 
         /// <summary>
-        /// Before the program starts: the names it must restore, a server address (on this
-        /// machine) for Network Settings, and the icons the program ships, in the folder the
-        /// program takes for its own (the test host's).
+        /// Before the program starts: the names it must restore, and the files the program ships
+        /// (its server address, on this machine, and its icons) in the folder it takes for its own,
+        /// the test host's.
         /// </summary>
         [System.Runtime.CompilerServices.ModuleInitializer]
         internal static void BeforeStart()
         {
             Save(Dir + "NameOptions.nme", new SystemNaming { SysName = SavedName });
-            File.WriteAllText(Dir + "Client.ini", "ServerAddress:127.0.0.1:1\r\n");
-            foreach (string icon in new[] { "Antenna Grn.ico", "Antenna Red.ico" })
-                File.Copy(Path.Combine(Path.GetDirectoryName(new Uri(typeof(SELDAVO).Assembly.CodeBase).LocalPath), icon), Dir + icon, true);
+            foreach (string file in new[] { "Client.ini", "Antenna Grn.ico", "Antenna Red.ico" })
+                File.Copy(Path.Combine(Path.GetDirectoryName(new Uri(typeof(SELDAVO).Assembly.CodeBase).LocalPath), file), Dir + file, true);
         }
 
         public MainWindowTests(ProgramFixture fixture)
@@ -255,6 +254,7 @@ namespace SELDAVO.Tests
             TcpListener server = new TcpListener(IPAddress.Loopback, 0);
             server.Start();
             string port = ((IPEndPoint)server.LocalEndpoint).Port.ToString();
+            string before = File.Exists(Dir + "Client.ini") ? File.ReadAllText(Dir + "Client.ini") : null;
             try
             {
                 fx.Ui(() =>
@@ -278,6 +278,8 @@ namespace SELDAVO.Tests
             finally
             {
                 server.Stop();
+                if (before != null)
+                    File.WriteAllText(Dir + "Client.ini", before);
             }
         }
 
