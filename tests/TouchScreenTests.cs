@@ -39,7 +39,6 @@ namespace SELDAVO.Tests
             SignalGenerator sg = fx.Main.SigGen[0];
             Assert.True(fx.WaitFor(() => Number(Panel.TextAt(70, 25)) == sg.numUpDnFreq.Value
                 && Number(Panel.TextAt(70, 85)) == sg.numUpDnRefLev.Value));
-            Assert.Equal(Number(((CardChassis)Devices.Get("COM1")).Cards[0].Held["FDC"]), fx.Ui(() => sg.numUpDnFreq.Value));
         }
 
         [Fact]

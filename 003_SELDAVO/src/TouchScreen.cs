@@ -26,7 +26,21 @@ namespace SELDAVO
 
         private SELDAVO Creater;
         public Constants myConstants;
-        public MENUSTATE CurrentMenuState { get; set; }
+        private MENUSTATE menuState;
+
+        /// <summary>The menu the panel shows; setting it has the windows draw that menu's values.</summary>
+        public MENUSTATE CurrentMenuState
+        {
+            get
+            {
+                return menuState;
+            }
+            set
+            {
+                menuState = value;
+                OnTSMenuStateChange(new TSMenuStateEventArgs(value));
+            }
+        }
         public bool TwoBsBerts { get; set; }
         public int BitSyncCh { get; set; }
 
@@ -113,7 +127,7 @@ namespace SELDAVO
         private void ChangeMenu(string macro, MENUSTATE state, bool fromReturn)
         {
             Creater.CommTS.AddToOutputQueue(SetupMacro(macro), 100);
-            CurrentMenuState = state;
+            menuState = state;
             OnTSMenuStateChange(new TSMenuStateEventArgs(state, fromReturn));
         }
 
