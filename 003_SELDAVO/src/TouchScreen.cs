@@ -41,6 +41,7 @@ namespace SELDAVO
                 OnTSMenuStateChange(new TSMenuStateEventArgs(value));
             }
         }
+
         public bool TwoBsBerts { get; set; }
         public int BitSyncCh { get; set; }
 
