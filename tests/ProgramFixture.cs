@@ -29,7 +29,9 @@ namespace SELDAVO.Tests
                     Thread.CurrentThread.IsBackground = false;
                     Main = new SELDAVO();
                     Thread.CurrentThread.IsBackground = true;
-                    Main.Shown += (s, e) => ready.Set();
+                    // The main window shows itself in its constructor, so Shown is over by now; ready
+                    // is set once the message loop runs.
+                    Main.BeginInvoke((Action)(() => ready.Set()));
                     Application.Run(Main);
                 }
                 catch (Exception ex)

@@ -1,5 +1,6 @@
 using System.Globalization;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using SerialStandIn;
 using Xunit;
@@ -63,7 +64,10 @@ namespace SELDAVO.Tests
             {
                 Assert.True(fx.Ui(() =>
                 {
+                    // A start in the foreground, as the fixture's (ProgramFixture)
+                    Thread.CurrentThread.IsBackground = false;
                     SELDAVO second = new SELDAVO();
+                    Thread.CurrentThread.IsBackground = true;
                     bool closed = second.CommTS == null && second.TS == null && second.strTSType == "NONE";
                     second.Dispose();
                     return closed;
