@@ -46,9 +46,10 @@ namespace SELDAVO.Tests
             return fx.Ui(() => F<Control>(o, label).Text);
         }
 
+        /// <summary>Clicks a button, shown or not (PerformClick acts only on a button that can take the focus).</summary>
         private void Click(object o, string button)
         {
-            fx.Ui(() => F<Button>(o, button).PerformClick());
+            fx.Ui(() => typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(F<Button>(o, button), new object[] { EventArgs.Empty }));
         }
 
         private static double Num(string text)
@@ -121,6 +122,7 @@ namespace SELDAVO.Tests
         [Fact]
         public void BerTestCountsInjectedErrors()
         {
+            fx.Ui(() => sg.lblBS0rate_Value = 1000000);
             RunWithErrors(false);
             Assert.Equal(100000u, Long(Board(1), 82));
             Assert.True(fx.WaitFor(() => Text(sg, "lblBERcurrent") == "1E-03"), Text(sg, "lblBERcurrent"));
@@ -145,7 +147,7 @@ namespace SELDAVO.Tests
                 sg.cboFS_WPF_Value = 64;
                 sg.cboFS_Thresh_Value = 15;
             });
-            if (Text(sg, "lblFSLock") == "OFF")
+            if (!F<bool>(sg, "boolFS_ON"))
                 Click(sg, "btnFS");
             Assert.True(fx.WaitFor(() => Text(sg, "lblFSLock") == "LOCK"), Text(sg, "lblFSLock"));
             ushort[] b = Board(1);
@@ -195,7 +197,8 @@ namespace SELDAVO.Tests
 
             RunWithErrors(true);
             Assert.True(fx.WaitFor(() => Text(ctl, "lblBERcurrent") == "1E-03"), Text(ctl, "lblBERcurrent"));
-            Click(ctl, "btnFS");
+            if (!F<bool>(ctl, "boolFS_ON"))
+                Click(ctl, "btnFS");
             Assert.True(fx.WaitFor(() => Text(ctl, "lblFSLock") == "LOCK"), Text(ctl, "lblFSLock"));
             Assert.Equal(0x1111, b[1]);                  // bit sync, PN, BERT and frame sync on
             fx.Ui(() => ctl.BER_ON = false);
@@ -207,7 +210,7 @@ namespace SELDAVO.Tests
             foreach (int n in new[] { 1, 2 })
             {
                 object panel = n == 1 ? (object)sg : sg.bsbertCtl;
-                if (Text(panel, "lblFSLock") == "OFF")
+                if (!F<bool>(panel, "boolFS_ON"))
                     Click(panel, "btnFS");
                 var item = F<MenuItem>(fx.Main, "menuItemFramerCount" + n);
                 fx.Main.BeginInvoke(new Action(() => item.PerformClick()));
@@ -216,7 +219,7 @@ namespace SELDAVO.Tests
                 Form counts = null;
                 Assert.True(fx.WaitFor(() => (counts = Application.OpenForms.OfType<FramerCountsDisplay>().FirstOrDefault(f => f.Text.EndsWith("[" + n + "]"))) != null));
                 Assert.Equal(260, Board(n)[101]);           // (2048 + 32) / 8 words a frame
-                Assert.True(fx.WaitFor(() => Num(Text(counts, "lblLock")) >= 1 && Num(Text(counts, "lblDqm")) > 0));
+                Assert.True(fx.WaitFor(() => Num(Text(counts, "lblLock")) >= 1 && Num(Text(counts, "lblDqm")) > 0), Text(counts, "lblLock") + " " + Text(counts, "lblDqm"));
                 fx.Ui(() => counts.Close());
             }
         }
@@ -255,7 +258,7 @@ namespace SELDAVO.Tests
             Assert.All(rows.SelectMany(r => r.Skip(1)), ber => Assert.InRange(Num(ber), 5e-4, 2e-3));
             Assert.Equal(2, fx.Ui(() => F<Chart>(auto, "chartBERT").Series[1].Points.Count));
 
-            fx.Main.BeginInvoke(new Action(() => F<Button>(auto, "btnBertTestPrint").PerformClick()));
+            fx.Main.BeginInvoke(new Action(() => Click(auto, "btnBertTestPrint")));
             BertPrintForm print = null;
             Assert.True(fx.WaitFor(() => (print = Application.OpenForms.OfType<BertPrintForm>().FirstOrDefault()) != null));
             Assert.StartsWith("SELDAVO BERT", fx.Ui(() => print.Text));
