@@ -270,8 +270,9 @@ namespace SELDAVO.Tests
                         typeof(BertPrintForm).GetMethod("printDocument1_PrintPage", BindingFlags.NonPublic | BindingFlags.Instance)
                             .Invoke(print, new object[] { null, new PrintPageEventArgs(g, new Rectangle(50, 50, 750, 1000), new Rectangle(0, 0, 850, 1100), null) });
                 });
-                // the curve of bit sync 1 is drawn in blue
-                Assert.Contains(Enumerable.Range(0, 170 * 220), i => { Color c = page.GetPixel(i % 170 * 5, i / 170 * 5); return c.B > 200 && c.R < 80 && c.G < 80; });
+                // the curves, in the series' colours, are on the page
+                var colours = new[] { Color.Blue.ToArgb(), Color.FromArgb(192, 64, 0).ToArgb() };
+                Assert.Contains(Enumerable.Range(0, 850 * 1100), i => colours.Contains(page.GetPixel(i % 850, i / 850).ToArgb()));
             }
             fx.Ui(() => print.Close());
             fx.Ui(() => auto.Close());
