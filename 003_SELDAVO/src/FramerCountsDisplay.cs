@@ -80,7 +80,8 @@ namespace SELDAVO
                 values[i].Text = "0";
                 this.tableLayoutPanel1.Controls.Add(values[i], 1, i);
             }
-            this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.AutoSize = true;
+            this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             this.tableLayoutPanel1.Padding = new System.Windows.Forms.Padding(8);
             this.tableLayoutPanel1.RowCount = 6;
@@ -88,7 +89,7 @@ namespace SELDAVO
             // 
             // FramerCountsDisplay
             // 
-            this.ClientSize = new System.Drawing.Size(260, 170);
+            this.ClientSize = new System.Drawing.Size(260, 150);
             this.Controls.Add(this.tableLayoutPanel1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.Name = "FramerCountsDisplay";
