@@ -24,7 +24,10 @@ namespace SELDAVO.Tests
             {
                 try
                 {
+                    // The start-up sends its queues itself only on a foreground thread, as the
+                    // program's own main thread is (SerialTerm.OutputData).
                     Main = new SELDAVO();
+                    Thread.CurrentThread.IsBackground = true;
                     Main.Shown += (s, e) => ready.Set();
                     Application.Run(Main);
                 }
@@ -35,7 +38,6 @@ namespace SELDAVO.Tests
                 }
             });
             uiThread.SetApartmentState(ApartmentState.STA);
-            uiThread.IsBackground = true;
             uiThread.Start();
             ready.WaitOne(TimeSpan.FromMinutes(3));
             if (failure != null)
