@@ -188,21 +188,21 @@ namespace SELDAVO
                                 for (int i = 0; i < Creater.intNumOfDevs; i++)
                                 {
                                     // Both the previous frequency and the new one are tested
-                                    // against the same two windows, 50.9 to 52.5 and 44 to 49.4.
+                                    // against the C bands, 5090 to 5250 and 4400 to 4940 MHz.
                                     // If both lie inside, this device is skipped and its
                                     // attenuation is left alone.
-                                    if (52.5M >= CurrentnumUpDnFreq && CurrentnumUpDnFreq >= 50.9M ||
-                                        49.4M >= CurrentnumUpDnFreq && CurrentnumUpDnFreq >= 44)
+                                    if (5250M >= CurrentnumUpDnFreq && CurrentnumUpDnFreq >= 5090M ||
+                                        4940M >= CurrentnumUpDnFreq && CurrentnumUpDnFreq >= 4400)
                                     {
-                                        if (52.5M >= Convert.ToDecimal(e.CmdData) && Convert.ToDecimal(e.CmdData) >= 50.9M ||
-                                            49.4M >= Convert.ToDecimal(e.CmdData) && Convert.ToDecimal(e.CmdData) >= 44)
+                                        if (5250M >= Convert.ToDecimal(e.CmdData) && Convert.ToDecimal(e.CmdData) >= 5090M ||
+                                            4940M >= Convert.ToDecimal(e.CmdData) && Convert.ToDecimal(e.CmdData) >= 4400)
                                         {
                                             continue;
                                         }
                                     }
 
-                                    if (52.5M >= CurrentnumUpDnFreq && CurrentnumUpDnFreq >= 50.9M ||
-                                        49.4M >= CurrentnumUpDnFreq && CurrentnumUpDnFreq >= 44)
+                                    if (5250M >= CurrentnumUpDnFreq && CurrentnumUpDnFreq >= 5090M ||
+                                        4940M >= CurrentnumUpDnFreq && CurrentnumUpDnFreq >= 4400)
                                     {
                                         // Leaving the windows moves the attenuation by 10 dB. A
                                         // level of -5 sets 15 dB of attenuation and reads back as
@@ -218,10 +218,10 @@ namespace SELDAVO
                                                                -1) +
                                                               10;
                                     }
-                                    else if (52.5M >= Convert.ToDecimal(e.CmdData) &&
-                                             Convert.ToDecimal(e.CmdData) >= 50.9M ||
-                                             49.4M >= Convert.ToDecimal(e.CmdData) &&
-                                             Convert.ToDecimal(e.CmdData) >= 44)
+                                    else if (5250M >= Convert.ToDecimal(e.CmdData) &&
+                                             Convert.ToDecimal(e.CmdData) >= 5090M ||
+                                             4940M >= Convert.ToDecimal(e.CmdData) &&
+                                             Convert.ToDecimal(e.CmdData) >= 4400)
                                     {
                                         // Entering the windows drops the 10 dB offset. A level of
                                         // -5 sets 5 dB, and the control takes the negated
