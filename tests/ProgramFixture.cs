@@ -24,8 +24,9 @@ namespace SELDAVO.Tests
             {
                 try
                 {
-                    // The start-up sends its queues itself only on a foreground thread, as the
-                    // program's own main thread is (SerialTerm.OutputData).
+                    // The start runs in the foreground, as Program's does: SerialTermClass.OutputData
+                    // takes a background thread for its own output thread and never returns on one.
+                    Thread.CurrentThread.IsBackground = false;
                     Main = new SELDAVO();
                     Thread.CurrentThread.IsBackground = true;
                     Main.Shown += (s, e) => ready.Set();
@@ -38,6 +39,7 @@ namespace SELDAVO.Tests
                 }
             });
             uiThread.SetApartmentState(ApartmentState.STA);
+            uiThread.IsBackground = true;
             uiThread.Start();
             ready.WaitOne(TimeSpan.FromMinutes(3));
             if (failure != null)
