@@ -26,7 +26,7 @@ namespace SELDAVO.Tests
 
         private ToolStripMenuItem Installed => F<ToolStripMenuItem>(fx.Main.CalibrationWindow, "dQMTesterInstalledToolStripMenuItem");
 
-        private static bool PortOpen => typeof(Device).GetField("Port", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Devices.Get("COM12")) != null;
+        private static bool PortOpen => Devices.Get("COM12").Port != null;
 
         /// <summary>Marks the tester installed, opens Windows ▸ DQM Test and pushes the framer set-up.</summary>
         private FormDqmCapture OpenWithFramer()
@@ -53,6 +53,7 @@ namespace SELDAVO.Tests
                 Installed.PerformClick();
                 Assert.True(PortOpen);
                 Assert.True(F<MenuItem>(fx.Main, "menuItemDqmLog").Visible);
+                Assert.True(Properties.Settings.Default.DQMTesterInstalled);
             });
         }
 
@@ -87,6 +88,21 @@ namespace SELDAVO.Tests
                 // No errors at -60 dBm, errors at -100 dBm
                 Assert.True(fx.WaitFor(() => F<Label>(w, "lblDqm").Text.StartsWith("DQM 120.0 dB") == (level == -60M)), fx.Ui(() => F<Label>(w, "lblDqm").Text));
             }
+        }
+
+        [Fact]
+        public void AFrameCutAtTheEndOfAReadKeepsItsStartMarker()
+        {
+            DqmSerialPort port = new DqmSerialPort(fx.Main, "COM99");
+            byte[] frame = new byte[Constants_DQM.FrameLength];
+            frame[0] = 0xA5;
+            frame[frame.Length - 1] = 0x5A;
+            byte[] two = frame.Concat(frame).ToArray(), buffer = new byte[0];
+            int lost = 0, found = 0;
+            port.FrameParser(two.Take(two.Length - 1).ToArray(), ref buffer, ref lost, ref found, null);
+            port.FrameParser(two.Skip(two.Length - 1).ToArray(), ref buffer, ref lost, ref found, null);
+            Assert.Equal(2, found);
+            Assert.Equal(0, lost);
         }
     }
 }

@@ -40,8 +40,8 @@ namespace SELDAVO
             InitializeComponent();
             sigGen = sg;
             stream = dqmStream;
-            numUpDnLevel.Value = Math.Max(numUpDnLevel.Minimum, Math.Min(numUpDnLevel.Maximum, sg.numUpDnRefLev_Value));
-            FrameSyncOnChanged(sg, sg.FrameSyncOn);
+            numUpDnLevel.Value = Math.Max(numUpDnLevel.Minimum, Math.Min(numUpDnLevel.Maximum, sigGen.numUpDnRefLev_Value));
+            FrameSyncOnChanged(sigGen, sigGen.FrameSyncOn);
             debug.PlotDataEvent += debug_PlotDataEvent;
             debug.ClearPlot += debug_ClearPlot;
             debug.FormClosing += debug_FormClosing;
