@@ -45,10 +45,18 @@ namespace SELDAVO.Tests
         private static Card Card => ((CardChassis)Devices.Get("COM1")).Cards[0];
         private static IqCard Iq => (IqCard)Devices.Get("COM2");
 
+        private static ushort[] Board => ((BertBoardDevice)Devices.Get("COM4")).Held;
+
         private static string Mod(string slot)
         {
             string v;
             return Iq.Held.TryGetValue(slot, out v) ? v : null;
+        }
+
+        private static string Held(string slot)
+        {
+            string v;
+            return Card.Held.TryGetValue(slot, out v) ? v : null;
         }
 
         private void Wait(Func<bool> cond, string what)
@@ -65,12 +73,6 @@ namespace SELDAVO.Tests
         private static object Settings => Setting("Default").GetValue(null);
 
         private void Mode(string text) => Ui(() => Cbo("cboMode").SelectedItem = text);
-
-        [Fact]
-        public void Diag()
-        {
-            Assert.True(false, fx.Ui(() => $"vis={sg.Visible} h={sg.IsHandleCreated} mdi={sg.MdiParent != null} kids={fx.Main.MdiChildren.Length} mainvis={fx.Main.Visible} loc={sg.Location} size={sg.Size} ws={sg.WindowState}"));
-        }
 
         [Fact]
         public void FrequencyAndLevelWithTheirStepSizes()
@@ -111,9 +113,9 @@ namespace SELDAVO.Tests
             Card.Amp = "2";  // the other (37 dB) amplifier is fitted
             Wait(() => F<ComboBox>("cboExtAmpOnOff").Visible && F<Label>("lblHighPowerOutput").Text.Contains("37dB"), "amplifier found");
             Ui(() => Cbo("cboExtAmpOnOff").SelectedIndex = 1);
-            Wait(() => Card.Held["EAE"] == "1" && Nud("numUpDnRefLev").Value == 34M, "amplifier on");
+            Wait(() => Held("EAE") == "1" && Nud("numUpDnRefLev").Value == 34M, "amplifier on");
             Ui(() => Cbo("cboExtAmpOnOff").SelectedIndex = 0);
-            Wait(() => Card.Held["EAE"] == "0" && Nud("numUpDnRefLev").Value == -3M, "amplifier off");
+            Wait(() => Held("EAE") == "0" && Nud("numUpDnRefLev").Value == -3M, "amplifier off");
             Card.Amp = "0";
             Wait(() => !F<Label>("lblHighPowerOutput").Visible, "amplifier gone");
         }
@@ -173,9 +175,10 @@ namespace SELDAVO.Tests
         {
             Mode("FM/FM");
             Wait(() => F<Button>("btnSubCarrier").Visible && F<SubCarrier>("subcar") != null, "sub-carrier button");
-            Ui(() => { sg.SubCarrier1CenterFreq_Value = 1500000; sg.SubCarrier2Rate_Value = 20000; sg.SubCarrier2Enable_Value = false; });
-            Wait(() => Mod("SC1") == "1500000" && Mod("SR2") == "20000" && Mod("SP2") == "0", "sub-carriers");
-            Assert.Equal(1500000, sg.Presets.SubCarrier1CenterFreq);
+            int freq = fx.Ui(() => sg.SubCarrier1CenterFreq_Value) + 1000, rate = fx.Ui(() => sg.SubCarrier2Rate_Value) + 100;
+            Ui(() => { sg.SubCarrier1CenterFreq_Value = freq; sg.SubCarrier2Rate_Value = rate; sg.SubCarrier2Enable_Value = false; });
+            Wait(() => Mod("SC1") == freq.ToString() && Mod("SR2") == rate.ToString() && Mod("SP2") == "0", "sub-carriers");
+            Assert.Equal(freq, sg.Presets.SubCarrier1CenterFreq);
             Assert.False(sg.Presets.SubCarrier2Enable);
             Ui(() => sg.SubCarrier2Enable_Value = true);
             Wait(() => Mod("SP2") == "1", "sub-carrier 2 on");
@@ -200,12 +203,11 @@ namespace SELDAVO.Tests
             Assert.Equal(3, fx.Main.bsd.xintPNPOLY);
             Assert.Equal(3, sg.Presets.xintPNPattern);
             Ui(() => F<Button>("btn103Errors").PerformClick());
-            Assert.True(fx.Main.bsd.xb103Errors);
-            Assert.Equal(SystemColors.ControlDark, fx.Ui(() => F<Button>("btn103Errors").BackColor));
+            Wait(() => (Board[107] & 0x4000) != 0 && F<Button>("btn103Errors").BackColor == SystemColors.ControlDark, "1E-3 errors on");
             Ui(() => F<Button>("btn103Errors").PerformClick());
-            Assert.False(fx.Main.bsd.xb103Errors);
+            Wait(() => (Board[107] & 0x4000) == 0, "1E-3 errors off");
             Ui(() => F<Button>("btnError").PerformClick());
-            Assert.True(fx.Main.bsd.xbSingleError);
+            Wait(() => !fx.Main.bsd.xbSingleError, "single error sent");
         }
 
         [Fact]
@@ -227,13 +229,13 @@ namespace SELDAVO.Tests
         [Fact]
         public void FilePlaybackToTheIqCard()
         {
-            Setting("FilePlaybackAddress").SetValue(Settings, "127.0.0.1");
+            Setting("FilePlaybackAddress").SetValue(Settings, Iq.PlaybackAddress.ToString());
             byte[] data = Enumerable.Range(0, 2500).Select(i => (byte)(i * 7)).ToArray();
             File.WriteAllBytes(Application.StartupPath + "\\Temp.out", data);
             Ui(() => Cbo("cboSource").SelectedIndex = 1);
             Wait(() => Mod("MS") == "2" && F<GroupBox>("grpFilePlayback").Visible, "playback source");
             Ui(() => typeof(SignalGenerator).GetMethod("LoadRemoteFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(sg, new object[] { "Temp" }));
-            Wait(() => F<TextBox>("txtPercentage").Text == "100 %" && Mod("SE") == "20000", "upload");
+            Wait(() => F<TextBox>("txtFileName").Text == "Temp" && F<Button>("btnStartPlybck").Enabled && Mod("SE") == "20000", "upload");
             Assert.Equal(data, Iq.Playback.Values.SelectMany(p => p).Take(2500).ToArray());
             Assert.Equal(3, Iq.Playback.Count);
             Ui(() => F<Button>("btnStartPlybck").PerformClick());

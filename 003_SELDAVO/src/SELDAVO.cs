@@ -466,6 +466,8 @@ namespace SELDAVO
             }
             SplashWin.Close();
             base.Show();
+            // Mono keeps MDI children hidden that were shown before their parent.
+            foreach (SignalGenerator sg in SigGen) sg?.Show();
             this.BringToFront();
             this.Client.Connect(); // Start the connect procedure
             if (bs != null && bsd.xintCPU == (int)BS_Data.CPU_TYPE.DQM)

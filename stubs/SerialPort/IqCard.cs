@@ -3,10 +3,11 @@
 // setting (Devices.cs); a lone CR (the program's flush) with ACK (0x06); a setting, two capital
 // letters and a value ("MR1000", "SC2,1500": the slot runs to the comma), is kept in Held and
 // acknowledged with ACK; anything else gets NAK (0x15).
-// File playback data comes by UDP to 127.0.0.1:11004 (the program's FilePlaybackAddress setting):
-// packets of "SN" + 8-digit number + 1024 data bytes + 0x55. One in that form is kept in Playback
-// under its number and answered ACK (0x06) + its number's low byte to the sender's port 11003, any
-// other NAK (0x15); "ST4" clears Playback.
+// File playback data comes by UDP to port 11004 of PlaybackAddress (for the program's
+// FilePlaybackAddress setting): 127.0.0.1, or 127.1.x.y from the process id when another run on
+// this machine holds that. Packets of "SN" + 8-digit number + 1024 data bytes + 0x55: one in that
+// form is kept in Playback under its number and answered ACK (0x06) + its number's low byte to the
+// sender's port 11003, any other NAK (0x15); "ST4" clears Playback.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,20 +24,23 @@ namespace SerialStandIn
         private readonly List<byte> rx = new List<byte>();
         /// <summary>File playback data by packet number.</summary>
         public readonly SortedDictionary<int, byte[]> Playback = new SortedDictionary<int, byte[]>();
-        private UdpClient udp;
+        public readonly IPAddress PlaybackAddress = IPAddress.Loopback;
+        private readonly UdpClient udp = new UdpClient { ExclusiveAddressUse = true };
 
         public IqCard(string version)
         {
             Version = version;
             try
             {
-                udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 11004));
-                udp.BeginReceive(Packet, null);
+                udp.Client.Bind(new IPEndPoint(PlaybackAddress, 11004));
             }
             catch (SocketException)
             {
-                // the port is taken: this card takes no playback data
+                int id = System.Diagnostics.Process.GetCurrentProcess().Id;
+                PlaybackAddress = new IPAddress(new byte[] { 127, 1, (byte)(id >> 8), (byte)(id % 254 + 1) });
+                udp.Client.Bind(new IPEndPoint(PlaybackAddress, 11004));
             }
+            udp.BeginReceive(Packet, null);
         }
 
         private void Packet(IAsyncResult ar)
