@@ -38,6 +38,7 @@ namespace SELDAVO.Tests
         public void MainMenuShowsTheFirstCardsFrequencyAndLevel()
         {
             SignalGenerator sg = fx.Main.SigGen[0];
+            TouchPanel.Press("x100");   // the main menu afresh, whatever other tests left on the panel
             Assert.True(fx.WaitFor(() => Number(Panel.TextAt(70, 25)) == sg.numUpDnFreq.Value
                 && Number(Panel.TextAt(70, 85)) == sg.numUpDnRefLev.Value));
         }
