@@ -44,6 +44,8 @@ namespace SELDAVO
 		protected override void OnClosing(CancelEventArgs e)
 		{
 			CmdsOut.CMIX(0);
+			// The closed window is disposed, so its reply handler goes with it.
+			Creater.Comm1.Command -= new CommandEventHandler(this.Comm1_Command);
 		}
 		
 		//***********************************************
