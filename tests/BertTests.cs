@@ -24,6 +24,8 @@ namespace SELDAVO.Tests
         {
             this.fx = fx;
             sg = fx.Main.SigGen[0];
+            // the jobs run with the generator in a digital mode
+            fx.Ui(() => sg.cboMode_Value = (int)SigGenMode.PCMFM);
         }
 
         private static T F<T>(object o, string name)
