@@ -134,7 +134,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
 
         /// <summary>Draws titles, legend, axes and the enabled series into the rectangle.</summary>
-        public void Draw(Graphics g, Rectangle r)
+        private void Draw(Graphics g, Rectangle r)
         {
             ChartArea area = ChartAreas.FirstOrDefault() ?? new ChartArea();
             bool log = area.AxisY.IsLogarithmic;
