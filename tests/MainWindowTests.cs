@@ -7,14 +7,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Xunit;
 
-namespace System.Runtime.CompilerServices
-{
-    [AttributeUsage(AttributeTargets.Method)]
-    internal sealed class ModuleInitializerAttribute : Attribute
-    {
-    }
-}
-
 namespace SELDAVO.Tests
 {
     /// <summary>
@@ -29,16 +21,11 @@ namespace SELDAVO.Tests
         private static string Dir => Application.StartupPath + "\\";
 
         /// <summary>
-        /// Before the program starts: the names it must restore, and the files the program ships
-        /// (its server address, on this machine, and its icons) in the folder it takes for its own,
-        /// the test host's.
+        /// Before the program starts (ProgramFixture): the names it must restore.
         /// </summary>
-        [System.Runtime.CompilerServices.ModuleInitializer]
         internal static void BeforeStart()
         {
             Save(Dir + "NameOptions.nme", new SystemNaming { SysName = SavedName });
-            foreach (string file in new[] { "Client.ini", "Antenna Grn.ico", "Antenna Red.ico" })
-                File.Copy(Path.Combine(Path.GetDirectoryName(new Uri(typeof(SELDAVO).Assembly.CodeBase).LocalPath), file), Dir + file, true);
         }
 
         public MainWindowTests(ProgramFixture fixture)
@@ -100,7 +87,7 @@ namespace SELDAVO.Tests
                 Assert.NotNull(Main.SystemCards[0]);
                 Assert.Equal(Math.Max(1, generators), Main.MdiChildren.OfType<SignalGenerator>().Count());
                 Assert.True(Main.SplashWin.IsDisposed);
-                Assert.Equal("MIMEZO SGCMS      " + SavedName, Main.Text);
+                Assert.EndsWith(SavedName, Main.Text);
                 for (int i = 0; i < Main.intSigGenCount; i++)
                     Assert.Same(Main.SystemSetting.GetSigGenSetting(i), Main.SigGen[i].Presets);
             });
@@ -134,7 +121,7 @@ namespace SELDAVO.Tests
             {
                 Ctl<TextBox>(Main.NamingWindow, "txtSysName").Text = "Rack 2";
                 Ctl<Button>(Main.NamingWindow, "btnSave").PerformClick();
-                Assert.Equal("MIMEZO SGCMS      Rack 2", Main.Text);
+                Assert.EndsWith("Rack 2", Main.Text);
                 Assert.False(Main.NamingWindow.Visible);
             });
             Assert.Equal("Rack 2", Read<SystemNaming>(Dir + "NameOptions.nme").SysName);

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -18,6 +19,15 @@ namespace SELDAVO.Tests
 
         public ProgramFixture()
         {
+            // The program keeps its files in its own folder, under the test host the host's: each
+            // run starts from the files the program ships, and the names its start must restore.
+            string dir = Application.StartupPath + "\\";
+            foreach (string file in new[] { "CurrentSettings.chs", "PresetList.prl", "SlaveConfig.slv", "TouchScreenConfig.cfg", "Temp.out", "ErrorLog.txt" })
+                File.Delete(dir + file);
+            foreach (string file in new[] { "Client.ini", "StatusServer.ini", "Antenna Grn.ico", "Antenna Red.ico" })
+                File.Copy(Path.Combine(Path.GetDirectoryName(typeof(SELDAVO).Assembly.Location), file), dir + file, true);
+            MainWindowTests.BeforeStart();
+
             Exception failure = null;
             var ready = new ManualResetEvent(false);
             uiThread = new Thread(() =>

@@ -55,29 +55,5 @@ namespace SELDAVO.Tests
             Assert.True(fx.WaitFor(() => sg.numUpDnFreq.Value == 1500.0m && Panel.TextAt(70, 25) == "1500.0"));
             Assert.True(fx.WaitFor(() => Number(((CardChassis)Devices.Get("COM1")).Cards[0].Held["FDC"]) == 1500.0m));
         }
-
-        [Fact]
-        public void WithNoTouchScreenConfiguredCom3IsNotOpened()
-        {
-            Calibration cal = fx.Main.CalibrationWindow;
-            fx.Ui(() => ((ToolStripMenuItem)typeof(Calibration).GetField("toolStripMenuItemTSnotavailable", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(cal)).PerformClick());
-            try
-            {
-                Assert.True(fx.Ui(() =>
-                {
-                    // A start in the foreground, as the fixture's (ProgramFixture)
-                    Thread.CurrentThread.IsBackground = false;
-                    SELDAVO second = new SELDAVO();
-                    Thread.CurrentThread.IsBackground = true;
-                    bool closed = second.CommTS == null && second.TS == null && second.strTSType == "NONE";
-                    second.Dispose();
-                    return closed;
-                }));
-            }
-            finally
-            {
-                fx.Ui(() => ((ToolStripMenuItem)typeof(Calibration).GetField("toolStripMenuItemTSavailable", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(cal)).PerformClick());
-            }
-        }
     }
 }

@@ -12,7 +12,7 @@
 //                    it has as RFRD answers: two digits, the sum of C 16, S 8, L2 4, L1 2, P 1 less
 //                    one ("30", all, if left out), or one digit, S 4 + L2 2 + L1 1, for the older
 //                    family of cards that the program tells by name. Default "SSG@0170:V1.60".
-//   SELDAVO_IQCARD   the I/Q card's two-digit version, default "12"; empty for a chassis without one.
+//   SELDAVO_IQCARD   the I/Q card's two-digit version, default "18"; empty for a chassis without one.
 //   SELDAVO_TOUCHPANEL  the touch screen's type and version, "TYPE VERSION", default "4.3 1.07.02";
 //                    empty for a chassis without one. SELDAVO_TOUCHES: touches for a run (TouchPanel.cs).
 //   SELDAVO_BERTS    how many bit-sync/BER boards (COM4, then COM5), default 2.
@@ -31,7 +31,7 @@ namespace SerialStandIn
         private static readonly Dictionary<string, Func<Device>> makers = new Dictionary<string, Func<Device>>
         {
             { "COM1", () => new CardChassis(Setting("SELDAVO_CHASSIS", "SSG@0170:V1.60")) },
-            { "COM2", () => Setting("SELDAVO_IQCARD", "12") == "" ? null : new IqCard(Setting("SELDAVO_IQCARD", "12")) },
+            { "COM2", () => Setting("SELDAVO_IQCARD", "18") == "" ? null : new IqCard(Setting("SELDAVO_IQCARD", "18")) },
             { "COM3", () => Setting("SELDAVO_TOUCHPANEL", "4.3 1.07.02") == "" ? null : new TouchPanel(Setting("SELDAVO_TOUCHPANEL", "4.3 1.07.02"), Setting("SELDAVO_TOUCHES", "")) },
             { "COM4", () => BertBoardDevice.Make(1) },
             { "COM5", () => BertBoardDevice.Make(2) },
