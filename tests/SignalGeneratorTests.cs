@@ -19,14 +19,6 @@ namespace SELDAVO.Tests
         private readonly ProgramFixture fx;
         private readonly SignalGenerator sg;
 
-        /// <summary>An I/Q card new enough for the sub-carriers and multi-ray (before the start).</summary>
-        [System.Runtime.CompilerServices.ModuleInitializer]
-        internal static void IqCardVersion()
-        {
-            if (Environment.GetEnvironmentVariable("SELDAVO_IQCARD") == null)
-                Environment.SetEnvironmentVariable("SELDAVO_IQCARD", "18");
-        }
-
         public SignalGeneratorTests(ProgramFixture fx)
         {
             this.fx = fx;
