@@ -282,7 +282,7 @@ namespace SELDAVO.Tests
             saved.FaderRate = 7M;
             fx.Main.SystemSetting.SetSigGenSetting(saved, 0);
             Ui(() => fx.Main.LoadSigGenSettings(sg, false));
-            Wait(() => Card.Held["FDC"] == "2400.0" && Mod("RN") == "0" && Card.Held["FDR1"] == "00007", "preset loaded");
+            Wait(() => Held("FDC") == "2400.0" && Mod("RN") == "0" && Held("FDR1") == "00007", "preset loaded");
             Assert.Equal(2400.0M, fx.Ui(() => Nud("numUpDnFreq").Value));
             Assert.Equal(0, fx.Ui(() => Cbo("cboScramble").SelectedIndex));
         }
