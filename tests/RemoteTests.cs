@@ -64,8 +64,6 @@ namespace SELDAVO.Tests
             catch (Exception)
             {
             }
-            File.Delete(Path.Combine(Application.StartupPath, "Client.ini"));
-            File.Delete(Path.Combine(Application.StartupPath, "StatusServer.ini"));
         }
     }
 
@@ -120,7 +118,7 @@ namespace SELDAVO.Tests
         private void Answer(CommonDialog dialog, string file)
         {
             var form = (Form)typeof(CommonDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
-            Assert.True(Until(() => cs.Ui(() => form.Visible)));
+            Assert.True(Until(() => cs.Ui(() => form.Visible)), "file dialog not open");
             cs.Ui(() => { ((FileDialog)dialog).FileName = file; form.DialogResult = DialogResult.OK; return 0; });
         }
 
@@ -134,7 +132,7 @@ namespace SELDAVO.Tests
         {
             Reconnect();
             Assert.True(fx.Ui(() => fx.Main.Client.IsConnected));
-            var antenna = fx.Ui(() => fx.Main.Icon.ToBitmap().GetPixel(16, 20));
+            var antenna = fx.Ui(() => { var b = fx.Main.Icon.ToBitmap(); return b.GetPixel(b.Width / 2, b.Height * 5 / 8); });
             Assert.True(antenna.G > 100 && antenna.R < 50);
         }
 
@@ -165,7 +163,7 @@ namespace SELDAVO.Tests
             cs.Ui(() => { Field<Button>(creater, "btnSelectAll").PerformClick(); return 0; });
             cs.Window.BeginInvoke(new Action(() => Field<Button>(creater, "btnAssign").PerformClick()));
             Answer(Field<SaveFileDialog>(creater, "saveFileDialogGroup"), file);
-            Assert.True(Until(() => File.Exists(file) && new FileInfo(file).Length > 0));
+            Assert.True(Until(() => File.Exists(file) && new FileInfo(file).Length > 0), "no group preset file");
             cs.Ui(() => { creater.Close(); return 0; });
 
             fx.Ui(() => fx.Main.SigGen[0].numUpDnFreq.Value = saved + 10);
