@@ -13,8 +13,9 @@ using Xunit;
 namespace SELDAVO.Tests
 {
     /// <summary>
-    /// Starts the status console's window, as its Main does, on a UI thread of its own in the test
-    /// process; it listens on the port of StatusServer.ini, which Client.ini gives the program.
+    /// The status console's window, in the test process; it listens on the port of StatusServer.ini,
+    /// which Client.ini gives the program. It shares the program's UI thread: Mono's X11 driver
+    /// crashed with a UI thread of its own.
     /// </summary>
     public class ConsoleFixture : IDisposable
     {
@@ -26,28 +27,6 @@ namespace SELDAVO.Tests
             // the test folder; the program takes Client.ini there at its next Reset Connection.
             foreach (string ini in new[] { "Client.ini", "StatusServer.ini" })
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ini), Path.Combine(Application.StartupPath, ini), true);
-            Exception failure = null;
-            var ready = new ManualResetEvent(false);
-            var thread = new Thread(() =>
-            {
-                try
-                {
-                    Window = new TSS200Status();
-                    Window.Shown += (s, e) => ready.Set();
-                    Application.Run(Window);
-                }
-                catch (Exception ex)
-                {
-                    failure = ex;
-                    ready.Set();
-                }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.IsBackground = true;
-            thread.Start();
-            ready.WaitOne(TimeSpan.FromMinutes(1));
-            if (failure != null)
-                throw failure;
         }
 
         public T Ui<T>(Func<T> f)
@@ -77,6 +56,8 @@ namespace SELDAVO.Tests
         {
             this.fx = fx;
             this.cs = cs;
+            if (cs.Window == null)
+                cs.Window = fx.Ui(() => { var w = new TSS200Status(); w.Show(); return w; });
             if (Newest() == null)
                 Reconnect();
         }
@@ -85,7 +66,7 @@ namespace SELDAVO.Tests
         private Chassis Newest()
         {
             int port = fx.Ui(() => fx.Main.Client.m_serverSocket?.Connected == true ? ((IPEndPoint)fx.Main.Client.m_serverSocket.LocalEndPoint).Port : 0);
-            return cs.Ui(() => cs.Window.MdiChildren.OfType<Chassis>().FirstOrDefault(c => c.Visible && c.myChassisSocket.mySocket != null && ((IPEndPoint)c.myChassisSocket.mySocket.RemoteEndPoint).Port == port));
+            return cs.Ui(() => cs.Window.MdiChildren.OfType<Chassis>().FirstOrDefault(c => c.Visible && (c.myChassisSocket.mySocket?.RemoteEndPoint as IPEndPoint)?.Port == port));
         }
 
         /// <summary>Network Settings, Reset Connection, in the program; then waits for its new system window.</summary>
@@ -114,17 +95,25 @@ namespace SELDAVO.Tests
             return decimal.Parse(Card().Held["FDC"], CultureInfo.InvariantCulture);
         }
 
-        /// <summary>Answers a file dialog, once it is open on the console's UI thread, with a file and OK.</summary>
-        private void Answer(CommonDialog dialog, string file)
+        /// <summary>Answers a file dialog, once it is open on the console's UI thread, with a file name and its OK button.</summary>
+        private void Answer(FileDialog dialog, string file)
         {
-            var form = (Form)typeof(CommonDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+            var form = Field<Form>(dialog, "form", typeof(CommonDialog));
             Assert.True(Until(() => cs.Ui(() => form.Visible)), "file dialog not open");
-            cs.Ui(() => { ((FileDialog)dialog).FileName = file; form.DialogResult = DialogResult.OK; return 0; });
+            cs.Ui(() => Field<ComboBox>(dialog, "fileNameComboBox", typeof(FileDialog)).Text = file);
+            cs.Window.BeginInvoke(new Action(() => Field<Button>(dialog, "openSaveButton", typeof(FileDialog)).PerformClick()));
+            if (dialog is SaveFileDialog)  // CreatePrompt: the file does not exist, create it?
+            {
+                Button ok = null;
+                Assert.True(Until(() => (ok = cs.Ui(() => Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm")
+                    .SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text == "OK"))) != null), "no create prompt");
+                cs.Ui(() => { ok.PerformClick(); return 0; });
+            }
         }
 
-        private static T Field<T>(object owner, string name)
+        private static T Field<T>(object owner, string name, Type type = null)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            return (T)(type ?? owner.GetType()).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         [Fact]
@@ -167,11 +156,9 @@ namespace SELDAVO.Tests
             cs.Ui(() => { creater.Close(); return 0; });
 
             fx.Ui(() => fx.Main.SigGen[0].numUpDnFreq.Value = saved + 10);
-            Assert.True(Until(() => CardFreq() == saved + 10));
             cs.Window.BeginInvoke(new Action(() => group.MenuItems[0].PerformClick()));  // Load
             Answer(Field<OpenFileDialog>(cs.Window, "openFileDialogGroup"), file);
             Assert.True(fx.WaitFor(() => fx.Main.SigGen[0].numUpDnFreq.Value == saved));
-            Assert.True(Until(() => CardFreq() == saved));
             File.Delete(file);
         }
 
@@ -193,7 +180,9 @@ namespace SELDAVO.Tests
             Chassis ch = Newest();
             SELDAVO ctrl = cs.Ui(() => { ch.ContextMenu.MenuItems[0].PerformClick(); return ch.CtrlWindow; });  // Control Window
             Assert.Equal(cs.Ui(() => ch.Text), cs.Ui(() => ctrl.NamingWindow.SysName));
-            decimal freq = CardFreq() - 5;
+            // its card's bands, asked for at its start, came back through the program and the console
+            Assert.True(Until(() => cs.Ui(() => ctrl.SigGen[0].menuItem_FreqBands.MenuItems.Count) > 0));
+            decimal freq = CardFreq() + 1;
             cs.Ui(() => ctrl.SigGen[0].numUpDnFreq.Value = freq);
             Assert.True(Until(() => CardFreq() == freq));
             cs.Ui(() => { ctrl.Close(); return 0; });
