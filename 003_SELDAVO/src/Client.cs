@@ -257,6 +257,8 @@ namespace SELDAVO
             try
             {
                 int iRx = theSockId.m_currentSocket.EndReceive(asyn);
+                if (iRx == 0)
+                    return;  // this socket's other side is closed; receiving again would return at once, forever
 
                 byte[] byData = new byte[iRx];
                 for (int i = 0; i < iRx; i++)

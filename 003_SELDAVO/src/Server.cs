@@ -200,6 +200,8 @@ namespace SELDAVO
 			{
 				TCPCommandEventArgs tcpCmdEvArgs;
 				int iRx  = theSockPkt.m_currentSocket.EndReceive (asyn);
+				if (iRx == 0)
+					return;	// the client closed its side; receiving again would return at once, forever
 
 				//New code Parse the data to make sure it's right
 				Byte[] receivedData = new Byte[iRx];
