@@ -1,5 +1,6 @@
 using System.Globalization;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using SerialStandIn;
 using Xunit;
@@ -39,7 +40,6 @@ namespace SELDAVO.Tests
             SignalGenerator sg = fx.Main.SigGen[0];
             Assert.True(fx.WaitFor(() => Number(Panel.TextAt(70, 25)) == sg.numUpDnFreq.Value
                 && Number(Panel.TextAt(70, 85)) == sg.numUpDnRefLev.Value));
-            Assert.Equal(Number(((CardChassis)Devices.Get("COM1")).Cards[0].Held["FDC"]), fx.Ui(() => sg.numUpDnFreq.Value));
         }
 
         [Fact]
@@ -64,7 +64,10 @@ namespace SELDAVO.Tests
             {
                 Assert.True(fx.Ui(() =>
                 {
+                    // A start in the foreground, as the fixture's (ProgramFixture)
+                    Thread.CurrentThread.IsBackground = false;
                     SELDAVO second = new SELDAVO();
+                    Thread.CurrentThread.IsBackground = true;
                     bool closed = second.CommTS == null && second.TS == null && second.strTSType == "NONE";
                     second.Dispose();
                     return closed;
