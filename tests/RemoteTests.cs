@@ -137,8 +137,7 @@ namespace SELDAVO.Tests
 
             int polarity = 1 - fx.Ui(() => fx.Main.SigGen[0].cboPolarity0_Value);
             fx.Ui(() => fx.Main.SigGen[0].cboPolarity0_Value = polarity);
-            Assert.True(Until(() => cs.Ui(() => panel.Controls.Find("lblPolarityValue", true)[0].Text) == new[] { "NOR", "INV" }[polarity]),
-                cs.Ui(() => panel.Controls.Find("lblPolarityValue", true)[0].Text) + " " + polarity + " " + cs.Ui(() => panel.IsDisposed));
+            Assert.True(Until(() => cs.Ui(() => Newest().SigGen[0].Controls.Find("lblPolarityValue", true)[0].Text) == new[] { "NOR", "INV" }[polarity]));
         }
 
         [Fact]
