@@ -51,7 +51,8 @@ namespace SELDAVO
         {
             // Clean up any resources being used.
             backgroundWorker1.Dispose();
-            this.Close();
+            // Mono ignores Close while the MDI parent is still disabled (DONE enables it after this).
+            this.Dispose();
         }
 
         public void Configure(System.ComponentModel.BackgroundWorker worker, System.ComponentModel.DoWorkEventArgs e)

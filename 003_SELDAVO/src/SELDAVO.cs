@@ -465,6 +465,8 @@ namespace SELDAVO
                 boolFilePlayback = false;
             }
             SplashWin.Close();
+            // Mono leaves the MDI area of an auto-sized form at 1x1 pixels.
+            this.AutoSize = false;
             base.Show();
             // Mono keeps MDI children hidden that were shown before their parent.
             foreach (SignalGenerator sg in SigGen) sg?.Show();

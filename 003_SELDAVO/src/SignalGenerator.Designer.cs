@@ -249,6 +249,8 @@ namespace SELDAVO
 
             // lblInputFreq
             this.lblInputFreq.AutoSize = true;
+            this.lblInputFreq.Location = new System.Drawing.Point(27, 33);
+            this.lblInputFreq.Size = new System.Drawing.Size(124, 17);
             this.lblInputFreq.Text = "Frequency (MHz)";
 
             // numUpDnFreq
@@ -256,8 +258,10 @@ namespace SELDAVO
             this.numUpDnFreq.DecimalPlaces = 1;
             this.numUpDnFreq.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F);
             this.numUpDnFreq.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
+            this.numUpDnFreq.Location = new System.Drawing.Point(31, 40);
             this.numUpDnFreq.Maximum = new decimal(new int[] { 52501, 0, 0, 65536 });
             this.numUpDnFreq.Minimum = new decimal(new int[] { 1999, 0, 0, 65536 });
+            this.numUpDnFreq.Size = new System.Drawing.Size(107, 35);
             this.numUpDnFreq.Value = new decimal(new int[] { 2250, 0, 0, 0 });
             this.numUpDnFreq.ValueChanged += new System.EventHandler(this.numUpDnFreq_ValueChanged);
             this.numUpDnFreq.GotFocus += new System.EventHandler(this.numUpDnFreq_GotFocus);
@@ -267,6 +271,8 @@ namespace SELDAVO
 
             // Label3
             this.Label3.AutoSize = true;
+            this.Label3.Location = new System.Drawing.Point(190, 33);
+            this.Label3.Size = new System.Drawing.Size(91, 17);
             this.Label3.Text = "Level (dBm)";
 
             // numUpDnRefLev
@@ -274,8 +280,10 @@ namespace SELDAVO
             this.numUpDnRefLev.DecimalPlaces = 1;
             this.numUpDnRefLev.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F);
             this.numUpDnRefLev.Increment = new decimal(new int[] { 5, 0, 0, 65536 });
+            this.numUpDnRefLev.Location = new System.Drawing.Point(190, 40);
             this.numUpDnRefLev.Maximum = new decimal(new int[] { 181, 0, 0, 65536 });
             this.numUpDnRefLev.Minimum = new decimal(new int[] { 1001, 0, 0, -2147418112 });
+            this.numUpDnRefLev.Size = new System.Drawing.Size(101, 35);
             this.numUpDnRefLev.Value = new decimal(new int[] { 100, 0, 0, -2147483648 });
             this.numUpDnRefLev.ValueChanged += new System.EventHandler(this.numUpDnRefLev_ValueChanged);
             this.numUpDnRefLev.GotFocus += new System.EventHandler(this.numUpDnRefLev_GotFocus);
@@ -308,6 +316,8 @@ namespace SELDAVO
             this.toolStripMenuItem10_0.Click += new System.EventHandler(this.toolStripMenuItem10_0_Click);
 
             // Label17
+            this.Label17.Location = new System.Drawing.Point(31, 90);
+            this.Label17.Size = new System.Drawing.Size(110, 17);
             this.Label17.Text = "70 MHz Reference";
 
             // cboReference
@@ -315,10 +325,14 @@ namespace SELDAVO
             this.cboReference.Items.AddRange(new object[] {
             "External",
             "Internal"});
+            this.cboReference.Location = new System.Drawing.Point(34, 110);
+            this.cboReference.Size = new System.Drawing.Size(101, 27);
             this.cboReference.SelectedIndexChanged += new System.EventHandler(this.cboReference_SelectedIndexChanged);
             this.cboReference.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboReference_MouseDown);
 
             // Label18
+            this.Label18.Location = new System.Drawing.Point(203, 90);
+            this.Label18.Size = new System.Drawing.Size(61, 17);
             this.Label18.Text = "Output";
 
             // cboOutput
@@ -326,22 +340,34 @@ namespace SELDAVO
             this.cboOutput.Items.AddRange(new object[] {
             "OFF",
             "ON"});
+            this.cboOutput.Location = new System.Drawing.Point(188, 110);
+            this.cboOutput.Size = new System.Drawing.Size(101, 27);
             this.cboOutput.SelectedIndexChanged += new System.EventHandler(this.cboOutput_SelectedIndexChanged);
             this.cboOutput.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboOutput_MouseDown);
 
             // panel5
             this.panel5.BackColor = System.Drawing.SystemColors.ControlDark;
+            this.panel5.Location = new System.Drawing.Point(309, 7);
+            this.panel5.Size = new System.Drawing.Size(4, 38);
 
             // panel2
             this.panel2.BackColor = System.Drawing.SystemColors.ControlDark;
+            this.panel2.Location = new System.Drawing.Point(309, 41);
+            this.panel2.Size = new System.Drawing.Size(93, 4);
 
             // Label15
+            this.Label15.Location = new System.Drawing.Point(338, 7);
+            this.Label15.Size = new System.Drawing.Size(42, 15);
             this.Label15.Text = "Synth";
 
             // lblSynthStatus
+            this.lblSynthStatus.Location = new System.Drawing.Point(324, 22);
+            this.lblSynthStatus.Size = new System.Drawing.Size(71, 16);
             this.lblSynthStatus.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 
             // lblHighPowerOutput
+            this.lblHighPowerOutput.Location = new System.Drawing.Point(310, 67);
+            this.lblHighPowerOutput.Size = new System.Drawing.Size(87, 41);
             this.lblHighPowerOutput.Text = "High Power   Amplifier  ";
             this.lblHighPowerOutput.Visible = false;
             this.lblHighPowerOutput.Click += new System.EventHandler(this.lblHighPowerOutput_Click);
@@ -351,7 +377,9 @@ namespace SELDAVO
             this.cboxHighPowerOutput.Items.AddRange(new object[] {
             "NO",
             "YES"});
+            this.cboxHighPowerOutput.Location = new System.Drawing.Point(313, 110);
             this.cboxHighPowerOutput.SelectedIndex = 0;
+            this.cboxHighPowerOutput.Size = new System.Drawing.Size(67, 27);
             this.cboxHighPowerOutput.Visible = false;
             this.cboxHighPowerOutput.SelectedIndexChanged += new System.EventHandler(this.cboxHighPowerOutput_SelectedIndexChanged);
 
@@ -360,6 +388,7 @@ namespace SELDAVO
             this.cboExtAmpOnOff.Items.AddRange(new object[] {
             "OFF",
             "ON"});
+            this.cboExtAmpOnOff.Location = new System.Drawing.Point(313, 110);
             this.cboExtAmpOnOff.Size = new System.Drawing.Size(67, 27);
             this.cboExtAmpOnOff.Visible = false;
 
@@ -527,16 +556,22 @@ namespace SELDAVO
             this.gbInternalData.Controls.Add(this.btnError);
             this.gbInternalData.Controls.Add(this.btn103Errors);
             this.gbInternalData.Controls.Add(this.panelFec);
+            this.gbInternalData.Location = new System.Drawing.Point(463, 12);
+            this.gbInternalData.Size = new System.Drawing.Size(265, 202);
             this.gbInternalData.Text = "Internal Data";
 
             // Label31
+            this.Label31.Location = new System.Drawing.Point(97, 15);
+            this.Label31.Size = new System.Drawing.Size(76, 17);
             this.Label31.Text = "Data Rate (bps)";
 
             // numUpDnBitRate
             this.numUpDnBitRate.BackColor = System.Drawing.SystemColors.ControlDark;
             this.numUpDnBitRate.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F);
+            this.numUpDnBitRate.Location = new System.Drawing.Point(68, 35);
             this.numUpDnBitRate.Maximum = new decimal(new int[] { 40000000, 0, 0, 0 });
             this.numUpDnBitRate.Minimum = new decimal(new int[] { 100, 0, 0, 0 });
+            this.numUpDnBitRate.Size = new System.Drawing.Size(154, 35);
             this.numUpDnBitRate.ThousandsSeparator = true;
             this.numUpDnBitRate.Value = new decimal(new int[] { 1000000, 0, 0, 0 });
             this.numUpDnBitRate.ValueChanged += new System.EventHandler(this.numUpDnBitRate_ValueChanged);
@@ -546,6 +581,8 @@ namespace SELDAVO
             this.numUpDnBitRate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.numUpDnBitRate_MouseDown);
 
             // label6
+            this.label6.Location = new System.Drawing.Point(48, 74);
+            this.label6.Size = new System.Drawing.Size(77, 17);
             this.label6.Text = "PCM Code";
 
             // cboPNCode
@@ -559,10 +596,14 @@ namespace SELDAVO
             "BIP-M",
             "BIP-S",
             "BIP-I"});
+            this.cboPNCode.Location = new System.Drawing.Point(37, 95);
             this.cboPNCode.SelectedIndex = 0;
+            this.cboPNCode.Size = new System.Drawing.Size(101, 28);
             this.cboPNCode.SelectedIndexChanged += new System.EventHandler(this.cboPNCode_SelectedIndexChanged);
 
             // label40
+            this.label40.Location = new System.Drawing.Point(41, 132);
+            this.label40.Size = new System.Drawing.Size(95, 17);
             this.label40.Text = "PN Pattern";
 
             // cboPNPattern
@@ -580,19 +621,26 @@ namespace SELDAVO
             "2^7-1 Rev",
             "2^6-1",
             "2^6-1 Rev"});
+            this.cboPNPattern.Location = new System.Drawing.Point(17, 153);
             this.cboPNPattern.SelectedIndex = 3;
+            this.cboPNPattern.Size = new System.Drawing.Size(143, 28);
             this.cboPNPattern.SelectedIndexChanged += new System.EventHandler(this.cboPNPattern_SelectedIndexChanged);
 
             // btnError
+            this.btnError.Location = new System.Drawing.Point(144, 81);
+            this.btnError.Size = new System.Drawing.Size(51, 48);
             this.btnError.Text = "Error";
             this.btnError.Click += new System.EventHandler(this.btnError_Click);
 
             // btn103Errors
+            this.btn103Errors.Location = new System.Drawing.Point(198, 81);
+            this.btn103Errors.Size = new System.Drawing.Size(51, 48);
             this.btn103Errors.Text = "1E-3 Errors";
             this.btn103Errors.Click += new System.EventHandler(this.btn103Errors_Click);
 
             // panelFec
             this.panelFec.Controls.Add(this.btnFec);
+            this.panelFec.Location = new System.Drawing.Point(164, 150);
             this.panelFec.Size = new System.Drawing.Size(95, 31);
 
             // btnFec
@@ -608,17 +656,23 @@ namespace SELDAVO
             this.GroupBoxFader.Controls.Add(this.Label9);
             this.GroupBoxFader.Controls.Add(this.numUpDnFaderRate);
             this.GroupBoxFader.Controls.Add(this.btnFade);
+            this.GroupBoxFader.Location = new System.Drawing.Point(734, 12);
+            this.GroupBoxFader.Size = new System.Drawing.Size(166, 308);
             this.GroupBoxFader.Text = "Fader";
 
             // Label10
+            this.Label10.Location = new System.Drawing.Point(38, 35);
+            this.Label10.Size = new System.Drawing.Size(81, 17);
             this.Label10.Text = "Depth (dB)";
 
             // numUpDnFaderDepth
             this.numUpDnFaderDepth.BackColor = System.Drawing.SystemColors.ControlDark;
             this.numUpDnFaderDepth.Enabled = false;
             this.numUpDnFaderDepth.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F);
+            this.numUpDnFaderDepth.Location = new System.Drawing.Point(30, 55);
             this.numUpDnFaderDepth.Maximum = new decimal(new int[] { 31, 0, 0, 0 });
             this.numUpDnFaderDepth.Minimum = new decimal(new int[] { 1, 0, 0, -2147483648 });
+            this.numUpDnFaderDepth.Size = new System.Drawing.Size(101, 35);
             this.numUpDnFaderDepth.ValueChanged += new System.EventHandler(this.numUpDnFaderDepth_ValueChanged);
             this.numUpDnFaderDepth.GotFocus += new System.EventHandler(this.numUpDnFaderDepth_GotFocus);
             this.numUpDnFaderDepth.LostFocus += new System.EventHandler(this.numUpDnFaderDepth_LostFocus);
@@ -626,14 +680,18 @@ namespace SELDAVO
             this.numUpDnFaderDepth.MouseDown += new System.Windows.Forms.MouseEventHandler(this.numUpDnFaderDepth_MouseDown);
 
             // Label13
+            this.Label13.Location = new System.Drawing.Point(27, 112);
+            this.Label13.Size = new System.Drawing.Size(117, 17);
             this.Label13.Text = "Phase (deg)";
 
             // numUpDnFaderPhase
             this.numUpDnFaderPhase.BackColor = System.Drawing.SystemColors.ControlDark;
             this.numUpDnFaderPhase.Enabled = false;
             this.numUpDnFaderPhase.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F);
+            this.numUpDnFaderPhase.Location = new System.Drawing.Point(31, 132);
             this.numUpDnFaderPhase.Maximum = new decimal(new int[] { 360, 0, 0, 0 });
             this.numUpDnFaderPhase.Minimum = new decimal(new int[] { 1, 0, 0, -2147483648 });
+            this.numUpDnFaderPhase.Size = new System.Drawing.Size(101, 35);
             this.numUpDnFaderPhase.ValueChanged += new System.EventHandler(this.numUpDnFaderPhase_ValueChanged);
             this.numUpDnFaderPhase.GotFocus += new System.EventHandler(this.numUpDnFaderPhase_GotFocus);
             this.numUpDnFaderPhase.LostFocus += new System.EventHandler(this.numUpDnFaderPhase_LostFocus);
@@ -641,13 +699,17 @@ namespace SELDAVO
             this.numUpDnFaderPhase.MouseDown += new System.Windows.Forms.MouseEventHandler(this.numUpDnFaderPhase_MouseDown);
 
             // Label9
+            this.Label9.Location = new System.Drawing.Point(38, 186);
+            this.Label9.Size = new System.Drawing.Size(71, 17);
             this.Label9.Text = "Rate (Hz)";
 
             // numUpDnFaderRate
             this.numUpDnFaderRate.BackColor = System.Drawing.SystemColors.ControlDark;
             this.numUpDnFaderRate.Enabled = false;
             this.numUpDnFaderRate.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F);
+            this.numUpDnFaderRate.Location = new System.Drawing.Point(32, 206);
             this.numUpDnFaderRate.Maximum = new decimal(new int[] { 100000, 0, 0, 0 });
+            this.numUpDnFaderRate.Size = new System.Drawing.Size(101, 35);
             this.numUpDnFaderRate.Value = new decimal(new int[] { 1000, 0, 0, 0 });
             this.numUpDnFaderRate.ValueChanged += new System.EventHandler(this.numUpDnFaderRate_ValueChanged);
             this.numUpDnFaderRate.GotFocus += new System.EventHandler(this.numUpDnFaderRate_GotFocus);
@@ -656,6 +718,8 @@ namespace SELDAVO
             this.numUpDnFaderRate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.numUpDnFaderRate_MouseDown);
 
             // btnFade
+            this.btnFade.Location = new System.Drawing.Point(32, 268);
+            this.btnFade.Size = new System.Drawing.Size(99, 24);
             this.btnFade.Text = "Fader OFF";
             this.btnFade.Click += new System.EventHandler(this.btnFade_Click);
 
@@ -666,32 +730,46 @@ namespace SELDAVO
             this.grpFilePlayback.Controls.Add(this.btnStopPlybck);
             this.grpFilePlayback.Controls.Add(this.txtPercentage);
             this.grpFilePlayback.Controls.Add(this.chkLoopPlybck);
+            this.grpFilePlayback.Location = new System.Drawing.Point(463, 217);
+            this.grpFilePlayback.Size = new System.Drawing.Size(264, 103);
             this.grpFilePlayback.Text = "File Playback";
             this.grpFilePlayback.Visible = false;
 
             // btnSelectFile
+            this.btnSelectFile.Location = new System.Drawing.Point(16, 21);
+            this.btnSelectFile.Size = new System.Drawing.Size(94, 22);
             this.btnSelectFile.Text = "Select File";
             this.btnSelectFile.Click += new System.EventHandler(this.btnSelectFile_Click);
 
             // txtFileName
+            this.txtFileName.Location = new System.Drawing.Point(125, 20);
             this.txtFileName.ReadOnly = true;
+            this.txtFileName.Size = new System.Drawing.Size(114, 23);
 
             // btnStartPlybck
             this.btnStartPlybck.Enabled = false;
+            this.btnStartPlybck.Location = new System.Drawing.Point(35, 49);
+            this.btnStartPlybck.Size = new System.Drawing.Size(67, 25);
             this.btnStartPlybck.Text = "Start";
             this.btnStartPlybck.Click += new System.EventHandler(this.btnStartPlybck_Click);
 
             // btnStopPlybck
             this.btnStopPlybck.Enabled = false;
+            this.btnStopPlybck.Location = new System.Drawing.Point(134, 49);
+            this.btnStopPlybck.Size = new System.Drawing.Size(67, 24);
             this.btnStopPlybck.Text = "Stop";
             this.btnStopPlybck.Click += new System.EventHandler(this.btnStopPlybck_Click);
 
             // txtPercentage
             this.txtPercentage.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.txtPercentage.Location = new System.Drawing.Point(207, 55);
             this.txtPercentage.ReadOnly = true;
+            this.txtPercentage.Size = new System.Drawing.Size(40, 13);
 
             // chkLoopPlybck
             this.chkLoopPlybck.Enabled = false;
+            this.chkLoopPlybck.Location = new System.Drawing.Point(88, 80);
+            this.chkLoopPlybck.Size = new System.Drawing.Size(85, 21);
             this.chkLoopPlybck.Text = "Loop";
             this.chkLoopPlybck.CheckedChanged += new System.EventHandler(this.chkLoopPlybck_CheckedChanged);
 
@@ -721,27 +799,43 @@ namespace SELDAVO
             this.grpboxBitSync.Controls.Add(this.chkHiZ);
             this.grpboxBitSync.Controls.Add(this.chkDCOffset);
             this.grpboxBitSync.Controls.Add(this.chkFilter);
+            this.grpboxBitSync.Location = new System.Drawing.Point(13, 321);
+            this.grpboxBitSync.Size = new System.Drawing.Size(887, 90);
             this.grpboxBitSync.Text = "Bit Sync";
 
             // Label22
+            this.Label22.Location = new System.Drawing.Point(33, 14);
+            this.Label22.Size = new System.Drawing.Size(48, 17);
             this.Label22.Text = "Status";
 
+            // lblBSstatus0
+            this.lblBSstatus0.Location = new System.Drawing.Point(17, 35);
+            this.lblBSstatus0.Size = new System.Drawing.Size(49, 24);
+
             // Label27
+            this.Label27.Location = new System.Drawing.Point(90, 13);
+            this.Label27.Size = new System.Drawing.Size(39, 17);
             this.Label27.Text = "Bit";
             this.Label27.Click += new System.EventHandler(this.Label27_Click);
 
             // label16
+            this.label16.Location = new System.Drawing.Point(88, 30);
+            this.label16.Size = new System.Drawing.Size(41, 17);
             this.label16.Text = "Rate";
             this.label16.Click += new System.EventHandler(this.label16_Click);
 
             // lblBS0rate
             this.lblBS0rate.BackColor = System.Drawing.SystemColors.ControlDark;
+            this.lblBS0rate.Location = new System.Drawing.Point(138, 15);
+            this.lblBS0rate.Size = new System.Drawing.Size(106, 29);
             this.lblBS0rate.Text = "1,000,000";
             this.lblBS0rate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.lblBS0rate_KeyPress);
             this.lblBS0rate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lblBS0rate_MouseDown);
             this.lblBS0rate.TextChanged += new System.EventHandler(this.lblBS0rate_TextChanged);
 
             // label24
+            this.label24.Location = new System.Drawing.Point(83, 54);
+            this.label24.Size = new System.Drawing.Size(71, 17);
             this.label24.Text = "Loop BW";
             this.label24.Click += new System.EventHandler(this.label24_Click);
 
@@ -753,10 +847,14 @@ namespace SELDAVO
             "1 %",
             "1.5 %",
             "2.25 %"});
+            this.cboLoopBW.Location = new System.Drawing.Point(156, 49);
             this.cboLoopBW.SelectedIndex = 3;
+            this.cboLoopBW.Size = new System.Drawing.Size(87, 28);
             this.cboLoopBW.SelectedIndexChanged += new System.EventHandler(this.cboLoopBW_SelectedIndexChanged);
 
             // lblPolarity
+            this.lblPolarity.Location = new System.Drawing.Point(250, 20);
+            this.lblPolarity.Size = new System.Drawing.Size(67, 17);
             this.lblPolarity.Text = "Polarity";
 
             // cboPolarity0
@@ -764,11 +862,15 @@ namespace SELDAVO
             this.cboPolarity0.Items.AddRange(new object[] {
             "POS",
             "NEG"});
+            this.cboPolarity0.Location = new System.Drawing.Point(323, 15);
             this.cboPolarity0.SelectedIndex = 0;
+            this.cboPolarity0.Size = new System.Drawing.Size(87, 28);
             this.cboPolarity0.SelectedIndexChanged += new System.EventHandler(this.cboPolarity0_SelectedIndexChanged);
             this.cboPolarity0.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboPolarity0_MouseDown);
 
             // label45
+            this.label45.Location = new System.Drawing.Point(250, 54);
+            this.label45.Size = new System.Drawing.Size(70, 17);
             this.label45.Text = "Descramble";
 
             // cmbDescramble
@@ -779,10 +881,13 @@ namespace SELDAVO
             "2",
             "3",
             "4"});
+            this.cmbDescramble.Location = new System.Drawing.Point(323, 52);
             this.cmbDescramble.SelectedIndex = 0;
+            this.cmbDescramble.Size = new System.Drawing.Size(87, 24);
             this.cmbDescramble.SelectedIndexChanged += new System.EventHandler(this.cmbDescramble_SelectedIndexChanged);
 
             // Label29
+            this.Label29.Location = new System.Drawing.Point(412, 17);
             this.Label29.Text = "Input Code";
 
             // cboCode0Input
@@ -798,14 +903,20 @@ namespace SELDAVO
             "RNRZ-L",
             "RZ-L",
             "RBPH-L"});
+            this.cboCode0Input.Location = new System.Drawing.Point(497, 11);
             this.cboCode0Input.SelectedIndex = 0;
+            this.cboCode0Input.Size = new System.Drawing.Size(87, 28);
             this.cboCode0Input.SelectedIndexChanged += new System.EventHandler(this.cboCode0Input_SelectedIndexChanged);
             this.cboCode0Input.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboCode0Input_MouseDown);
 
             // label8
+            this.label8.Location = new System.Drawing.Point(419, 47);
+            this.label8.Size = new System.Drawing.Size(75, 17);
             this.label8.Text = "Clock";
 
             // label44
+            this.label44.Location = new System.Drawing.Point(439, 64);
+            this.label44.Size = new System.Drawing.Size(33, 17);
             this.label44.Text = "Phase";
 
             // cboClk0Phase
@@ -813,10 +924,14 @@ namespace SELDAVO
             this.cboClk0Phase.Items.AddRange(new object[] {
             "POS",
             "NEG"});
+            this.cboClk0Phase.Location = new System.Drawing.Point(497, 49);
             this.cboClk0Phase.SelectedIndex = 0;
+            this.cboClk0Phase.Size = new System.Drawing.Size(87, 28);
             this.cboClk0Phase.SelectedIndexChanged += new System.EventHandler(this.cboClk0Phase_SelectedIndexChanged);
 
             // label7
+            this.label7.Location = new System.Drawing.Point(591, 19);
+            this.label7.Size = new System.Drawing.Size(52, 17);
             this.label7.Text = "Viterbi";
 
             // cboViterbi0
@@ -824,13 +939,19 @@ namespace SELDAVO
             this.cboViterbi0.Items.AddRange(new object[] {
             "OFF",
             "ON"});
+            this.cboViterbi0.Location = new System.Drawing.Point(647, 14);
             this.cboViterbi0.SelectedIndex = 0;
+            this.cboViterbi0.Size = new System.Drawing.Size(99, 24);
             this.cboViterbi0.SelectedIndexChanged += new System.EventHandler(this.cboViterbi0_SelectedIndexChanged);
 
             // lblCodeOutput
+            this.lblCodeOutput.Location = new System.Drawing.Point(590, 49);
+            this.lblCodeOutput.Size = new System.Drawing.Size(54, 17);
             this.lblCodeOutput.Text = "Output";
 
             // label43
+            this.label43.Location = new System.Drawing.Point(594, 66);
+            this.label43.Size = new System.Drawing.Size(43, 17);
             this.label43.Text = "Code";
 
             // cboCode0Output
@@ -849,25 +970,35 @@ namespace SELDAVO
             "NRZ-H/RZ-H",
             "NRZ-H/RZ-L",
             "BI-Phase-H"});
+            this.cboCode0Output.Location = new System.Drawing.Point(647, 49);
             this.cboCode0Output.SelectedIndex = 0;
+            this.cboCode0Output.Size = new System.Drawing.Size(98, 28);
             this.cboCode0Output.SelectedIndexChanged += new System.EventHandler(this.cboCode0Output_SelectedIndexChanged);
             this.cboCode0Output.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboCode0Output_MouseDown);
 
             // chkAGC
             this.chkAGC.Checked = true;
+            this.chkAGC.Location = new System.Drawing.Point(756, 13);
+            this.chkAGC.Size = new System.Drawing.Size(84, 17);
             this.chkAGC.Text = "AGC";
             this.chkAGC.CheckedChanged += new System.EventHandler(this.chkAGC_CheckedChanged);
 
             // chkHiZ
+            this.chkHiZ.Location = new System.Drawing.Point(756, 32);
+            this.chkHiZ.Size = new System.Drawing.Size(74, 17);
             this.chkHiZ.Text = "Hi-Z";
             this.chkHiZ.CheckedChanged += new System.EventHandler(this.chkHiZ_CheckedChanged);
 
             // chkDCOffset
             this.chkDCOffset.Checked = true;
+            this.chkDCOffset.Location = new System.Drawing.Point(756, 51);
+            this.chkDCOffset.Size = new System.Drawing.Size(72, 17);
             this.chkDCOffset.Text = "DC Offset";
             this.chkDCOffset.CheckedChanged += new System.EventHandler(this.chkDCOffset_CheckedChanged);
 
             // chkFilter
+            this.chkFilter.Location = new System.Drawing.Point(756, 70);
+            this.chkFilter.Size = new System.Drawing.Size(62, 17);
             this.chkFilter.Text = "Filter";
             this.chkFilter.CheckedChanged += new System.EventHandler(this.chkFilter_CheckedChanged);
 
@@ -893,38 +1024,78 @@ namespace SELDAVO
             this.grpboxBER.Controls.Add(this.cboBitSyncSource);
             this.grpboxBER.Controls.Add(this.btnBER);
             this.grpboxBER.Controls.Add(this.btnRestart);
+            this.grpboxBER.Location = new System.Drawing.Point(13, 410);
+            this.grpboxBER.Size = new System.Drawing.Size(887, 117);
             this.grpboxBER.Text = "BERT";
 
             // Label20
+            this.Label20.Location = new System.Drawing.Point(20, 23);
+            this.Label20.Size = new System.Drawing.Size(48, 17);
             this.Label20.Text = "Status";
 
             // lblBERstatus
             this.lblBERstatus.ForeColor = System.Drawing.Color.Blue;
+            this.lblBERstatus.Location = new System.Drawing.Point(33, 40);
+            this.lblBERstatus.Size = new System.Drawing.Size(49, 24);
             this.lblBERstatus.Text = "OFF";
             this.lblBERstatus.TextChanged += new System.EventHandler(this.lblBERstatus_TextChanged);
 
             // txtLoss
             this.txtLoss.ForeColor = System.Drawing.Color.Red;
+            this.txtLoss.Location = new System.Drawing.Point(33, 76);
             this.txtLoss.ReadOnly = true;
+            this.txtLoss.Size = new System.Drawing.Size(67, 20);
             this.txtLoss.Text = "LOSS";
             this.txtLoss.Visible = false;
 
             // label11
+            this.label11.Location = new System.Drawing.Point(130, 38);
+            this.label11.Size = new System.Drawing.Size(62, 17);
             this.label11.Text = "Seconds";
 
+            // lblBERseconds
+            this.lblBERseconds.Location = new System.Drawing.Point(119, 58);
+            this.lblBERseconds.Size = new System.Drawing.Size(84, 26);
+
             // label2
+            this.label2.Location = new System.Drawing.Point(244, 9);
+            this.label2.Size = new System.Drawing.Size(73, 17);
             this.label2.Text = "Current BER";
 
+            // lblBERcurrent
+            this.lblBERcurrent.Location = new System.Drawing.Point(229, 29);
+            this.lblBERcurrent.Size = new System.Drawing.Size(96, 26);
+
             // label26
+            this.label26.Location = new System.Drawing.Point(242, 64);
+            this.label26.Size = new System.Drawing.Size(74, 17);
             this.label26.Text = "Average BER";
 
+            // lblBERAvg
+            this.lblBERAvg.Location = new System.Drawing.Point(228, 84);
+            this.lblBERAvg.Size = new System.Drawing.Size(96, 26);
+
             // Label14
+            this.Label14.Location = new System.Drawing.Point(382, 9);
+            this.Label14.Size = new System.Drawing.Size(84, 17);
             this.Label14.Text = "Errors";
 
+            // lblBERerrors
+            this.lblBERerrors.Location = new System.Drawing.Point(368, 29);
+            this.lblBERerrors.Size = new System.Drawing.Size(96, 26);
+
             // label33
+            this.label33.Location = new System.Drawing.Point(372, 62);
+            this.label33.Size = new System.Drawing.Size(104, 17);
             this.label33.Text = "Total Errors";
 
+            // lblAccErrors
+            this.lblAccErrors.Location = new System.Drawing.Point(368, 82);
+            this.lblAccErrors.Size = new System.Drawing.Size(96, 26);
+
             // Label34
+            this.Label34.Location = new System.Drawing.Point(541, 10);
+            this.Label34.Size = new System.Drawing.Size(84, 17);
             this.Label34.Text = "Test Period";
 
             // cboBERperiod
@@ -938,11 +1109,15 @@ namespace SELDAVO
             "1E8 bits",
             "1E9 bits",
             "Free Run"});
+            this.cboBERperiod.Location = new System.Drawing.Point(526, 32);
             this.cboBERperiod.SelectedIndex = 0;
+            this.cboBERperiod.Size = new System.Drawing.Size(115, 28);
             this.cboBERperiod.SelectedIndexChanged += new System.EventHandler(this.cboBERperiod_SelectedIndexChanged);
             this.cboBERperiod.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboBERperiod_MouseDown);
 
             // Label30
+            this.Label30.Location = new System.Drawing.Point(536, 64);
+            this.Label30.Size = new System.Drawing.Size(95, 17);
             this.Label30.Text = "Pattern";
 
             // cboPattern
@@ -960,11 +1135,15 @@ namespace SELDAVO
             "2^7-1 Rev",
             "2^6-1",
             "2^6-1 Rev"});
+            this.cboPattern.Location = new System.Drawing.Point(521, 85);
             this.cboPattern.SelectedIndex = 0;
+            this.cboPattern.Size = new System.Drawing.Size(125, 28);
             this.cboPattern.SelectedIndexChanged += new System.EventHandler(this.cboPattern_SelectedIndexChanged);
             this.cboPattern.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboPattern_MouseDown);
 
             // Label32
+            this.Label32.Location = new System.Drawing.Point(657, 31);
+            this.Label32.Size = new System.Drawing.Size(53, 17);
             this.Label32.Text = "Source";
 
             // cboBitSyncSource
@@ -972,15 +1151,21 @@ namespace SELDAVO
             this.cboBitSyncSource.Items.AddRange(new object[] {
             "Input 0",
             "Input 1"});
+            this.cboBitSyncSource.Location = new System.Drawing.Point(647, 52);
             this.cboBitSyncSource.SelectedIndex = 0;
+            this.cboBitSyncSource.Size = new System.Drawing.Size(74, 27);
             this.cboBitSyncSource.SelectedIndexChanged += new System.EventHandler(this.cboBitSyncSource_SelectedIndexChanged);
             this.cboBitSyncSource.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboBitSyncSource_MouseDown);
 
             // btnBER
+            this.btnBER.Location = new System.Drawing.Point(729, 23);
+            this.btnBER.Size = new System.Drawing.Size(69, 32);
             this.btnBER.Text = "Start/Stop";
             this.btnBER.Click += new System.EventHandler(this.btnBER_Click);
 
             // btnRestart
+            this.btnRestart.Location = new System.Drawing.Point(737, 64);
+            this.btnRestart.Size = new System.Drawing.Size(51, 32);
             this.btnRestart.Text = "Restart";
             this.btnRestart.Click += new System.EventHandler(this.btnRestart_Click);
 
@@ -1000,16 +1185,24 @@ namespace SELDAVO
             this.groupBox2.Controls.Add(this.label37);
             this.groupBox2.Controls.Add(this.cboFS_In);
             this.groupBox2.Controls.Add(this.btnFS);
+            this.groupBox2.Location = new System.Drawing.Point(12, 533);
+            this.groupBox2.Size = new System.Drawing.Size(888, 67);
             this.groupBox2.Text = "Frame Sync";
 
             // label25
+            this.label25.Location = new System.Drawing.Point(33, 12);
+            this.label25.Size = new System.Drawing.Size(48, 17);
             this.label25.Text = "Status";
 
             // lblFSLock
             this.lblFSLock.ForeColor = System.Drawing.Color.Blue;
+            this.lblFSLock.Location = new System.Drawing.Point(6, 31);
+            this.lblFSLock.Size = new System.Drawing.Size(71, 31);
             this.lblFSLock.Text = "OFF";
 
             // label4
+            this.label4.Location = new System.Drawing.Point(111, 12);
+            this.label4.Size = new System.Drawing.Size(89, 17);
             this.label4.Text = "Pattern (Hex)";
 
             // cboFSPat
@@ -1017,19 +1210,27 @@ namespace SELDAVO
             this.cboFSPat.Items.AddRange(new object[] {
             "EB90",
             "FAC4"});
+            this.cboFSPat.Location = new System.Drawing.Point(94, 34);
+            this.cboFSPat.Size = new System.Drawing.Size(115, 28);
             this.cboFSPat.Text = "EB90";
             this.cboFSPat.SelectedIndexChanged += new System.EventHandler(this.cboFSPat_SelectedIndexChanged);
             this.cboFSPat.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cboFSPat_KeyDown);
 
             // label1
+            this.label1.Location = new System.Drawing.Point(228, 12);
+            this.label1.Size = new System.Drawing.Size(89, 17);
             this.label1.Text = "Length (bits)";
 
             // txtFS_WL
             this.txtFS_WL.BackColor = System.Drawing.SystemColors.ControlDark;
+            this.txtFS_WL.Location = new System.Drawing.Point(231, 34);
+            this.txtFS_WL.Size = new System.Drawing.Size(81, 26);
             this.txtFS_WL.Text = "16";
             this.txtFS_WL.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtFS_WL_KeyDown);
 
             // label19
+            this.label19.Location = new System.Drawing.Point(338, 12);
+            this.label19.Size = new System.Drawing.Size(74, 17);
             this.label19.Text = "Bits/Word";
 
             // cboFS_BPW
@@ -1039,11 +1240,15 @@ namespace SELDAVO
             "10",
             "12",
             "16"});
+            this.cboFS_BPW.Location = new System.Drawing.Point(337, 34);
+            this.cboFS_BPW.Size = new System.Drawing.Size(75, 28);
             this.cboFS_BPW.Text = "8";
             this.cboFS_BPW.SelectedIndexChanged += new System.EventHandler(this.cboFS_BPW_SelectedIndexChanged);
             this.cboFS_BPW.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cboFS_BPW_KeyDown);
 
             // label21
+            this.label21.Location = new System.Drawing.Point(427, 12);
+            this.label21.Size = new System.Drawing.Size(96, 17);
             this.label21.Text = "Words/Frame";
 
             // cboFS_WPF
@@ -1053,11 +1258,15 @@ namespace SELDAVO
             "256",
             "512",
             "1024"});
+            this.cboFS_WPF.Location = new System.Drawing.Point(430, 34);
+            this.cboFS_WPF.Size = new System.Drawing.Size(95, 28);
             this.cboFS_WPF.Text = "1024";
             this.cboFS_WPF.SelectedIndexChanged += new System.EventHandler(this.cboFS_WPF_SelectedIndexChanged);
             this.cboFS_WPF.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cboFS_WPF_KeyDown);
 
             // label23
+            this.label23.Location = new System.Drawing.Point(539, 12);
+            this.label23.Size = new System.Drawing.Size(108, 17);
             this.label23.Text = "Threshold (bits)";
 
             // cboFS_Thresh
@@ -1067,11 +1276,15 @@ namespace SELDAVO
             "14",
             "15",
             "16"});
+            this.cboFS_Thresh.Location = new System.Drawing.Point(542, 34);
+            this.cboFS_Thresh.Size = new System.Drawing.Size(105, 28);
             this.cboFS_Thresh.Text = "15";
             this.cboFS_Thresh.SelectedIndexChanged += new System.EventHandler(this.cboFS_Thresh_SelectedIndexChanged);
             this.cboFS_Thresh.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cboFS_Thresh_KeyDown);
 
             // label37
+            this.label37.Location = new System.Drawing.Point(673, 13);
+            this.label37.Size = new System.Drawing.Size(53, 17);
             this.label37.Text = "Input";
 
             // cboFS_In
@@ -1079,10 +1292,14 @@ namespace SELDAVO
             this.cboFS_In.Items.AddRange(new object[] {
             "Input 0",
             "Input 1"});
+            this.cboFS_In.Location = new System.Drawing.Point(663, 34);
             this.cboFS_In.SelectedIndex = 1;
+            this.cboFS_In.Size = new System.Drawing.Size(74, 27);
             this.cboFS_In.SelectedIndexChanged += new System.EventHandler(this.cboFS_In_SelectedIndexChanged);
 
             // btnFS
+            this.btnFS.Location = new System.Drawing.Point(760, 28);
+            this.btnFS.Size = new System.Drawing.Size(69, 32);
             this.btnFS.Text = "Start/Stop";
             this.btnFS.Click += new System.EventHandler(this.btnFS_Click);
 
