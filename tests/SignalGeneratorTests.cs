@@ -80,6 +80,9 @@ namespace SELDAVO.Tests
             Assert.Equal((object)10M, Setting("StepSizeFreq").GetValue(Settings));
             Assert.Equal(1M, Nud("numUpDnRefLev").Increment);
             Assert.Equal((object)1M, Setting("StepSizeRFLevel").GetValue(Settings));
+            // saved: a new start's settings read them back
+            Properties.Settings restarted = new Properties.Settings();
+            Assert.Equal(new[] { 10M, 1M }, new[] { restarted.StepSizeFreq, restarted.StepSizeRFLevel });
         }
 
         [Fact]
