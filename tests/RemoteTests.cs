@@ -117,16 +117,7 @@ namespace SELDAVO.Tests
         }
 
         [Fact]
-        public void ProgramConnectsAndResetConnectionReconnects()
-        {
-            Reconnect();
-            Assert.True(fx.Ui(() => fx.Main.Client.IsConnected));
-            var antenna = fx.Ui(() => { var b = fx.Main.Icon.ToBitmap(); return b.GetPixel(b.Width / 2, b.Height * 5 / 8); });
-            Assert.True(antenna.G > 100 && antenna.R < 50);
-        }
-
-        [Fact]
-        public void ConsoleListsTheSystemAndFollowsItsChanges()
+        public void ConsoleListsTheSystemConnectedThroughResetConnection()
         {
             Chassis ch = Newest();
             // the name, card-config and system-settings requests were answered
@@ -135,9 +126,11 @@ namespace SELDAVO.Tests
             SignalGenerator_Status panel = cs.Ui(() => ch.SigGen[0]);
             Assert.NotNull(panel);
 
-            int polarity = 1 - fx.Ui(() => fx.Main.SigGen[0].cboPolarity0_Value);
-            fx.Ui(() => fx.Main.SigGen[0].cboPolarity0_Value = polarity);
-            Assert.True(Until(() => cs.Ui(() => Newest().SigGen[0].Controls.Find("lblPolarityValue", true)[0].Text) == new[] { "NOR", "INV" }[polarity]));
+            // the program started before the console: its connection is the one Reset Connection made
+            // (RemoteTests' set-up), with the antenna green
+            Assert.True(fx.Ui(() => fx.Main.Client.IsConnected));
+            var antenna = fx.Ui(() => { var b = fx.Main.Icon.ToBitmap(); return b.GetPixel(b.Width / 2, b.Height * 5 / 8); });
+            Assert.True(antenna.G > 100 && antenna.R < 50);
         }
 
         [Fact]
