@@ -17,13 +17,21 @@ namespace SELDAVO.Tests
         public SELDAVO Main;
         private readonly Thread uiThread;
 
-        public ProgramFixture()
+        public ProgramFixture() : this(null)
+        {
+        }
+
+        /// <summary>A start with the touch-screen setting given (null: the program's default).</summary>
+        internal ProgramFixture(bool? touchScreen)
         {
             // The program keeps its files in its own folder, under the test host the host's: each
             // run starts from the files the program ships, and the names its start must restore.
             string dir = Application.StartupPath + "\\";
             foreach (string file in new[] { "CurrentSettings.chs", "PresetList.prl", "SlaveConfig.slv", "TouchScreenConfig.cfg", "Temp.out", "ErrorLog.txt" })
                 File.Delete(dir + file);
+            if (touchScreen != null)
+                using (FileStream fs = new FileStream(dir + "TouchScreenConfig.cfg", FileMode.Create))
+                    new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(fs, touchScreen.Value);
             foreach (string file in new[] { "Client.ini", "StatusServer.ini", "Antenna Grn.ico", "Antenna Red.ico" })
                 File.Copy(Path.Combine(Path.GetDirectoryName(typeof(SELDAVO).Assembly.Location), file), dir + file, true);
             MainWindowTests.BeforeStart();
@@ -55,7 +63,7 @@ namespace SELDAVO.Tests
             uiThread.Start();
             ready.WaitOne(TimeSpan.FromMinutes(3));
             if (failure != null)
-                throw failure;
+                throw new Exception("start failed", failure);
         }
 
         /// <summary>Runs f on the UI thread and returns its result.</summary>

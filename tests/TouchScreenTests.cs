@@ -55,5 +55,13 @@ namespace SELDAVO.Tests
             Assert.True(fx.WaitFor(() => sg.numUpDnFreq.Value == 1500.0m && Panel.TextAt(70, 25) == "1500.0"));
             Assert.True(fx.WaitFor(() => Number(((CardChassis)Devices.Get("COM1")).Cards[0].Held["FDC"]) == 1500.0m));
         }
+
+        [Fact]
+        public void NoTouchScreenConfiguredLeavesCom3Closed()
+        {
+            using (var other = new OtherStart(false, 0))
+                Assert.True(other.Run(p => p.Main.CommTS == null && p.Main.TS == null && p.Main.strTSType == "NONE"
+                    && ((TouchPanel)Devices.Get("COM3")).Received.Count == 0));
+        }
     }
 }

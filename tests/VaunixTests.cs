@@ -43,5 +43,25 @@ namespace SELDAVO.Tests
             Assert.True(fx.WaitFor(() => Attenuation == 110M && sg.numUpDnRefLev.Value == -100M));
             fx.Ui(() => output.SelectedIndex = 1);
         }
+
+        [Fact]
+        public void ProgramStartsWithNoAttenuator()
+        {
+            using (var other = new OtherStart(true, 0))
+                Assert.True(other.Run(p => p.Main.VaunixDevices == null && p.Main.SigGen[0].Visible && p.Main.SystemCards[0] != null));
+        }
+
+        [Fact]
+        public void AttenuatorIsClosedOnExit()
+        {
+            // The stand-in library is the process's: the other start opens the fixture's device too.
+            using (var other = new OtherStart(true, 1))
+            {
+                Assert.Equal(1, other.Run(p => p.Main.VaunixDevices.Length));
+                Assert.True(Vaunix.fnLDA_GetAttenuationHR(1) >= 0);
+            }
+            Assert.True(Vaunix.fnLDA_GetAttenuationHR(1) < 0);
+            Vaunix.fnLDA_InitDevice(1);     // open again for the fixture's program
+        }
     }
 }

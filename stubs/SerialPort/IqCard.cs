@@ -5,9 +5,10 @@
 // acknowledged with ACK; anything else gets NAK (0x15).
 // File playback data comes by UDP to port 11004 of PlaybackAddress (for the program's
 // FilePlaybackAddress setting): 127.0.0.1, or 127.1.x.y from the process id when another run on
-// this machine holds that. Packets of "SN" + 8-digit number + 1024 data bytes + 0x55: one in that
-// form is kept in Playback under its number and answered ACK (0x06) + its number's low byte to the
-// sender's port 11003, any other NAK (0x15); "ST4" clears Playback.
+// this machine, or another start in this process, holds that. Packets of "SN" + 8-digit number +
+// 1024 data bytes + 0x55: one in that form is kept in Playback under its number and answered ACK
+// (0x06) + its number's low byte to the sender's port 11003, any other NAK (0x15); "ST4" clears
+// Playback.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -37,8 +38,18 @@ namespace SerialStandIn
             catch (SocketException)
             {
                 int id = System.Diagnostics.Process.GetCurrentProcess().Id;
-                PlaybackAddress = new IPAddress(new byte[] { 127, 1, (byte)(id >> 8), (byte)(id % 254 + 1) });
-                udp.Client.Bind(new IPEndPoint(PlaybackAddress, 11004));
+                for (int n = 0; PlaybackAddress.Equals(IPAddress.Loopback); n++)
+                {
+                    IPAddress next = new IPAddress(new byte[] { 127, 1, (byte)(id >> 8), (byte)((id + n) % 254 + 1) });
+                    try
+                    {
+                        udp.Client.Bind(new IPEndPoint(next, 11004));
+                        PlaybackAddress = next;
+                    }
+                    catch (SocketException) when (n < 8)
+                    {
+                    }
+                }
             }
             udp.BeginReceive(Packet, null);
         }

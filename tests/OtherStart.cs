@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace SELDAVO.Tests
+{
+    /// <summary>
+    /// The program started once more beside the fixture's, in an AppDomain of its own, so that its
+    /// statics and the stand-in devices behind its ports are its own; the attenuators' stand-in
+    /// library is the process's and is shared. The BERT boards are left out of it.
+    /// Run calls f on its UI thread, in its domain: f and what it returns cross the domain.
+    /// </summary>
+    public sealed class OtherStart : IDisposable
+    {
+        private readonly Host host;
+
+        public OtherStart(bool touchScreen, int attenuators)
+        {
+            var settings = new Dictionary<string, string>
+            {
+                { "SELDAVO_BERTS", "0" }, { "VNX_STANDIN_DEVICES", attenuators.ToString() },
+            };
+            var before = settings.Keys.ToDictionary(k => k, Environment.GetEnvironmentVariable);
+            AppDomain domain = AppDomain.CreateDomain("OtherStart", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                foreach (var s in settings)
+                    Environment.SetEnvironmentVariable(s.Key, s.Value);
+                host = (Host)domain.CreateInstanceAndUnwrap(typeof(Host).Assembly.FullName, typeof(Host).FullName);
+                host.Start(touchScreen);
+            }
+            finally
+            {
+                foreach (var s in before)
+                    Environment.SetEnvironmentVariable(s.Key, s.Value);
+            }
+        }
+
+        public T Run<T>(Func<ProgramFixture, T> f)
+        {
+            return host.Run(f);
+        }
+
+        /// <summary>Closes its main window, as a user does. The domain stays: under Mono, X errors
+        /// of the other windows may still be reported to the handler it set.</summary>
+        public void Dispose()
+        {
+            host.Run(p => { p.Main.Close(); return true; });
+        }
+
+        internal sealed class Host : MarshalByRefObject
+        {
+            private ProgramFixture fx;
+
+            public void Start(bool touchScreen)
+            {
+                fx = new ProgramFixture(touchScreen);
+            }
+
+            public T Run<T>(Func<ProgramFixture, T> f)
+            {
+                return fx.Ui(() => f(fx));
+            }
+
+        }
+    }
+}
