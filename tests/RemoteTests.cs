@@ -43,16 +43,15 @@ namespace SELDAVO.Tests
             catch (Exception)
             {
             }
+            // The console's process ends with its window, and with it its connections; here the
+            // test process goes on, so they are closed as that end would close them.
+            Globals.Server?.CloseSockets();
         }
     }
 
     [Collection("Program")]
     public class RemoteTests : IClassFixture<ConsoleFixture>
     {
-        // Left open (issue 12): in a whole run the console's exchanges with the program fail at times
-        // (a changed setting or a reconnect not reaching its window), and a modal message box of the
-        // console then holds the UI thread these tests share.
-        private const string Flaky = "the console's link to the program is not yet reliable in a whole test run";
         private readonly ProgramFixture fx;
         private readonly ConsoleFixture cs;
 
@@ -60,6 +59,17 @@ namespace SELDAVO.Tests
         {
             this.fx = fx;
             this.cs = cs;
+            // A first start leaves the generator's mode and data source unchosen, and the program then
+            // reports the source as -1, which the console's status panel can't show: a user has
+            // chosen them.
+            fx.Ui(() =>
+            {
+                if (fx.Main.SigGen[0].Presets.ModDataSource < 0)
+                {
+                    Field<ComboBox>(fx.Main.SigGen[0], "cboMode").SelectedItem = "PCM/FM";
+                    Field<ComboBox>(fx.Main.SigGen[0], "cboSource").SelectedIndex = 0;
+                }
+            });
             if (cs.Window == null)
                 cs.Window = fx.Ui(() => { var w = new TSS200Status(); w.Show(); return w; });
             if (Newest() == null)
@@ -120,7 +130,7 @@ namespace SELDAVO.Tests
             return (T)(type ?? owner.GetType()).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
-        [Fact(Skip = Flaky)]
+        [Fact]
         public void ConsoleListsTheSystemConnectedThroughResetConnection()
         {
             Chassis ch = Newest();
@@ -129,6 +139,12 @@ namespace SELDAVO.Tests
             Assert.Equal(fx.Ui(() => fx.Main.SystemCards[0].Name), cs.Ui(() => ch.MySystem.SysCardConfig[0].Name));
             SignalGenerator_Status panel = cs.Ui(() => ch.SigGen[0]);
             Assert.NotNull(panel);
+            // the panel follows a change made in the program
+            Label polarity = Field<Label>(panel, "lblPolarityValue");
+            ComboBox programs = Field<ComboBox>(fx.Main.SigGen[0], "cboPolarity0");
+            int other = fx.Ui(() => programs.SelectedIndex == 1 ? 0 : 1);
+            fx.Ui(() => programs.SelectedIndex = other);
+            Assert.True(Until(() => cs.Ui(() => polarity.Text) == (other == 1 ? "INV" : "NOR")));
 
             // the program started before the console: its connection is the one Reset Connection made
             // (RemoteTests' set-up), with the antenna green
@@ -137,7 +153,7 @@ namespace SELDAVO.Tests
             Assert.True(antenna.G > 100 && antenna.R < 50);
         }
 
-        [Fact(Skip = Flaky)]
+        [Fact]
         public void GroupPresetIsSavedFromTheSystemsAndLoadedBackIntoThem()
         {
             string file = Path.Combine(Path.GetTempPath(), "rc-group-" + Guid.NewGuid() + ".grp");
@@ -159,7 +175,7 @@ namespace SELDAVO.Tests
             File.Delete(file);
         }
 
-        [Fact(Skip = Flaky)]
+        [Fact]
         public void ChannelSettingsFromTheConsoleReachTheProgramsWindowAndCard()
         {
             Chassis ch = Newest();
@@ -171,7 +187,7 @@ namespace SELDAVO.Tests
             Assert.True(Until(() => CardFreq() == freq));
         }
 
-        [Fact(Skip = Flaky)]
+        [Fact]
         public void ControlWindowOfAChassisDrivesItsCardsThroughTheProgram()
         {
             Chassis ch = Newest();

@@ -69,6 +69,9 @@ namespace SELDAVO
             InitializeComponent();
             this.Creater = Creater;
             this.MdiParent = (System.Windows.Forms.Form)Creater;
+            // Mono makes no handle for a hidden MDI child, and without one InvokeRequired is false:
+            // the socket handlers below would build the status panels on the socket's threads.
+            CreateHandle();
 
             MySystem = RMSys;
 
