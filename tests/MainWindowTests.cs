@@ -109,7 +109,8 @@ namespace SELDAVO.Tests
                 Main.SystemSetting = Read<SystemSettings>(file);
                 Main.LoadSystemSettings(false);
             });
-            Assert.Equal(f, Freq);
+            // a read-back of the card may show its previous value until the loaded one reaches it
+            Assert.True(fx.WaitFor(() => Main.SigGen[0].numUpDnFreq.Value == f));
             File.Delete(file);
         }
 
@@ -158,7 +159,7 @@ namespace SELDAVO.Tests
                 Assert.Equal("Bench Preset", b.Text);
                 b.PerformClick();
             });
-            Assert.Equal(f, Freq);
+            Assert.True(fx.WaitFor(() => Main.SigGen[0].numUpDnFreq.Value == f));
             File.Delete(file);
         }
 

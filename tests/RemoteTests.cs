@@ -43,9 +43,6 @@ namespace SELDAVO.Tests
             catch (Exception)
             {
             }
-            // The console's process ends with its window, and with it its connections; here the
-            // test process goes on, so they are closed as that end would close them.
-            Globals.Server?.CloseSockets();
         }
     }
 
