@@ -36,6 +36,9 @@ namespace SELDAVO.Tests
                 File.Copy(Path.Combine(Path.GetDirectoryName(typeof(SELDAVO).Assembly.Location), file), dir + file, true);
             MainWindowTests.BeforeStart();
 
+            // The test process hosts the program, its console and the other starts, whose socket,
+            // timer and serial callbacks share one thread pool: it starts with room for them all.
+            ThreadPool.SetMinThreads(64, 64);
             Exception failure = null;
             var ready = new ManualResetEvent(false);
             uiThread = new Thread(() =>

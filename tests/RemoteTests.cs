@@ -20,6 +20,7 @@ namespace SELDAVO.Tests
     public class ConsoleFixture : IDisposable
     {
         public TSS200Status Window;
+        public ProgramFixture Program;
 
         public ConsoleFixture()
         {
@@ -34,15 +35,18 @@ namespace SELDAVO.Tests
             return (T)Window.Invoke(f);
         }
 
+        /// <summary>
+        /// The program lets go of the console, and the console closes with its connections, as its
+        /// process would at its end; the program's retries of the lost link are stopped once they
+        /// start, so that no later test meets either end.
+        /// </summary>
         public void Dispose()
         {
-            try
-            {
-                Window.Invoke(new Action(Window.Close));
-            }
-            catch (Exception)
-            {
-            }
+            Program?.Ui(() => Program.Main.Client.SocketClose());
+            Window?.Invoke(new Action(Window.Close));
+            Globals.Server?.CloseSockets();
+            Thread.Sleep(1000);
+            Program?.Main.Client.ReConnectTmr.Change(Timeout.Infinite, Timeout.Infinite);
         }
     }
 
@@ -67,6 +71,7 @@ namespace SELDAVO.Tests
                     Field<ComboBox>(fx.Main.SigGen[0], "cboSource").SelectedIndex = 0;
                 }
             });
+            cs.Program = fx;
             if (cs.Window == null)
                 cs.Window = fx.Ui(() => { var w = new TSS200Status(); w.Show(); return w; });
             if (Newest() == null)
