@@ -36,12 +36,16 @@ namespace SELDAVO.Tests
         }
 
         /// <summary>
-        /// The program lets go of the console, and the console closes with its connections, as its
-        /// process would at its end; the program's retries of the lost link are stopped once they
-        /// start, so that no later test meets either end.
+        /// Once the program's card queue is through, it lets go of the console, and the console
+        /// closes with its connections, as its process would at its end; the program's retries of
+        /// the lost link are stopped once they start, so that no later test meets either end.
         /// </summary>
         public void Dispose()
         {
+            // the settings the console sent are through to the cards first
+            DateTime end = DateTime.Now.AddSeconds(60);
+            while (Program != null && Program.Main.SyncdOutputCmdsQueue.Count != 0 && DateTime.Now < end)
+                Thread.Sleep(100);
             Program?.Ui(() => Program.Main.Client.SocketClose());
             Window?.Invoke(new Action(Window.Close));
             Globals.Server?.CloseSockets();
@@ -200,6 +204,8 @@ namespace SELDAVO.Tests
             decimal freq = CardFreq() + 1;
             cs.Ui(() => ctrl.SigGen[0].numUpDnFreq.Value = freq);
             Assert.True(Until(() => CardFreq() == freq));
+            // its start sent the system's cards all of its settings: they are through before it closes
+            Assert.True(Until(() => ctrl.SyncdOutputCmdsQueue.Count == 0 && fx.Main.SyncdOutputCmdsQueue.Count == 0, 60000));
             cs.Ui(() => { ctrl.Close(); return 0; });
         }
     }
