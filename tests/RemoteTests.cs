@@ -43,9 +43,7 @@ namespace SELDAVO.Tests
         public void Dispose()
         {
             // the settings the console sent are through to the cards first
-            DateTime end = DateTime.Now.AddSeconds(60);
-            while (Program != null && Program.Main.SyncdOutputCmdsQueue.Count != 0 && DateTime.Now < end)
-                Thread.Sleep(100);
+            Program?.WaitFor(() => Program.Main.SyncdOutputCmdsQueue.Count == 0, 60000);
             Program?.Ui(() => Program.Main.Client.SocketClose());
             Window?.Invoke(new Action(Window.Close));
             Globals.Server?.CloseSockets();
