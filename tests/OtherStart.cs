@@ -14,7 +14,7 @@ namespace SELDAVO.Tests
     {
         private readonly Host host;
 
-        public OtherStart(bool touchScreen, int attenuators)
+        public OtherStart(bool touchScreen, int attenuators, SystemSettings saved = null)
         {
             var settings = new Dictionary<string, string>
             {
@@ -27,7 +27,7 @@ namespace SELDAVO.Tests
                 foreach (var s in settings)
                     Environment.SetEnvironmentVariable(s.Key, s.Value);
                 host = (Host)domain.CreateInstanceAndUnwrap(typeof(Host).Assembly.FullName, typeof(Host).FullName);
-                host.Start(touchScreen);
+                host.Start(touchScreen, saved);
             }
             finally
             {
@@ -52,9 +52,9 @@ namespace SELDAVO.Tests
         {
             private ProgramFixture fx;
 
-            public void Start(bool touchScreen)
+            public void Start(bool touchScreen, SystemSettings saved)
             {
-                fx = new ProgramFixture(touchScreen);
+                fx = new ProgramFixture(touchScreen, saved);
             }
 
             public T Run<T>(Func<ProgramFixture, T> f)

@@ -21,8 +21,9 @@ namespace SELDAVO.Tests
         {
         }
 
-        /// <summary>A start with the touch-screen setting given (null: the program's default).</summary>
-        internal ProgramFixture(bool? touchScreen)
+        /// <summary>A start with the touch-screen setting given (null: the program's default), and the
+        /// settings a close saved (null: a first start).</summary>
+        internal ProgramFixture(bool? touchScreen, SystemSettings saved = null)
         {
             // The program keeps its files in its own folder, under the test host the host's: each
             // run starts from the files the program ships, and the names its start must restore.
@@ -32,6 +33,9 @@ namespace SELDAVO.Tests
             if (touchScreen != null)
                 using (FileStream fs = new FileStream(dir + "TouchScreenConfig.cfg", FileMode.Create))
                     new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(fs, touchScreen.Value);
+            if (saved != null)
+                using (FileStream fs = new FileStream(dir + "CurrentSettings.chs", FileMode.Create))
+                    new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(fs, saved);
             foreach (string file in new[] { "Client.ini", "StatusServer.ini", "Antenna Grn.ico", "Antenna Red.ico" })
                 File.Copy(Path.Combine(Path.GetDirectoryName(typeof(SELDAVO).Assembly.Location), file), dir + file, true);
             MainWindowTests.BeforeStart();

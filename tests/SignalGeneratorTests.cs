@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using SerialStandIn;
 using Xunit;
@@ -65,6 +66,25 @@ namespace SELDAVO.Tests
         private static object Settings => Setting("Default").GetValue(null);
 
         private void Mode(string text) => Ui(() => Cbo("cboMode").SelectedItem = text);
+
+        [Fact]
+        public void StartWithSavedSettingsOutsideTheSBandBringsThemBack()
+        {
+            // what a close saved: 1480.2 MHz (the L1 band), PCM/FM, internal data
+            var saved = new SystemSettings(fx.Main);
+            saved.SetSigGenSetting(new SigGenSettings(0) { OutputFreq = 1480.2M, Mode = (int)SigGenMode.PCMFM, ModDataSource = (int)Source.Internal }, 0);
+            using (var other = new OtherStart(true, 0, saved))
+            {
+                // the window and its start's own stand-in cards
+                Func<ProgramFixture, bool> back = p => p.Main.SigGen[0].numUpDnFreq.Value == 1480.2M
+                    && Get<ComboBox>(p.Main.SigGen[0], "cboMode").Text == "PCM/FM" && Get<ComboBox>(p.Main.SigGen[0], "cboSource").Text == "Internal"
+                    && Held("FDC") == "1480.2" && Mod("MM") == "1" && Mod("MS") == "1";
+                DateTime end = DateTime.Now.AddSeconds(20);
+                while (!other.Run(back) && DateTime.Now < end)
+                    Thread.Sleep(100);
+                Assert.True(other.Run(back));
+            }
+        }
 
         [Fact]
         public void FrequencyAndLevelWithTheirStepSizes()

@@ -396,6 +396,13 @@ namespace SELDAVO
             Comm2.autoEventQueueClear.Reset();      //clear out queue first
             Comm2.StartSerialOutputThread();   // start the queue handler
             //Comm2 is opened second because polling of bit sync is done on SigGen 1 and so all messages are received first on Comm1/Framer
+            //let the generators handle their cards' first replies (bands, modes) before the settings are loaded into them
+            for (int i = 0; i < 200 && !(Comm1.autoEventQueueClear.WaitOne(0) && Comm2.autoEventQueueClear.WaitOne(0)); i++)
+            {
+                Thread.Sleep(50);
+                Application.DoEvents();
+            }
+            Application.DoEvents();
 
             //Check for and then back up or restore CurrentSettings
             if (File.Exists(Application.StartupPath + "\\CurrentSettings.chs"))
