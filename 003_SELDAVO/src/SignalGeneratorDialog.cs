@@ -890,6 +890,9 @@ namespace SELDAVO
 			}
 			set
 			{
+				// a value the box holds already raises no change: it is sent all the same
+				if (numUpDnFreq.Value == value)
+					numUpDnFreq_ValueChanged(this, EventArgs.Empty);
 				numUpDnFreq.Value = value;
 			}
 		}
