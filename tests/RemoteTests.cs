@@ -62,17 +62,6 @@ namespace SELDAVO.Tests
         {
             this.fx = fx;
             this.cs = cs;
-            // A first start leaves the generator's mode and data source unchosen, and the program then
-            // reports the source as -1, which the console's status panel can't show: a user has
-            // chosen them.
-            fx.Ui(() =>
-            {
-                if (fx.Main.SigGen[0].Presets.ModDataSource < 0)
-                {
-                    Field<ComboBox>(fx.Main.SigGen[0], "cboMode").SelectedItem = "PCM/FM";
-                    Field<ComboBox>(fx.Main.SigGen[0], "cboSource").SelectedIndex = 0;
-                }
-            });
             cs.Program = fx;
             if (cs.Window == null)
                 cs.Window = fx.Ui(() => { var w = new TSS200Status(); w.Show(); return w; });

@@ -80,7 +80,7 @@ namespace SELDAVO
 		// CHANNEL MODULATION SETTINGS
 		decimal decBitRate = 1000000M;
 		int intMode = 0;
-		int intModDataSource = 0;
+		int intModDataSource = 1;
 		
 		// FM Deviation
 		decimal decDeviation = 1.57M;
