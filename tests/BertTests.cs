@@ -207,6 +207,17 @@ namespace SELDAVO.Tests
         }
 
         [Fact]
+        public void SecondBoardsSecondsCountAgainAfterRestart()
+        {
+            var ctl = sg.bsbertCtl;
+            RunWithErrors(true);
+            Click(ctl, "btnRestart");
+            Assert.True(fx.WaitFor(() => Text(ctl, "lblBERseconds") == "0"), Text(ctl, "lblBERseconds"));
+            Assert.True(fx.WaitFor(() => Num(Text(ctl, "lblBERseconds")) >= 1), Text(ctl, "lblBERseconds"));
+            fx.Ui(() => ctl.BER_ON = false);
+        }
+
+        [Fact]
         public void FrameSyncWindowsShowTheFramerCounts()
         {
             foreach (int n in new[] { 1, 2 })

@@ -358,6 +358,8 @@ namespace SELDAVO_Controls
             {
                 if (lblBERstatus.Text != "SYNC")
                     stopwatch.Restart();
+                else if (!stopwatch.IsRunning)
+                    stopwatch.Start();
                 lblAccErrors.Text = bsd.xulCErrors > 1000000 ? bsd.xulCErrors.ToString("#.##E+00") : bsd.xulCErrors.ToString("0");
                 lblBERAvg.Text = ((double)bsd.xulCErrors / (double)bsd.xulBits).ToString("#.##E-00");
                 lblBERstatus.Text = "SYNC";
