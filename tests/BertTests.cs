@@ -218,6 +218,21 @@ namespace SELDAVO.Tests
         }
 
         [Fact]
+        public void SecondBoardsFrameSyncRefusesMoreThan64BitsAWord()
+        {
+            var ctl = sg.bsbertCtl;
+            var bpw = F<ComboBox>(ctl, "cboFS_BPW");
+            fx.Ui(() =>
+            {
+                ctl.cboFS_BPW_Value = 16;
+                bpw.Text = "100";
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bpw, new object[] { new KeyEventArgs(Keys.Return) });
+            });
+            Assert.Equal(16, Board(2)[100]);
+            Assert.Equal("16", Text(ctl, "cboFS_BPW"));
+        }
+
+        [Fact]
         public void FrameSyncWindowsShowTheFramerCounts()
         {
             foreach (int n in new[] { 1, 2 })

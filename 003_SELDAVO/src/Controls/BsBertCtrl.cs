@@ -472,6 +472,12 @@ namespace SELDAVO_Controls
                 return;
             else if (sender == txtFS_WL)
                 bs.Send("FS_SWL", (Presets().xintFS_WordLen2 = value).ToString());
+            else if (sender == cboFS_BPW && key != null && (value > 64 || value < 1))
+            {
+                // As SignalGenerator.8.cs: bits per word typed in is limited to 1 to 64.
+                System.Media.SystemSounds.Asterisk.Play();
+                cboFS_BPW.Text = Presets().xintFS_BPW2.ToString();
+            }
             else if (sender == cboFS_BPW)
                 bs.Send("FS_BPW", (Presets().xintFS_BPW2 = value).ToString());
             else if (sender == cboFS_WPF)
