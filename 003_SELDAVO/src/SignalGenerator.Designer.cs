@@ -1304,7 +1304,7 @@ namespace SELDAVO
             this.btnFS.Click += new System.EventHandler(this.btnFS_Click);
 
             // panelAsyncInternalData
-            this.panelAsyncInternalData.Location = new System.Drawing.Point(463, 217);
+            this.panelAsyncInternalData.Location = new System.Drawing.Point(906, 12);
             this.panelAsyncInternalData.Size = new System.Drawing.Size(270, 206);
 
             // panelBS2
@@ -1336,7 +1336,7 @@ namespace SELDAVO
             this.TimerFileLoadStatus.Tick += new System.EventHandler(this.TimerFileLoadStatus_Tick);
 
             // SignalGenerator
-            this.ClientSize = new System.Drawing.Size(913, 943);
+            this.ClientSize = new System.Drawing.Size(1188, 943);
             this.Controls.Add(this.GroupBox5);
             this.Controls.Add(this.GroupBox1);
             this.Controls.Add(this.gbInternalData);
