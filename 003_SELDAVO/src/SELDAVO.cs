@@ -475,13 +475,14 @@ namespace SELDAVO
             if (bs != null && bsd.xintCPU == (int)BS_Data.CPU_TYPE.DQM)
             {
                 menuItemFramerCounter.Visible = true;
-                menuItemFramerCount1.Visible = true;
             }
             if(bs2 != null && bsd2.xintCPU == (int)BS_Data.CPU_TYPE.DQM)
             {
                 menuItemFramerCounter.Visible = true;
-                menuItemFramerCount2.Visible = true;
             }
+            // Under Mono the menu made visible shows all its items: each Frame Sync item only with its board.
+            menuItemFramerCount1.Visible = bs != null && bsd.xintCPU == (int)BS_Data.CPU_TYPE.DQM;
+            menuItemFramerCount2.Visible = bs2 != null && bsd2.xintCPU == (int)BS_Data.CPU_TYPE.DQM;
             chkForDqmTester(Properties.Settings.Default.DQMTesterInstalled);
         }
         private void chkForDqmTester(bool installed)
