@@ -207,6 +207,32 @@ namespace SELDAVO.Tests
         }
 
         [Fact]
+        public void SecondBoardsSecondsCountAgainAfterRestart()
+        {
+            var ctl = sg.bsbertCtl;
+            RunWithErrors(true);
+            Click(ctl, "btnRestart");
+            Assert.True(fx.WaitFor(() => Text(ctl, "lblBERseconds") == "0"), Text(ctl, "lblBERseconds"));
+            Assert.True(fx.WaitFor(() => Num(Text(ctl, "lblBERseconds")) >= 1), Text(ctl, "lblBERseconds"));
+            fx.Ui(() => ctl.BER_ON = false);
+        }
+
+        [Fact]
+        public void SecondBoardsFrameSyncRefusesMoreThan64BitsAWord()
+        {
+            var ctl = sg.bsbertCtl;
+            var bpw = F<ComboBox>(ctl, "cboFS_BPW");
+            fx.Ui(() =>
+            {
+                ctl.cboFS_BPW_Value = 16;
+                bpw.Text = "100";
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bpw, new object[] { new KeyEventArgs(Keys.Return) });
+            });
+            Assert.Equal(16, Board(2)[100]);
+            Assert.Equal("16", Text(ctl, "cboFS_BPW"));
+        }
+
+        [Fact]
         public void FrameSyncWindowsShowTheFramerCounts()
         {
             foreach (int n in new[] { 1, 2 })

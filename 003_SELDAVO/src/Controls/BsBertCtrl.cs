@@ -358,6 +358,8 @@ namespace SELDAVO_Controls
             {
                 if (lblBERstatus.Text != "SYNC")
                     stopwatch.Restart();
+                else if (!stopwatch.IsRunning)
+                    stopwatch.Start();
                 lblAccErrors.Text = bsd.xulCErrors > 1000000 ? bsd.xulCErrors.ToString("#.##E+00") : bsd.xulCErrors.ToString("0");
                 lblBERAvg.Text = ((double)bsd.xulCErrors / (double)bsd.xulBits).ToString("#.##E-00");
                 lblBERstatus.Text = "SYNC";
@@ -470,6 +472,12 @@ namespace SELDAVO_Controls
                 return;
             else if (sender == txtFS_WL)
                 bs.Send("FS_SWL", (Presets().xintFS_WordLen2 = value).ToString());
+            else if (sender == cboFS_BPW && key != null && (value > 64 || value < 1))
+            {
+                // As SignalGenerator.8.cs: bits per word typed in is limited to 1 to 64.
+                System.Media.SystemSounds.Asterisk.Play();
+                cboFS_BPW.Text = Presets().xintFS_BPW2.ToString();
+            }
             else if (sender == cboFS_BPW)
                 bs.Send("FS_BPW", (Presets().xintFS_BPW2 = value).ToString());
             else if (sender == cboFS_WPF)
