@@ -7,18 +7,19 @@ namespace SELDAVO.Tests
     /// <summary>
     /// The program started once more beside the fixture's, in an AppDomain of its own, so that its
     /// statics and the stand-in devices behind its ports are its own; the attenuators' stand-in
-    /// library is the process's and is shared. The BERT boards are left out of it.
+    /// library is the process's and is shared. The BERT boards are left out of it; its chassis
+    /// holds the cards given as SELDAVO_CHASSIS does (null: the stand-in's own).
     /// Run calls f on its UI thread, in its domain: f and what it returns cross the domain.
     /// </summary>
     public sealed class OtherStart : IDisposable
     {
         private readonly Host host;
 
-        public OtherStart(bool touchScreen, int attenuators)
+        public OtherStart(bool touchScreen, int attenuators, string chassis = null)
         {
             var settings = new Dictionary<string, string>
             {
-                { "SELDAVO_BERTS", "0" }, { "VNX_STANDIN_DEVICES", attenuators.ToString() },
+                { "SELDAVO_BERTS", "0" }, { "VNX_STANDIN_DEVICES", attenuators.ToString() }, { "SELDAVO_CHASSIS", chassis },
             };
             var before = settings.Keys.ToDictionary(k => k, Environment.GetEnvironmentVariable);
             AppDomain domain = AppDomain.CreateDomain("OtherStart", null, AppDomain.CurrentDomain.SetupInformation);

@@ -129,6 +129,22 @@ namespace SELDAVO.Tests
         }
 
         [Fact]
+        public void RateReachesThePcmCardOfATss200CPlusChassis()
+        {
+            Directory.CreateDirectory("c:/tdp");  // the scripts' folder, as the build makes it beside the program
+            using (var other = new OtherStart(true, 0, "TSS200C+@0170:V1.60"))
+            {
+                other.Run(p =>
+                {
+                    Get<ComboBox>(p.Main.SigGen[0], "cboMode").SelectedItem = "PCM/FM";
+                    Get<NumericUpDown>(p.Main.SigGen[0], "numUpDnBitRate").Value = 2048000M;
+                    return true;
+                });
+                Assert.Contains("rate=2048000", File.ReadAllLines("c:/tdp/pcmcard.txt"));
+            }
+        }
+
+        [Fact]
         public void DeviationAndFmDeviation()
         {
             Mode("PCM/PM");

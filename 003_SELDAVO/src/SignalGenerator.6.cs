@@ -581,6 +581,8 @@ namespace SELDAVO
                 }
 
                 CmdsOut.BitRate(numUpDnBitRateValue);
+                if (strSigGenFirmwareName.Contains("TSS200C+"))
+                    PcmCardSimRate();
                 setPN();
 
                 //set filter based on bit rate
