@@ -655,6 +655,7 @@ namespace SELDAVO
 
             if (Creater.FilePlaybackIPAddr == null)
             {
+                intPercentage = -1;
                 MessageBox.Show("Error 'File Playback Connection' Ethernet Adapter not found");
                 btnSelectFile.BeginInvoke(new Action(() => {
                     btnSelectFile.Enabled = true;
