@@ -1,7 +1,8 @@
 // Stand-in for System.Windows.Forms.DataVisualization.Charting on Linux, where Mono's assembly is a
 // stub (adding chart areas, series or points throws, and a Chart paints only its background). It
 // holds the members that AutoBERT and BertPrintForm use and draws each enabled series as a line
-// over X and Y ranges taken from the points (Y logarithmic when the chart area's axis asks for it).
+// over X and Y ranges taken from the points (Y logarithmic when the chart area's axis asks for it),
+// again whenever a series' points change.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -84,12 +85,56 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
     }
 
+    /// <summary>The points of a series; a change repaints the chart the series is in.</summary>
     public class DataPointCollection : Collection<DataPoint>
     {
+        internal Chart Chart;
+
         public int AddXY(double xValue, double yValue)
         {
             Add(new DataPoint(xValue, yValue));
             return Count - 1;
+        }
+
+        protected override void InsertItem(int index, DataPoint item)
+        {
+            base.InsertItem(index, item);
+            Chart?.Invalidate();
+        }
+
+        protected override void SetItem(int index, DataPoint item)
+        {
+            base.SetItem(index, item);
+            Chart?.Invalidate();
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            Chart?.Invalidate();
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            Chart?.Invalidate();
+        }
+    }
+
+    /// <summary>A chart's series: each added one's points repaint the chart.</summary>
+    public class SeriesCollection : Collection<Series>
+    {
+        private readonly Chart chart;
+
+        internal SeriesCollection(Chart chart)
+        {
+            this.chart = chart;
+        }
+
+        protected override void InsertItem(int index, Series item)
+        {
+            base.InsertItem(index, item);
+            item.Points.Chart = chart;
         }
     }
 
@@ -110,11 +155,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
     {
         public Collection<ChartArea> ChartAreas { get; } = new Collection<ChartArea>();
         public Collection<Legend> Legends { get; } = new Collection<Legend>();
-        public Collection<Series> Series { get; } = new Collection<Series>();
+        public SeriesCollection Series { get; }
         public Collection<Title> Titles { get; } = new Collection<Title>();
 
         public Chart()
         {
+            Series = new SeriesCollection(this);
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             DoubleBuffered = true;
         }
