@@ -1,4 +1,6 @@
+using System;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -54,6 +56,20 @@ namespace SELDAVO.Tests
             TouchPanel.Press("Freq : 1500.0");
             Assert.True(fx.WaitFor(() => sg.numUpDnFreq.Value == 1500.0m && Panel.TextAt(70, 25) == "1500.0"));
             Assert.True(fx.WaitFor(() => Number(((CardChassis)Devices.Get("COM1")).Cards[0].Held["FDC"]) == 1500.0m));
+        }
+
+        [Fact]
+        public void OnlyTheErrorButtonInjectsAnError()
+        {
+            var board = (BertBoardDevice)Devices.Get("COM4");
+            Func<int> writes = () => { lock (board) return board.Received.Count(f => f == "FC16 107x1"); };
+            lock (board)
+                board.Received.Clear();
+            TouchPanel.Press("x90");   // presets 1 and 4
+            TouchPanel.Press("x93");
+            TouchPanel.Press("x9");    // the error: register 107 with bit 15 set, then clear
+            Assert.True(fx.WaitFor(() => writes() == 2));
+            Assert.False(fx.WaitFor(() => writes() > 2, 1000));
         }
 
         [Fact]

@@ -838,7 +838,7 @@ namespace SELDAVO
                         nudFmDev_Value = setMultiplyer(stringSplit[1]);
                     }
                 }
-                else if (strData.Contains(Consts.InsError_Btn))
+                else if (strData == Consts.InsError_Btn)
                 {
                     EventArgs e = new EventArgs();
                     btnError_Click(this, e);

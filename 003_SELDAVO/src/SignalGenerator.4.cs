@@ -362,10 +362,11 @@ namespace SELDAVO
             }
 
             // Entry buttons are matched by prefix, because the ID may carry more text after the
-            // button name. The full string goes to the keypad handler.
+            // button name; the error button (x9) is matched whole, as the preset buttons x90-x99
+            // start with it. The full string goes to the keypad handler.
             if (new List<string> { Consts.OutputFreqEnter_Btn, Consts.LevelEnter_Btn, Consts.DevEnter_Btn, Consts.DevFmEnter_Btn,
                                     Consts.BalanceI_Btn, Consts.BalanceQ_Btn, Consts.SC1_Freq_Btn, Consts.SC1_Rate_Btn, Consts.SC1_Dev_Btn,
-                                    Consts.SC2_Freq_Btn, Consts.SC2_Rate_Btn, Consts.SC2_Dev_Btn, Consts.InsError_Btn }.Any(s => e.Data1.StartsWith(s)))
+                                    Consts.SC2_Freq_Btn, Consts.SC2_Rate_Btn, Consts.SC2_Dev_Btn }.Any(s => e.Data1.StartsWith(s)) || e.Data1 == Consts.InsError_Btn)
             {
                 EnterButtonPressKeypad(e.Data1);
             }
