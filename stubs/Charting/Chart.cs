@@ -2,7 +2,7 @@
 // stub (adding chart areas, series or points throws, and a Chart paints only its background). It
 // holds the members that AutoBERT and BertPrintForm use and draws each enabled series as a line
 // over X and Y ranges taken from the points (Y logarithmic when the chart area's axis asks for it),
-// again whenever a series' points change.
+// again whenever points are added to a series or cleared.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -85,7 +85,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
     }
 
-    /// <summary>The points of a series; a change repaints the chart the series is in.</summary>
+    /// <summary>The points of a series; an added point or a clear repaints the chart the series is in.</summary>
     public class DataPointCollection : Collection<DataPoint>
     {
         internal Chart Chart;
@@ -99,18 +99,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
         protected override void InsertItem(int index, DataPoint item)
         {
             base.InsertItem(index, item);
-            Chart?.Invalidate();
-        }
-
-        protected override void SetItem(int index, DataPoint item)
-        {
-            base.SetItem(index, item);
-            Chart?.Invalidate();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
             Chart?.Invalidate();
         }
 
