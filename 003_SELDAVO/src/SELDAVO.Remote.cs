@@ -52,7 +52,11 @@ namespace SELDAVO
             RemoteOutput = new OutputTimer(this);
             RemoteOutput.StartOutputTimer();
             FormClosed += (s, e) => RemoteOutput.StopOutputTimer();
+            // Mono leaves the MDI area of an auto-sized form at 1x1 pixels.
+            AutoSize = false;
             Show();
+            // Mono keeps MDI children hidden that were shown before their parent.
+            foreach (SignalGenerator sg in SigGen) sg?.Show();
         }
     }
 
