@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 
 namespace SELDAVO
@@ -47,16 +48,50 @@ namespace SELDAVO
             NamingWindow.UpdateSystemNames();
             bCardConfigDone = true;
             bSystemUpdated = true;
-            LoadSystemSettings();
 
             RemoteOutput = new OutputTimer(this);
             RemoteOutput.StartOutputTimer();
-            FormClosed += (s, e) => RemoteOutput.StopOutputTimer();
+            // The console's copy of the settings is the one of the last preset load: once the card's
+            // bands, modes and fader (which its generator windows ask for) came back, the window asks
+            // the system for its current settings and is filled from them.
+            myChassisSocket.Command += AskSettings;
+            chassis.SysSettRcvd += Fill;
+            FormClosed += (s, e) => { RemoteOutput.StopOutputTimer(); myChassisSocket.Command -= AskSettings; chassis.SysSettRcvd -= Fill; };
             // Mono leaves the MDI area of an auto-sized form at 1x1 pixels.
             AutoSize = false;
             Show();
             // Mono keeps MDI children hidden that were shown before their parent.
             foreach (SignalGenerator sg in SigGen) sg?.Show();
+        }
+
+        private void AskSettings(object sender, CommandEventArgs e)
+        {
+            if (e.Cmd != "RFDS")
+                return;
+            myChassisSocket.Command -= AskSettings;
+            Globals.Server.Send(ClientNumber, Globals.TCPCMDSYSSETT, "Requesting System Settings");
+        }
+
+        /// <summary>
+        /// Fills the window from the system's settings without driving its cards: what filling it
+        /// queues is dropped before OutputTimer can send it.
+        /// </summary>
+        private void Fill(object sender, EventArgs e)
+        {
+            ((Chassis)sender).SysSettRcvd -= Fill;
+            SystemSetting = ((Chassis)sender).MySystem.SysSett;
+            lock (SyncdOutputCmdsQueue.SyncRoot)
+            {
+                LoadSystemSettings();
+                SyncdOutputCmdsQueue.Clear();
+            }
+            // the card's values its read-back timer compares the window with
+            CmdsOut.RFDC();
+            CmdsOut.ROUT();
+            CmdsOut.RREF();
+            CmdsOut.RFDD(1);
+            CmdsOut.RFDP();
+            CmdsOut.RFDR(1);
         }
     }
 
