@@ -31,7 +31,7 @@ namespace SELDAVO
             Comm1 = CmdOutput = new ChassisPort(this);
             Comm2 = CmdOutput2 = new SerialTermClass(this, "COM2");
             CmdsOut = new Commands(this, "0170");
-            Client = new Client(this);  // never connected: the window's own reports go nowhere
+            Client = new ChassisClient(this);
 
             for (int i = 0; i < 2; i++)
             {
@@ -74,7 +74,8 @@ namespace SELDAVO
 
         /// <summary>
         /// Fills the window from the system's settings without driving its cards: what filling it
-        /// queues is dropped before OutputTimer can send it.
+        /// queues is dropped before OutputTimer can send it. Only then is its Client joined to the
+        /// system.
         /// </summary>
         private void Fill(object sender, EventArgs e)
         {
@@ -85,6 +86,7 @@ namespace SELDAVO
                 LoadSystemSettings();
                 SyncdOutputCmdsQueue.Clear();
             }
+            ((ChassisClient)Client).Join();
             // the card's values its read-back timer compares the window with
             CmdsOut.RFDC();
             CmdsOut.ROUT();
@@ -110,6 +112,31 @@ namespace SELDAVO
         private void Reply(object sender, CommandEventArgs e)
         {
             OnCommand(e);
+        }
+    }
+
+    /// <summary>
+    /// The Control Window's Client, joined to the system once the window is filled: its messages
+    /// (e.g. the RF level an attenuator sets) go out on the chassis socket, as its card commands
+    /// do, and the system's messages come back as its TCPCommand events, so its windows follow the
+    /// system's as they do the card replies.
+    /// </summary>
+    public class ChassisClient : Client
+    {
+        public ChassisClient(SELDAVO creater) : base(creater)
+        {
+        }
+
+        public void Join()
+        {
+            m_serverSocket = Creater.myChassisSocket.mySocket;
+            Creater.myChassisSocket.TCPCommand += Reply;
+            Creater.FormClosed += (s, e) => Creater.myChassisSocket.TCPCommand -= Reply;
+        }
+
+        private void Reply(object sender, TCPCommandEventArgs e)
+        {
+            OnTCPCommand(e);
         }
     }
 }

@@ -786,7 +786,8 @@ namespace SELDAVO
         /// <summary>
         /// Sends the output level for the firmware in use. The SELDAVO and TSS200LM branch sends
         /// CLVL. Names containing "SS600" always send the two-byte CLVL, without checking
-        /// bSystemUpdated. All other names either send CLVL per channel or drive the attenuators.
+        /// bSystemUpdated. All other names either send CLVL per channel or drive the attenuators. Each
+        /// then sends the level message, which the console and its Control Window follow.
         /// </summary>
         public void numUpDnRefLev_ValueChanged(object sender, System.EventArgs e)
         {
@@ -853,6 +854,7 @@ namespace SELDAVO
                             // Only channel 1 is set on this path.
                             CmdsOut.CLVL(1, ampValue);
                         }
+                        Creater.Client.Send((byte)Message.MessageTypes.MsgSetRFLevel, Creater.SigGen[0].numUpDnRefLev.Value);
                     }
 
                     
@@ -911,6 +913,7 @@ namespace SELDAVO
 
                 //Create a message to set the attenuation
                 CmdsOut.CLVL(Data);
+                Creater.Client.Send((byte)Message.MessageTypes.MsgSetRFLevel, Creater.SigGen[0].numUpDnRefLev.Value);
             }
 
 
@@ -980,6 +983,7 @@ namespace SELDAVO
 
                             CmdsOut.CLVL(1, ampValue);
                             CmdsOut.CLVL(2, ampValue);
+                            Creater.Client.Send((byte)Message.MessageTypes.MsgSetRFLevel, Creater.SigGen[0].numUpDnRefLev.Value);
                         }
 
 
