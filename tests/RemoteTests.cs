@@ -191,19 +191,46 @@ namespace SELDAVO.Tests
             Assert.True(Until(() => CardFreq() == freq));
         }
 
+        /// <summary>The chassis's Control Window, once it is filled from the system's settings (its Client joined).</summary>
+        private SELDAVO ControlWindow(Chassis ch)
+        {
+            SELDAVO ctrl = cs.Ui(() => { ch.ContextMenu.MenuItems[0].PerformClick(); return ch.CtrlWindow; });
+            Assert.True(Until(() => cs.Ui(() => ctrl.Client.m_serverSocket != null)));
+            return ctrl;
+        }
+
         [Fact]
         public void ControlWindowOfAChassisDrivesItsCardsThroughTheProgram()
         {
             Chassis ch = Newest();
-            SELDAVO ctrl = cs.Ui(() => { ch.ContextMenu.MenuItems[0].PerformClick(); return ch.CtrlWindow; });  // Control Window
+            SELDAVO ctrl = ControlWindow(ch);
             Assert.Equal(cs.Ui(() => ch.Text), cs.Ui(() => ctrl.NamingWindow.SysName));
             // its card's bands, asked for at its start, came back through the program and the console
             Assert.True(Until(() => cs.Ui(() => ctrl.SigGen[0].menuItem_FreqBands.MenuItems.Count) > 0));
             decimal freq = CardFreq() + 1;
             cs.Ui(() => ctrl.SigGen[0].numUpDnFreq.Value = freq);
             Assert.True(Until(() => CardFreq() == freq));
-            // its start sent the system's cards all of its settings: they are through before it closes
+            // its card commands are through before it closes
             Assert.True(Until(() => ctrl.SyncdOutputCmdsQueue.Count == 0 && fx.Main.SyncdOutputCmdsQueue.Count == 0, 60000));
+            cs.Ui(() => { ctrl.Close(); return 0; });
+        }
+
+        [Fact]
+        public void ControlWindowShowsTheSystemsValuesAndItsRfLevelReachesTheProgramAndAttenuator()
+        {
+            Chassis ch = Newest();
+            SignalGenerator sg = fx.Main.SigGen[0];
+            // changed in the program after the console took its copy of the settings
+            decimal freq = fx.Ui(() => sg.numUpDnFreq.Value) == 1480.0M ? 1481.0M : 1480.0M;
+            fx.Ui(() => { sg.cboOutput_Value = 1; sg.numUpDnFreq.Value = freq; });
+            Assert.True(Until(() => CardFreq() == freq));
+            SELDAVO ctrl = ControlWindow(ch);
+            Assert.Equal(freq, cs.Ui(() => ctrl.SigGen[0].numUpDnFreq.Value));
+            decimal level = fx.Ui(() => sg.numUpDnRefLev.Value) == -21.5M ? -22.5M : -21.5M;
+            cs.Ui(() => ctrl.SigGen[0].numUpDnRefLev.Value = level);
+            // outside the C bands the attenuator takes 10 dB less loss than the level asks
+            Assert.True(fx.WaitFor(() => sg.numUpDnRefLev.Value == level && Vaunix.fnLDA_GetAttenuationHR(1) * 0.05M == 10 - level));
+            Assert.Equal(freq, CardFreq());   // opening it drove nothing
             cs.Ui(() => { ctrl.Close(); return 0; });
         }
     }
