@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 
 namespace SELDAVO
@@ -30,7 +31,7 @@ namespace SELDAVO
             Comm1 = CmdOutput = new ChassisPort(this);
             Comm2 = CmdOutput2 = new SerialTermClass(this, "COM2");
             CmdsOut = new Commands(this, "0170");
-            Client = new Client(this);  // never connected: the window's own reports go nowhere
+            Client = new ChassisClient(this);
 
             for (int i = 0; i < 2; i++)
             {
@@ -47,12 +48,52 @@ namespace SELDAVO
             NamingWindow.UpdateSystemNames();
             bCardConfigDone = true;
             bSystemUpdated = true;
-            LoadSystemSettings();
 
             RemoteOutput = new OutputTimer(this);
             RemoteOutput.StartOutputTimer();
-            FormClosed += (s, e) => RemoteOutput.StopOutputTimer();
+            // The console's copy of the settings is the one of the last preset load: once the card's
+            // bands, modes and fader (which its generator windows ask for) came back, the window asks
+            // the system for its current settings and is filled from them.
+            myChassisSocket.Command += AskSettings;
+            chassis.SysSettRcvd += Fill;
+            FormClosed += (s, e) => { RemoteOutput.StopOutputTimer(); myChassisSocket.Command -= AskSettings; chassis.SysSettRcvd -= Fill; };
+            // Mono leaves the MDI area of an auto-sized form at 1x1 pixels.
+            AutoSize = false;
             Show();
+            // Mono keeps MDI children hidden that were shown before their parent.
+            foreach (SignalGenerator sg in SigGen) sg?.Show();
+        }
+
+        private void AskSettings(object sender, CommandEventArgs e)
+        {
+            if (e.Cmd != "RFDS")
+                return;
+            myChassisSocket.Command -= AskSettings;
+            Globals.Server.Send(ClientNumber, Globals.TCPCMDSYSSETT, "Requesting System Settings");
+        }
+
+        /// <summary>
+        /// Fills the window from the system's settings without driving its cards: what filling it
+        /// queues is dropped before OutputTimer can send it. Only then is its Client joined to the
+        /// system.
+        /// </summary>
+        private void Fill(object sender, EventArgs e)
+        {
+            ((Chassis)sender).SysSettRcvd -= Fill;
+            SystemSetting = ((Chassis)sender).MySystem.SysSett;
+            lock (SyncdOutputCmdsQueue.SyncRoot)
+            {
+                LoadSystemSettings();
+                SyncdOutputCmdsQueue.Clear();
+            }
+            ((ChassisClient)Client).Join();
+            // the card's values its read-back timer compares the window with
+            CmdsOut.RFDC();
+            CmdsOut.ROUT();
+            CmdsOut.RREF();
+            CmdsOut.RFDD(1);
+            CmdsOut.RFDP();
+            CmdsOut.RFDR(1);
         }
     }
 
@@ -71,6 +112,31 @@ namespace SELDAVO
         private void Reply(object sender, CommandEventArgs e)
         {
             OnCommand(e);
+        }
+    }
+
+    /// <summary>
+    /// The Control Window's Client, joined to the system once the window is filled: its messages
+    /// (e.g. the RF level an attenuator sets) go out on the chassis socket, as its card commands
+    /// do, and the system's messages come back as its TCPCommand events, so its windows follow the
+    /// system's as they do the card replies.
+    /// </summary>
+    public class ChassisClient : Client
+    {
+        public ChassisClient(SELDAVO creater) : base(creater)
+        {
+        }
+
+        public void Join()
+        {
+            m_serverSocket = Creater.myChassisSocket.mySocket;
+            Creater.myChassisSocket.TCPCommand += Reply;
+            Creater.FormClosed += (s, e) => Creater.myChassisSocket.TCPCommand -= Reply;
+        }
+
+        private void Reply(object sender, TCPCommandEventArgs e)
+        {
+            OnTCPCommand(e);
         }
     }
 }
