@@ -749,13 +749,13 @@ namespace SELDAVO
             // 
             // toolStripExtAnalog2Installed
             // 
-            this.toolStripExtAnalog2Installed.CheckOnClick = true;
             this.toolStripExtAnalog2Installed.DropDownItems.AddRange(new ToolStripItem[] {
             this.toolStripTxtExtAnalog2});
             this.toolStripExtAnalog2Installed.Name = "toolStripExtAnalog2Installed";
             this.toolStripExtAnalog2Installed.Size = new System.Drawing.Size(314, 34);
             this.toolStripExtAnalog2Installed.Text = "Ext Analog 2 Src Installed";
             this.toolStripExtAnalog2Installed.CheckedChanged += new System.EventHandler(this.toolStripExtAnalog2Installed_CheckedChanged);
+            this.toolStripExtAnalog2Installed.Click += new System.EventHandler(this.toolStripExtAnalog2Installed_Click);
             // 
             // toolStripTxtExtAnalog2
             // 

@@ -113,6 +113,11 @@ namespace SELDAVO
                 this
             );
         }
+        // Not CheckOnClick: Mono doesn't check an item that holds drop-down items on a click.
+        private void toolStripExtAnalog2Installed_Click(object sender, EventArgs e)
+        {
+            toolStripExtAnalog2Installed.Checked = !toolStripExtAnalog2Installed.Checked;
+        }
         private void ToolStripTxtExtAnalog2_LostFocus(object sender, EventArgs e)
         {
             if (lastExt2AnalogText != toolStripTxtExtAnalog2.Text)
