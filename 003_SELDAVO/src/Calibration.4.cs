@@ -187,8 +187,8 @@ namespace SELDAVO
                             Configuring.Dispose();
                         Configuring = new Configuring(this, "Copying Output Cal... Please Wait");
 
-                        // The wait form belongs to the main window, which is the MDI container.
-                        Configuring.MdiParent = Creater;
+                        // The wait form is owned by this window, so it shows over it.
+                        Configuring.Owner = this;
 
                         // Places the wait form near the bottom and about centred. For an 800×600
                         // form, Top is 475 and Left is 300.
