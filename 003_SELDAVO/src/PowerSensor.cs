@@ -103,7 +103,7 @@ namespace SELDAVO
             this.ClientSize = new System.Drawing.Size(228, 48);
             this.Controls.Add(this.lblFreq);
             this.Controls.Add(this.lblFreqTitle);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Menu = this.mainMenu1;
             this.Name = "PowerSensor";
             this.Text = "Power Meter";
