@@ -510,6 +510,7 @@ namespace SELDAVO
             {
                 intCmdReturn = VaunixDevices[n].CloseDevice();
             }
+            dqmStream?.close(this, null);   // COM12 closed: its read ends and arms no other
             CmdsOut.PlaybackTrigger(0);
             SaveCurrentSettings();
             if (NamingWindow != null) NamingWindow.HardClose();
