@@ -105,9 +105,8 @@ namespace SELDAVO.Tests
                 Get<TrackBar>("sldr10dBm").Value = 0xABC;
                 Get<Button>("btnCopyOutputLevels").PerformClick();
             });
-            Assert.True(p.WaitFor(() => !w.Enabled));
+            Assert.True(p.WaitFor(() => !w.Enabled && w.Configuring.Owner == w));
             Assert.True(p.WaitFor(() => w.Enabled, 60000));
-            Assert.Same(p.Main, p.Ui(() => w.Configuring.MdiParent));
             lock (chassis)
             {
                 int start = chassis.Received.IndexOf("[0170STRTCALVAL]"), done = chassis.Received.IndexOf("[0170DONE000000]");
