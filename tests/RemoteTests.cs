@@ -157,11 +157,13 @@ namespace SELDAVO.Tests
             Assert.True(antenna.G > 100 && antenna.R < 50);
         }
 
-        [Fact]
-        public void GroupPresetIsSavedFromTheSystemsAndLoadedBackIntoThem()
+        /// <summary>Group Preset, Save of every system; the program's frequency changed; Group Preset, Load: the saved frequency.</summary>
+        private decimal SaveChangeAndLoadGroupPreset()
         {
             string file = Path.Combine(Path.GetTempPath(), "rc-group-" + Guid.NewGuid() + ".grp");
-            decimal saved = fx.Ui(() => fx.Main.SigGen[0].numUpDnFreq.Value);
+            // the card's frequency: after a first start the window shows another, in no band, until a read-back
+            decimal saved = CardFreq();
+            fx.Ui(() => fx.Main.SigGen[0].numUpDnFreq.Value = saved);
             MenuItem group = cs.Ui(() => cs.Window.mainMenu1.MenuItems.Cast<MenuItem>().First(m => m.Text == "Group Preset"));
 
             cs.Ui(() => { group.MenuItems[1].PerformClick(); return 0; });  // Save
@@ -177,6 +179,21 @@ namespace SELDAVO.Tests
             Answer(Field<OpenFileDialog>(cs.Window, "openFileDialogGroup"), file);
             Assert.True(fx.WaitFor(() => fx.Main.SigGen[0].numUpDnFreq.Value == saved));
             File.Delete(file);
+            return saved;
+        }
+
+        [Fact]
+        public void GroupPresetIsSavedFromTheSystemsAndLoadedBackIntoThem()
+        {
+            SaveChangeAndLoadGroupPreset();
+        }
+
+        [Fact]
+        public void GroupPresetLoadAfterResetConnectionReachesTheCard()
+        {
+            Reconnect();
+            decimal saved = SaveChangeAndLoadGroupPreset();
+            Assert.True(Until(() => CardFreq() == saved));
         }
 
         [Fact]

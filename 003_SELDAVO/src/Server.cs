@@ -76,7 +76,7 @@ namespace SELDAVO
 			{
 				for(int i = 0; i < m_workerChassisList.Count; i++)
 				{
-					workerSocket = ((ChassisSocket)m_workerChassisList[i]).mySocket;
+					workerSocket = ((ChassisSocket)m_workerChassisList[i])?.mySocket;
 					if( workerSocket != null )
 					{
 						workerSocket.Close();
@@ -201,7 +201,12 @@ namespace SELDAVO
 				TCPCommandEventArgs tcpCmdEvArgs;
 				int iRx  = theSockPkt.m_currentSocket.EndReceive (asyn);
 				if (iRx == 0)
-					return;	// the client closed its side; receiving again would return at once, forever
+				{
+					//the client closed its side, drop this client
+					theSockPkt.m_currentSocket.Close();
+					Status.UpdateClientList();
+					return;
+				}
 
 				//New code Parse the data to make sure it's right
 				Byte[] receivedData = new Byte[iRx];

@@ -252,7 +252,6 @@ namespace SELDAVO
 						}
 						else 
 						{
-							workerSocket.Shutdown(SocketShutdown.Both);
 							workerSocket.Close();
 							workerSocket = null;
 
