@@ -80,11 +80,12 @@ namespace SELDAVO.Tests
                 Reconnect();
         }
 
-        /// <summary>The console's window of this program's connection, shown once its settings came.</summary>
+        /// <summary>The console's window of this program's connection, shown once its settings came (a closed connection's
+        /// socket is closed before its window goes).</summary>
         private Chassis Newest()
         {
             int port = fx.Ui(() => fx.Main.Client.m_serverSocket?.Connected == true ? ((IPEndPoint)fx.Main.Client.m_serverSocket.LocalEndPoint).Port : 0);
-            return cs.Ui(() => cs.Window.MdiChildren.OfType<Chassis>().FirstOrDefault(c => c.Visible && (c.myChassisSocket.mySocket?.RemoteEndPoint as IPEndPoint)?.Port == port));
+            return cs.Ui(() => cs.Window.MdiChildren.OfType<Chassis>().FirstOrDefault(c => c.Visible && c.myChassisSocket.mySocket?.Connected == true && ((IPEndPoint)c.myChassisSocket.mySocket.RemoteEndPoint).Port == port));
         }
 
         /// <summary>Network Settings, Reset Connection, in the program; then waits for its new system window.</summary>
