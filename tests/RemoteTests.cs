@@ -69,11 +69,12 @@ namespace SELDAVO.Tests
                 Reconnect();
         }
 
-        /// <summary>The console's window of this program's connection, shown once its settings came.</summary>
+        /// <summary>The console's window of this program's connection, shown once its settings came (a closed connection's
+        /// socket is closed before its window goes).</summary>
         private Chassis Newest()
         {
             int port = fx.Ui(() => fx.Main.Client.m_serverSocket?.Connected == true ? ((IPEndPoint)fx.Main.Client.m_serverSocket.LocalEndPoint).Port : 0);
-            return cs.Ui(() => cs.Window.MdiChildren.OfType<Chassis>().FirstOrDefault(c => c.Visible && (c.myChassisSocket.mySocket?.RemoteEndPoint as IPEndPoint)?.Port == port));
+            return cs.Ui(() => cs.Window.MdiChildren.OfType<Chassis>().FirstOrDefault(c => c.Visible && c.myChassisSocket.mySocket?.Connected == true && ((IPEndPoint)c.myChassisSocket.mySocket.RemoteEndPoint).Port == port));
         }
 
         /// <summary>Network Settings, Reset Connection, in the program; then waits for its new system window.</summary>
@@ -146,11 +147,13 @@ namespace SELDAVO.Tests
             Assert.True(antenna.G > 100 && antenna.R < 50);
         }
 
-        [Fact]
-        public void GroupPresetIsSavedFromTheSystemsAndLoadedBackIntoThem()
+        /// <summary>Group Preset, Save of every system; the program's frequency changed; Group Preset, Load: the saved frequency.</summary>
+        private decimal SaveChangeAndLoadGroupPreset()
         {
             string file = Path.Combine(Path.GetTempPath(), "rc-group-" + Guid.NewGuid() + ".grp");
-            decimal saved = fx.Ui(() => fx.Main.SigGen[0].numUpDnFreq.Value);
+            // the card's frequency: after a first start the window shows another, in no band, until a read-back
+            decimal saved = CardFreq();
+            fx.Ui(() => fx.Main.SigGen[0].numUpDnFreq.Value = saved);
             MenuItem group = cs.Ui(() => cs.Window.mainMenu1.MenuItems.Cast<MenuItem>().First(m => m.Text == "Group Preset"));
 
             cs.Ui(() => { group.MenuItems[1].PerformClick(); return 0; });  // Save
@@ -166,6 +169,21 @@ namespace SELDAVO.Tests
             Answer(Field<OpenFileDialog>(cs.Window, "openFileDialogGroup"), file);
             Assert.True(fx.WaitFor(() => fx.Main.SigGen[0].numUpDnFreq.Value == saved));
             File.Delete(file);
+            return saved;
+        }
+
+        [Fact]
+        public void GroupPresetIsSavedFromTheSystemsAndLoadedBackIntoThem()
+        {
+            SaveChangeAndLoadGroupPreset();
+        }
+
+        [Fact]
+        public void GroupPresetLoadAfterResetConnectionReachesTheCard()
+        {
+            Reconnect();
+            decimal saved = SaveChangeAndLoadGroupPreset();
+            Assert.True(Until(() => CardFreq() == saved));
         }
 
         [Fact]
