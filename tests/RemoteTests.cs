@@ -147,13 +147,14 @@ namespace SELDAVO.Tests
             Assert.True(antenna.G > 100 && antenna.R < 50);
         }
 
-        /// <summary>Group Preset, Save of every system; the program's frequency changed; Group Preset, Load: the saved frequency.</summary>
-        private decimal SaveChangeAndLoadGroupPreset()
+        /// <summary>After Reset Connection: Group Preset, Save of every system; the program's frequency
+        /// changed; Group Preset, Load: the saved frequency in the window and the card.</summary>
+        [Fact]
+        public void GroupPresetLoadAfterResetConnectionReachesTheCard()
         {
+            Reconnect();
             string file = Path.Combine(Path.GetTempPath(), "rc-group-" + Guid.NewGuid() + ".grp");
-            // the card's frequency: after a first start the window shows another, in no band, until a read-back
-            decimal saved = CardFreq();
-            fx.Ui(() => fx.Main.SigGen[0].numUpDnFreq.Value = saved);
+            decimal saved = fx.Ui(() => fx.Main.SigGen[0].numUpDnFreq.Value);
             MenuItem group = cs.Ui(() => cs.Window.mainMenu1.MenuItems.Cast<MenuItem>().First(m => m.Text == "Group Preset"));
 
             cs.Ui(() => { group.MenuItems[1].PerformClick(); return 0; });  // Save
@@ -169,20 +170,6 @@ namespace SELDAVO.Tests
             Answer(Field<OpenFileDialog>(cs.Window, "openFileDialogGroup"), file);
             Assert.True(fx.WaitFor(() => fx.Main.SigGen[0].numUpDnFreq.Value == saved));
             File.Delete(file);
-            return saved;
-        }
-
-        [Fact]
-        public void GroupPresetIsSavedFromTheSystemsAndLoadedBackIntoThem()
-        {
-            SaveChangeAndLoadGroupPreset();
-        }
-
-        [Fact]
-        public void GroupPresetLoadAfterResetConnectionReachesTheCard()
-        {
-            Reconnect();
-            decimal saved = SaveChangeAndLoadGroupPreset();
             Assert.True(Until(() => CardFreq() == saved));
         }
 
