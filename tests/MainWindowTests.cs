@@ -74,7 +74,14 @@ namespace SELDAVO.Tests
         private decimal Freq
         {
             get { return fx.Ui(() => Main.SigGen[0].numUpDnFreq.Value); }
-            set { fx.Ui(() => { Main.SigGen[0].numUpDnFreq.Value = value; }); }
+            set
+            {
+                // the card's last reply holds what the window shows, then the new value: no reply of
+                // an earlier value is still on its way to the window and its preset
+                Assert.True(fx.WaitFor(() => Main.SigGen[0].CurrentnumUpDnFreq == Main.SigGen[0].numUpDnFreq.Value));
+                fx.Ui(() => { Main.SigGen[0].numUpDnFreq.Value = value; });
+                Assert.True(fx.WaitFor(() => Main.SigGen[0].CurrentnumUpDnFreq == value));
+            }
         }
 
         [Fact]
