@@ -42,6 +42,12 @@ namespace SELDAVO.Tests
             return host.Run(f);
         }
 
+        /// <summary>ProgramFixture.WaitFor, in its domain.</summary>
+        public bool WaitFor(Func<ProgramFixture, bool> cond, int ms)
+        {
+            return host.WaitFor(cond, ms);
+        }
+
         /// <summary>Closes its main window, as a user does. The domain stays: under Mono, X errors
         /// of the other windows may still be reported to the handler it set.</summary>
         public void Dispose()
@@ -61,6 +67,11 @@ namespace SELDAVO.Tests
             public T Run<T>(Func<ProgramFixture, T> f)
             {
                 return fx.Ui(() => f(fx));
+            }
+
+            public bool WaitFor(Func<ProgramFixture, bool> cond, int ms)
+            {
+                return fx.WaitFor(() => cond(fx), ms);
             }
 
         }

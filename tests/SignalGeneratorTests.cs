@@ -3,7 +3,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using SerialStandIn;
 using Xunit;
@@ -79,10 +78,7 @@ namespace SELDAVO.Tests
                 Func<ProgramFixture, bool> back = p => p.Main.SigGen[0].numUpDnFreq.Value == 1480.2M
                     && Get<ComboBox>(p.Main.SigGen[0], "cboMode").Text == "PCM/FM" && Get<ComboBox>(p.Main.SigGen[0], "cboSource").Text == "Internal"
                     && Held("FDC") == "1480.2" && Mod("MM") == "1" && Mod("MS") == "1";
-                DateTime end = DateTime.Now.AddSeconds(20);
-                while (!other.Run(back) && DateTime.Now < end)
-                    Thread.Sleep(100);
-                Assert.True(other.Run(back));
+                Assert.True(other.WaitFor(back, 20000));
             }
         }
 
