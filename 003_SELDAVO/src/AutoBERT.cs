@@ -952,6 +952,10 @@ namespace SELDAVO
 
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				sigGen.Creater.Client.TCPCommand -= Client_TCPCommand;
+			}
 			if (disposing && components != null)
 			{
 				components.Dispose();
