@@ -299,10 +299,8 @@ namespace SELDAVO
                                 Configuring.Dispose();
                             }
 
-                            // Only address "0170" builds a new window; for "0270" the old one is
-                            // disposed and not replaced, so the next lines throw and the empty
-                            // catch swallows it.
-                            if (e.Addr == "0170") {
+                            // Either card address builds a new window covering both channels.
+                            if (e.Addr == "0170" || e.Addr == "0270") {
                                 strTitle = "Signal Generator";
                                 Configuring = new Configuring(Creater, strTitle + " CH.1+2");
                             }
