@@ -89,8 +89,14 @@ namespace SELDAVO
 								// Assigning a value outside the control's range of plus or minus
 								// 5100000 throws; the empty catch below then drops the rest of
 								// this update.
-								numUpDnRefVoltage.Value = args.RefVoltage;
-								numUpDnRefVoltage.ValueChanged += new EventHandler(numUpDnRefVoltage_ValueChanged);
+								try
+								{
+									numUpDnRefVoltage.Value = args.RefVoltage;
+								}
+								finally
+								{
+									numUpDnRefVoltage.ValueChanged += new EventHandler(numUpDnRefVoltage_ValueChanged);
+								}
 								txtRefVoltage.Text = args.RefVoltage.ToString();
                                 txtUpperRef.Text = args.UpperRef;
                                 txtLowerRef.Text = args.LowerRef;
@@ -117,8 +123,14 @@ namespace SELDAVO
 								break;
 							case 217 :
 								numUpDnRefVoltage.ValueChanged -= new EventHandler(numUpDnRefVoltage_ValueChanged);
-								numUpDnRefVoltage.Value = Convert.ToDecimal((int) e.DataObj);
-								numUpDnRefVoltage.ValueChanged += new EventHandler(numUpDnRefVoltage_ValueChanged);
+								try
+								{
+									numUpDnRefVoltage.Value = Convert.ToDecimal((int) e.DataObj);
+								}
+								finally
+								{
+									numUpDnRefVoltage.ValueChanged += new EventHandler(numUpDnRefVoltage_ValueChanged);
+								}
 								txtRefVoltage.Text = numUpDnRefVoltage.Value.ToString();
 								break;
 								
