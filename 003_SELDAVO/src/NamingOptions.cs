@@ -238,7 +238,7 @@ namespace SELDAVO
 			this.UpdateSystemNames();
 
 			//Serialize the Settings
-			using(FileStream outStream = new FileStream(Application.StartupPath + "\\NameOptions.nme",FileMode.Open))
+			using(FileStream outStream = new FileStream(Application.StartupPath + "\\NameOptions.nme",FileMode.Create))
 			{
 				BinaryFormatter serializer = new BinaryFormatter();
 				serializer.Serialize(outStream,SysNames);

@@ -1047,7 +1047,7 @@ namespace SELDAVO
                 case (byte)Client.CmdType.TCPNAMINGOPTIONS:
                     NamingWindow.SysNames = (SystemNaming)e.DataObj;     //Accept new NAMING OPTIONS from other clients
                     NamingWindow.UpdateSystemNames();
-                    using (FileStream fs = new FileStream(Application.StartupPath + "\\NameOptions.nme", FileMode.Open))    //save
+                    using (FileStream fs = new FileStream(Application.StartupPath + "\\NameOptions.nme", FileMode.Create))    //save
                     {
                         BinaryFormatter bf = new BinaryFormatter();
                         bf.Serialize(fs, NamingWindow.SysNames);
