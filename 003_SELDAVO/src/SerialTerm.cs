@@ -624,6 +624,7 @@ namespace SELDAVO
                     {
                         strInput = strInput + Convert.ToChar(buffer[i]);
                     }
+                    intLastIndex = intIndex;
 
                     // Framing only runs while the command in flight (CT, shared with the output
                     // thread) targets card type 0. Other bytes stay in strInput until a later
@@ -915,9 +916,8 @@ namespace SELDAVO
 
                     while (true)
                     {
-                        // The search starts at intLastIndex. That value is an index into buffer
-                        // and is used here as an index into strInput.
-                        ePos = strInput.IndexOf(Convert.ToChar(4), intLastIndex);
+                        // The search covers the whole of strInput.
+                        ePos = strInput.IndexOf(Convert.ToChar(4));
                         if ((ePos != -1) || (strInput.Contains("\u0006")) || (strInput.Contains("\u0015")))
                         {
                             if (ePos == -1)
