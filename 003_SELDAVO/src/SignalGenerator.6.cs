@@ -1026,7 +1026,7 @@ namespace SELDAVO
 
         private void cboMode_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ModeIndex nMode = ModeIndex.CW;
+            ModeIndex nMode = cboModeSelectedToModeIndex;
 
             if (Creater.bSystemUpdated)
             {
@@ -1249,7 +1249,7 @@ namespace SELDAVO
                     numUpDnBitRate_ValueChanged(this, e);
             }
             // The mode is saved to the presets even when the system is not updated. In that case
-            // nMode stays CW.
+            // nMode still holds the selected mode.
             Presets.Mode = (int)nMode;
 
             if (Creater.TS != null)
