@@ -971,16 +971,17 @@ namespace SELDAVO
         {
             CreaterR.Creater.bsd.xintBERlen = cboBERperiod.SelectedIndex;
             CreaterR.Creater.bs?.Send("BER_LEN", "");
-            // Index i selects a window of 10^(i+6) bits, and the BER timer period is that window
-            // divided by the bit rate plus 500 ms. Example: index 0 at 1,000,000 bps gives 10^6 /
-            // 10^6 = 1 s, so the interval is 1500 ms. Index 7 gives 10^13 bits, and a low rate can
-            // push the millisecond count past int range.
+            // Index i selects a window of 10^(i+3) bits, and 10^(i+6) divided by the bit rate is
+            // that window's time in milliseconds; the BER timer period is that plus 500 ms.
+            // Example: index 0 at 1,000,000 bps gives 10^6 / 10^6 = 1 ms, so the interval is
+            // 501 ms. Index 7 gives 10^13, and a low rate can push the millisecond count past int
+            // range.
             int temp_timebase = (int)(cboBERperiod.SelectedIndex + 6);
             double temp_time = Math.Pow(10, temp_timebase);
-            // If xintBS0Rate is 0, the division yields infinity and the cast to int below gives an
-            // undefined value, so a bit rate must be set before a period is chosen.
+            // If xintBS0Rate is 0, the division yields infinity, so the interval, like one past int
+            // range, is capped at the largest int value.
             temp_time = temp_time / CreaterR.Creater.bsd.xintBS0Rate;
-            TimerBER.Interval = (int)temp_time + 500;
+            TimerBER.Interval = (int)Math.Min(temp_time + 500, int.MaxValue);
             Presets.BERperiod = cboBERperiod.SelectedIndex;
             Creater.Client.Send((byte)211, (cboBERperiod.SelectedIndex)); //Stratascope Command "*BERLEN" {0=100us, 1=100ms, 2=1sec, 3=10sec, 4=100sec, 5=1kSec, 6=10kSec, 7=100kSec, 8=Free Run}
 

@@ -311,7 +311,7 @@ namespace SELDAVO_Controls
             bsd.xintBERlen = Presets().BERperiod2 = cboBERperiod.SelectedIndex;
             bs.Send("BER_LEN", "");
             // As SignalGenerator.7.cs:985: one period at the bit rate, plus 500 ms.
-            TimerBER.Interval = (int)(Math.Pow(10, cboBERperiod.SelectedIndex + 6) / bsd.xintBS0Rate) + 500;
+            TimerBER.Interval = (int)Math.Min(Math.Pow(10, cboBERperiod.SelectedIndex + 6) / bsd.xintBS0Rate + 500, int.MaxValue);
             btnRestart_Click(this, e);
         }
 
