@@ -843,11 +843,11 @@ namespace SELDAVO
 
         private void btnSelectFile_Click(object sender, EventArgs e)
         {
-            // Each playback trigger waits without a timeout for the acknowledgement event. If no
-            // reply arrives, this blocks the UI thread.
+            // Each playback trigger waits up to 300 ms for the acknowledgement event and then
+            // carries on if no reply arrives.
             autoEventOutput.Reset();
             CmdsOut.PlaybackTrigger(0);
-            autoEventOutput.WaitOne();
+            autoEventOutput.WaitOne(300);
             Application.DoEvents();
             btnStartPlybck.BackColor = Color.FromKnownColor(KnownColor.Control);
             btnStopPlybck.BackColor = Color.Red;
@@ -855,7 +855,7 @@ namespace SELDAVO
             // Playback is stopped (0) and then cleared (4) before a new file is chosen, so no old
             // data mixes with the upload.
             CmdsOut.PlaybackTrigger(4);    //Clear Playback Data
-            autoEventOutput.WaitOne();
+            autoEventOutput.WaitOne(300);
             Application.DoEvents();
 
             if (openFileDialogPlayback.ShowDialog() == DialogResult.OK)
