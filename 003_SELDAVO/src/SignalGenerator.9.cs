@@ -763,7 +763,8 @@ namespace SELDAVO
             {
                 // Enter applies the typed rate at once. Digits and Backspace (8) go through, and
                 // every other key is blocked.
-                lblBS0rate_ValueChanged(this, e);
+                if (!string.IsNullOrWhiteSpace(lblBS0rate.Text))
+                    lblBS0rate_ValueChanged(this, e);
                 return;
             }
             if (!char.IsNumber(e.KeyChar) && e.KeyChar != 8)

@@ -92,7 +92,10 @@ namespace SELDAVO_Controls
         private void lblBS0rate_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '\r')
-                lblBS0rate_Apply();
+            {
+                if (!string.IsNullOrWhiteSpace(lblBS0rate.Text))
+                    lblBS0rate_Apply();
+            }
             else if (!char.IsNumber(e.KeyChar) && e.KeyChar != 8)
                 e.Handled = true;
         }
