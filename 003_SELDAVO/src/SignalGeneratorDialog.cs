@@ -622,6 +622,12 @@ namespace SELDAVO
 						wPlayback = new BinaryWriter(fsPlayback);
 						wPlayback.Write(arg.DataArray);
 						txtFileName.Text = "Receiving...";
+						if (arg.Total == 1)
+						{
+							wPlayback.Close();
+							fsPlayback.Close();
+							LoadRemoteFile(arg.FileName);
+						}
 					}
 					else if (arg.Index == arg.Total - 1)
 					{
