@@ -1154,7 +1154,7 @@ namespace SELDAVO
 
 		/// <summary>
 		/// Setting BitRate also updates the shown deviation, but only in PCM/FM mode. The deviation
-		/// is 0.35 × rate, and doubled when CodeOutput is above 2. For example, 1000000 bps gives
+		/// is 0.35 × rate, and doubled when CodeOutput is above 3. For example, 1000000 bps gives
 		/// 3.5E+5, or 7E+5 for a biphase output code. The getter parses the label text, so it
 		/// throws if the label does not hold a number.
 		/// </summary>
@@ -1167,7 +1167,7 @@ namespace SELDAVO
 			set
 			{
 				lblRateValue.Text = value.ToString();
-				if (CodeOutput > 2) 
+				if (CodeOutput > 3) 
 				{
 					if (lblModeValue.Text == "PCM/FM" )
 					{
@@ -1269,8 +1269,9 @@ namespace SELDAVO
 		}
 		
 		/// <summary>
-		/// This getter has the same mapping as CodeInput, and CodeOutput &gt; 2 drives the rate and
-		/// deviation doubling. The label starts hidden, but its text is still read here.
+		/// This getter has the same mapping as CodeInput, and CodeOutput &gt; 3, a biphase code,
+		/// drives the rate and deviation doubling. The label starts hidden, but its text is still
+		/// read here.
 		/// </summary>
 		public int CodeOutput
 		{
@@ -1444,7 +1445,7 @@ namespace SELDAVO
 		{
 			set
 			{
-				if (CodeOutput > 2) 
+				if (CodeOutput > 3) 
 				{
 					if (lblModeValue.Text == "PCM/FM" )
 					{
@@ -1793,13 +1794,12 @@ namespace SELDAVO
 					{
 						case "RLCK":
 						{
-							// This branch checks the card name of SigGen[0], not this control's
-							// own strCardNames. The test is an exact equality to "SS600F", while
-							// the constructor uses Contains. On this path the lock flag is read
+							// This branch checks this control's own strCardNames with the same
+							// Contains test the constructor uses. On this path the lock flag is read
 							// from the third character of CmdData. On the other path the whole
 							// CmdData must be exactly "0" or "1", and any other text leaves the
 							// label as it was.
-							if (Creater.SigGen[0].strCardNames[0] == "SS600F")
+							if (strCardNames[0].Contains("SS600F"))
 							{
 								switch (e.CmdData.Substring(2, 1))
 								{
@@ -1874,13 +1874,13 @@ namespace SELDAVO
 							break;
 						}
 						// BitRate is assigned up to three times. The final value is CmdData halved
-						// when CodeOutput is above 2, or else CmdData unchanged. For example,
+						// when CodeOutput is above 3, or else CmdData unchanged. For example,
 						// CmdData "2000000" with CodeOutput 4 shows 1000000. Each assignment also
 						// reruns the PCM/FM deviation calculation in the BitRate setter.
 						case "MR":
 						{
 							BitRate = System.Convert.ToDecimal(e.CmdData); //When Ms cmd is rec'd lblTxSettingsModRate2 switches to show Ms ChkRange()
-							if (CodeOutput > 2) 
+							if (CodeOutput > 3) 
 							{
 								BitRate = System.Convert.ToDecimal(e.CmdData) / 2; //When Ms cmd is rec'd lblTxSettingsModRate2 switches to show Ms ChkRange()
 							}
