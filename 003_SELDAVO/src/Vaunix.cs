@@ -301,10 +301,10 @@ namespace SELDAVO
 		CallingConvention=CallingConvention.Cdecl)]
 			public extern static int fnLDA_SetRampEndHR(uint deviceID, int rampstop);
 		/// <summary>
-		/// The managed name has no leading "f" and no EntryPoint, so the runtime looks up an export
-		/// under this exact name.
+		/// The managed name has no leading "f", so EntryPoint names the export the runtime looks
+		/// up.
 		/// </summary>
-		[DllImport("./VNX_atten64.dll",
+		[DllImport("./VNX_atten64.dll", EntryPoint = "fnLDA_SetAttenuationStepHR",
 		CharSet = System.Runtime.InteropServices.CharSet.Ansi,
 		CallingConvention=CallingConvention.Cdecl)]
 			public extern static int nLDA_SetAttenuationStepHR(uint deviceID, int attenuationstep);
@@ -332,7 +332,7 @@ namespace SELDAVO
 		CharSet = System.Runtime.InteropServices.CharSet.Ansi,
 		CallingConvention=CallingConvention.Cdecl)]
 			public extern static int fnLDA_GetRampEndHR(uint deviceID);
-		[DllImport("./VNX_atten64.dll",
+		[DllImport("./VNX_atten64.dll", EntryPoint = "fnLDA_GetAttenuationStepHR",
 		CharSet = System.Runtime.InteropServices.CharSet.Ansi,
 		CallingConvention=CallingConvention.Cdecl)]
 			public extern static int nLDA_GetAttenuationStepHR(uint deviceID);
