@@ -233,6 +233,31 @@ namespace SELDAVO.Tests
         }
 
         [Fact]
+        public void EachBoardTakesAnEmptyRateEntryAndFreeRunAtALowRate()
+        {
+            foreach (int n in new[] { 1, 2 })
+            {
+                object panel = n == 1 ? (object)sg : sg.bsbertCtl;
+                var rate = F<TextBox>(panel, "lblBS0rate");
+                var period = F<ComboBox>(panel, "cboBERperiod");
+                string rateBefore = Text(panel, "lblBS0rate");
+                int periodBefore = fx.Ui(() => period.SelectedIndex);
+                MethodInfo keyPress = panel.GetType().GetMethod("lblBS0rate_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
+                Action<string> enter = text => fx.Ui(() =>
+                {
+                    rate.Text = text;
+                    keyPress.Invoke(panel, new object[] { rate, new KeyPressEventArgs('\r') });
+                });
+                enter("");
+                enter("1000");
+                Assert.Equal("1,000", Text(panel, "lblBS0rate"));
+                fx.Ui(() => period.SelectedIndex = 7);       // Free Run: 10^13 bits at 1 kbps, past an int of milliseconds
+                enter(rateBefore);
+                fx.Ui(() => period.SelectedIndex = periodBefore);
+            }
+        }
+
+        [Fact]
         public void FrameSyncWindowsShowTheFramerCounts()
         {
             foreach (int n in new[] { 1, 2 })
