@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using SerialStandIn;
 using Xunit;
@@ -270,6 +271,24 @@ namespace SELDAVO.Tests
             Ui(() => F<Button>("btnStopPlybck").PerformClick());
             Wait(() => Mod("ST") == "0", "stopped");
             Ui(() => Cbo("cboSource").SelectedIndex = 0);
+        }
+
+        [Fact]
+        public void SelectFileOpensItsDialogWhileTheIqCardIsSilent()
+        {
+            Device iq = Devices.Get("COM2");
+            var port = iq.Port;
+            var files = F<OpenFileDialog>("openFileDialogPlayback");
+            var dialog = (Form)typeof(CommonDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(files);
+            iq.Port = null;   // the card hears the playback triggers and answers none
+            sg.BeginInvoke(new Action(() => typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(F<Button>("btnSelectFile"), new object[] { EventArgs.Empty })));
+            bool opened = SpinWait.SpinUntil(() => dialog.Visible, 5000);
+            iq.Port = port;
+            sg.autoEventOutput.Set();   // a window still waiting for an answer goes on
+            Assert.True(SpinWait.SpinUntil(() => dialog.Visible, 10000));
+            sg.BeginInvoke(new Action(() => ((Button)typeof(FileDialog).GetField("cancelButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(files)).PerformClick()));
+            Assert.True(SpinWait.SpinUntil(() => !dialog.Visible, 5000));
+            Assert.True(opened, "the window waited on the silent card");
         }
 
         [Fact]
