@@ -12,9 +12,6 @@ namespace SELDAVO
 {
     public partial class SignalGenerator : Form
     {
-        // This file reaches the main window as CreaterR.Creater, the others as Creater.
-        private SignalGenerator CreaterR => this;
-
         private void cboModeScreen(int intSelectedMode)
         {
             {
@@ -383,8 +380,8 @@ namespace SELDAVO
                 gbInternalData.Text = "Playback Data";
                 cboPNCode.Enabled = false;
                 cboPNPattern.Enabled = false;
-                CreaterR.Creater.bsd.xbPNenable = false;
-                CreaterR.Creater.bs?.Send("SYSOPT", "");
+                Creater.bsd.xbPNenable = false;
+                Creater.bs?.Send("SYSOPT", "");
                 grpFilePlayback.Visible = true;
                 panelFec.Enabled = false;
 
@@ -428,8 +425,8 @@ namespace SELDAVO
             }
             else
             {
-                CreaterR.Creater.bsd.xbPNenable = false;
-                CreaterR.Creater.bs?.Send("SYSOPT", "");
+                Creater.bsd.xbPNenable = false;
+                Creater.bs?.Send("SYSOPT", "");
                 grpFilePlayback.Visible = false;
                 if (cboMode.SelectedItem != null && (cboMode.SelectedItem.ToString().Contains("AQPSK") || cboMode.SelectedItem.ToString().Contains("AUQPSK")))
                 {
@@ -471,25 +468,25 @@ namespace SELDAVO
             // The generator and bit sync are disabled and SYSOPT is pushed before the polynomial,
             // rate and encoding are written. They are enabled again only at the end, so the
             // hardware never runs on a half-written setup.
-            CreaterR.Creater.bsd.xbPNenable = false;
-            CreaterR.Creater.bsd.xbBS0enable = false;
-            CreaterR.Creater.bs?.Send("SYSOPT", "");
+            Creater.bsd.xbPNenable = false;
+            Creater.bsd.xbBS0enable = false;
+            Creater.bs?.Send("SYSOPT", "");
 
             // With no pattern selected, the generator is left disabled.
             if (cboPNPattern.SelectedIndex != -1)
             {
-                CreaterR.Creater.bsd.xintPNPOLY = cboPNPattern.SelectedIndex;
-                CreaterR.Creater.bsd.xintPNPCM = cboPNCode.SelectedIndex;
-                CreaterR.Creater.bsd.xintPNRATE = Convert.ToInt32(numUpDnBitRate.Value);
+                Creater.bsd.xintPNPOLY = cboPNPattern.SelectedIndex;
+                Creater.bsd.xintPNPCM = cboPNCode.SelectedIndex;
+                Creater.bsd.xintPNRATE = Convert.ToInt32(numUpDnBitRate.Value);
                 // fec is dereferenced here before the null check further down, so this line
                 // requires fec to be non-null.
-                CreaterR.Creater.bsd.FEC = fec.Fec_value;
+                Creater.bsd.FEC = fec.Fec_value;
 
                 // PCM code indexes above 3 are Bi-Phase. These use two symbols per bit, so the
                 // pattern generator rate is doubled. Example: 1,000,000 bps becomes 2,000,000.
-                if (CreaterR.Creater.bsd.xintPNPCM > 3) //Bi-Phase
+                if (Creater.bsd.xintPNPCM > 3) //Bi-Phase
                 {
-                    CreaterR.Creater.bsd.xintPNRATE *= 2;
+                    Creater.bsd.xintPNRATE *= 2;
                 }
                 // QPSK and UQPSK carry two bits per symbol, so the rate is halved. The exception
                 // is a board above 13 with de-interleave checked, which keeps the full rate.
@@ -499,7 +496,7 @@ namespace SELDAVO
                     //32.0 Option 2
                     if(!((modBoardVer > 13m) && chkDeInterleave.Checked))
                     {
-                        CreaterR.Creater.bsd.xintPNRATE /= 2;
+                        Creater.bsd.xintPNRATE /= 2;
                     }
                 }
 
@@ -507,38 +504,38 @@ namespace SELDAVO
                 // truncates the fraction.
                 if (fec != null)
                 {
-                    CreaterR.Creater.bsd.xintPNRATE = (int)(CreaterR.Creater.bsd.xintPNRATE * fec.RateGain);
+                    Creater.bsd.xintPNRATE = (int)(Creater.bsd.xintPNRATE * fec.RateGain);
                 }
 
-                CreaterR.Creater.bs?.Send("PN_POLY", cboPNPattern.SelectedIndex.ToString()); //write poly#
-                CreaterR.Creater.bs?.Send("PN_RATE", ""); //writes rate and FECmode enable
+                Creater.bs?.Send("PN_POLY", cboPNPattern.SelectedIndex.ToString()); //write poly#
+                Creater.bs?.Send("PN_RATE", ""); //writes rate and FECmode enable
                 try
                 {
                     // The inverted codes NRZ-I and BIP-I set the invert flag and send the matching
                     // plain encoding number. Every other code sends its list index unchanged.
                     if (cboPNCode.SelectedItem.ToString() == "NRZ-I")
                     {
-                        CreaterR.Creater.bsd.xbPNinv = true;
-                        CreaterR.Creater.bs?.Send("PCM_ENC", "0");
+                        Creater.bsd.xbPNinv = true;
+                        Creater.bs?.Send("PCM_ENC", "0");
                     }
                     else if (cboPNCode.SelectedItem.ToString() == "BIP-I")
                     {
-                        CreaterR.Creater.bsd.xbPNinv = true;
-                        CreaterR.Creater.bs?.Send("PCM_ENC", "4");
+                        Creater.bsd.xbPNinv = true;
+                        Creater.bs?.Send("PCM_ENC", "4");
                     }
                     else
                     {
-                        CreaterR.Creater.bsd.xbPNinv = false;
-                        CreaterR.Creater.bs?.Send("PCM_ENC", cboPNCode.SelectedIndex.ToString()); //writes PCM Encoding
+                        Creater.bsd.xbPNinv = false;
+                        Creater.bs?.Send("PCM_ENC", cboPNCode.SelectedIndex.ToString()); //writes PCM Encoding
                     }
 
                 }
                 catch { }
                 // The output mux is set before the generator and bit sync are enabled again.
-                CreaterR.Creater.bs?.SetOutput_Mux();
-                CreaterR.Creater.bsd.xbBS0enable = true;
-                CreaterR.Creater.bsd.xbPNenable = true;
-                CreaterR.Creater.bs?.Send("SYSOPT", "");
+                Creater.bs?.SetOutput_Mux();
+                Creater.bsd.xbBS0enable = true;
+                Creater.bsd.xbPNenable = true;
+                Creater.bs?.Send("SYSOPT", "");
             }
         }
         private void cboSource_MouseDown(object sender, MouseEventArgs e)
@@ -756,8 +753,8 @@ namespace SELDAVO
                 // with AllowThousands. The round trip rounds any fraction to a whole number before
                 // it reaches xintBS0Rate.
                 lblBS0rate.Text = value.ToString("N0");
-                CreaterR.Creater.bsd.xintBS0Rate = int.Parse(lblBS0rate.Text, NumberStyles.AllowThousands);
-                CreaterR.Creater.bs?.Send("BS0_Rate", "");
+                Creater.bsd.xintBS0Rate = int.Parse(lblBS0rate.Text, NumberStyles.AllowThousands);
+                Creater.bs?.Send("BS0_Rate", "");
             }
         }
 
@@ -774,9 +771,9 @@ namespace SELDAVO
         }
         private void cboPolarity0_SelectedIndexChanged(Object sender, EventArgs e)
         {
-            CreaterR.Creater.bsd.xintDat0INV = cboPolarity0.SelectedIndex;
+            Creater.bsd.xintDat0INV = cboPolarity0.SelectedIndex;
             Presets.Data0Polarity = cboPolarity0.SelectedIndex;
-            CreaterR.Creater.bs?.Send("DEC0_CFG", "");
+            Creater.bs?.Send("DEC0_CFG", "");
             Creater.Client.Send((byte)221, (cboPolarity0.SelectedIndex)); //Stratascope Command "*DAT0POL" {0=POS, 1=NEG}
             if (Creater.TS != null && Creater.TS.CurrentMenuState == TouchScreen.MENUSTATE.BitSync)
             {
@@ -796,8 +793,8 @@ namespace SELDAVO
             set
             {
                 cboLoopBW.SelectedIndex = value;
-                CreaterR.Creater.bsd.xintBS0LoopBW = value;
-                CreaterR.Creater.bs?.Send("LBW0", "");
+                Creater.bsd.xintBS0LoopBW = value;
+                Creater.bs?.Send("LBW0", "");
             }
         }
 
@@ -828,14 +825,14 @@ namespace SELDAVO
             }
 
             Presets.Code0Input = cboCode0Input.SelectedIndex;
-            CreaterR.Creater.bs?.Send("DEC0_CFG", "");
+            Creater.bs?.Send("DEC0_CFG", "");
             // BS0_Rate and LBW0 are resent only when the input code moves across the index 3
             // boundary in either direction (0-3 on one side, 4 and above on the other), because
             // the rate and loop bandwidth settings depend on which group the code is in.
             if ((temp_code > 3) ^ (bsd.xintDEC0code > 3))
             {
-                CreaterR.Creater.bs?.Send("BS0_Rate", "");
-                CreaterR.Creater.bs?.Send("LBW0", "");
+                Creater.bs?.Send("BS0_Rate", "");
+                Creater.bs?.Send("LBW0", "");
             }
 
             Creater.Client.Send((byte)208, (cboCode0Input.SelectedIndex)); //Stratascope Command "*COD0INP" {0=NRZ-L, 1=DNRZ-L, 2=NRZ-H, 3=DNRZ-H, 4=NRZ-M, 5=NRZ-S, 6=BIP-L, 7=RNRZ-L, 8=RZ-L, 9=RBPH-L}
@@ -866,14 +863,14 @@ namespace SELDAVO
 
             Presets.Code0Output = cboCode0Output.SelectedIndex;
             bsd.xintENC0mode = cboCode0Output.SelectedIndex;
-            CreaterR.Creater.bs?.Send("DEC0_CFG", "");
+            Creater.bs?.Send("DEC0_CFG", "");
 
             if (Creater.TS != null && Creater.TS.CurrentMenuState == TouchScreen.MENUSTATE.BitSync)
             {
                 WriteOutputCodeBitSyncMenu();
             }
 
-            CreaterR.Creater.bs?.Send("BS0_Rate", "");
+            Creater.bs?.Send("BS0_Rate", "");
         }
 
         private void cboCode0Output_MouseDown(object sender, MouseEventArgs e)
@@ -894,10 +891,10 @@ namespace SELDAVO
         }
         private void cboPattern_SelectedIndexChanged(Object sender, EventArgs e)
         {
-            CreaterR.Creater.bsd.xintBERPOLY = cboPattern.SelectedIndex;
+            Creater.bsd.xintBERPOLY = cboPattern.SelectedIndex;
             // A pattern change restarts the BER count so errors from the old pattern are not added
             // to the new one.
-            CreaterR.Creater.bs?.Send("BER_POLY", cboPattern.SelectedIndex.ToString());
+            Creater.bs?.Send("BER_POLY", cboPattern.SelectedIndex.ToString());
             Presets.Pattern = cboPattern.SelectedIndex;
             Creater.Client.Send((byte)209, (cboPattern.SelectedIndex)); //Stratascope Command "*PTCBS" {0="2^7-1", 1="2^9-1", 2="2^11-1", 3="2^15-1", 4="2^20-1", 5="2^23-1", 6="2^24-1", 7="2^29-1", 8="User"}
             if (Creater.TS != null && Creater.TS.CurrentMenuState == TouchScreen.MENUSTATE.BitSync)
@@ -924,7 +921,7 @@ namespace SELDAVO
         private void cboBitSyncSource_SelectedIndexChanged(System.Object sender, System.EventArgs e)
         {
             Presets.BitSyncSource = cboBitSyncSource.SelectedIndex;
-            CreaterR.Creater.bs?.Send("BER_IN", cboBitSyncSource.SelectedIndex.ToString());
+            Creater.bs?.Send("BER_IN", cboBitSyncSource.SelectedIndex.ToString());
             Creater.Client.Send((byte)210, (cboBitSyncSource.SelectedIndex)); //Stratascope Command "*BSRCBS"
         }
 
@@ -946,7 +943,7 @@ namespace SELDAVO
         private void cboClk0Phase_SelectedIndexChanged(System.Object sender, System.EventArgs e)
         {
             bsd.xintClk0Phase = cboClk0Phase.SelectedIndex;
-            CreaterR.Creater.bs?.Send("DEC0_CFG", "");
+            Creater.bs?.Send("DEC0_CFG", "");
             Presets.xintClk0Phase = cboClk0Phase.SelectedIndex;
             Creater.Client.Send((byte)246, (cboClk0Phase.SelectedIndex.ToString())); //Stratascope Command "*PHSCBS" {0=POS, 1=NEG}
 
@@ -969,8 +966,8 @@ namespace SELDAVO
         }
         private void cboBERperiod_SelectedIndexChanged(System.Object sender, System.EventArgs e)
         {
-            CreaterR.Creater.bsd.xintBERlen = cboBERperiod.SelectedIndex;
-            CreaterR.Creater.bs?.Send("BER_LEN", "");
+            Creater.bsd.xintBERlen = cboBERperiod.SelectedIndex;
+            Creater.bs?.Send("BER_LEN", "");
             // Index i selects a window of 10^(i+3) bits, and 10^(i+6) divided by the bit rate is
             // that window's time in milliseconds; the BER timer period is that plus 500 ms.
             // Example: index 0 at 1,000,000 bps gives 10^6 / 10^6 = 1 ms, so the interval is
@@ -980,7 +977,7 @@ namespace SELDAVO
             double temp_time = Math.Pow(10, temp_timebase);
             // If xintBS0Rate is 0, the division yields infinity, so the interval, like one past int
             // range, is capped at the largest int value.
-            temp_time = temp_time / CreaterR.Creater.bsd.xintBS0Rate;
+            temp_time = temp_time / Creater.bsd.xintBS0Rate;
             TimerBER.Interval = (int)Math.Min(temp_time + 500, int.MaxValue);
             Presets.BERperiod = cboBERperiod.SelectedIndex;
             Creater.Client.Send((byte)211, (cboBERperiod.SelectedIndex)); //Stratascope Command "*BERLEN" {0=100us, 1=100ms, 2=1sec, 3=10sec, 4=100sec, 5=1kSec, 6=10kSec, 7=100kSec, 8=Free Run}
@@ -1045,7 +1042,7 @@ namespace SELDAVO
                 bsd.xbBERTenable = false;
                 btnRestart.Enabled = false;
                 stopwatch.Stop();
-                CreaterR.Creater.bs?.Send("BER_STOP", "");
+                Creater.bs?.Send("BER_STOP", "");
             }
             else //start ber test
             {
