@@ -1,6 +1,6 @@
 /*
  * Stand-in for tdpc.exe, the outside program that compiles a PCM simulator script (.tdp) and
- * programs the PCM card of the chassis type that has one (SignalGenerator.9.cs InitPcmCard). Built on Linux
+ * programs the PCM card of the chassis type that has one (SignalGenerator.InitPcmCard). Built on Linux
  * as "tdpc.exe " (with the trailing space the program starts it by) next to SELDAVO.exe.
  * The card it programs is the file pcmcard.txt in its working directory: the card's settings
  * (rate, code, data words, format, running simulator), one "name=value" a line. "clr" clears the

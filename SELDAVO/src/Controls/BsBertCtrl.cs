@@ -154,7 +154,7 @@ namespace SELDAVO_Controls
             int temp_code = bsd.xintDEC0code;
             bsd.xintDEC0code = Presets().Code0Input2 = cboCode0Input.SelectedIndex;
             bs.Send("DEC0_CFG", "");
-            // As SignalGenerator.7.cs:829: rate and loop bandwidth follow the code's group.
+            // As in SignalGenerator's handler: rate and loop bandwidth follow the code's group.
             if ((temp_code > 3) ^ (bsd.xintDEC0code > 3))
             {
                 bs.Send("BS0_Rate", "");
@@ -254,7 +254,7 @@ namespace SELDAVO_Controls
             get { return boolBER_ON; }
             set
             {
-                // As SignalGenerator.7.cs:1027: stored inverted, the click toggles it back.
+                // As in SignalGenerator.BER_ON: stored inverted, the click toggles it back.
                 boolBER_ON = !value;
                 btnBER_Click(this, new EventArgs());
             }
@@ -313,7 +313,7 @@ namespace SELDAVO_Controls
         {
             bsd.xintBERlen = Presets().BERperiod2 = cboBERperiod.SelectedIndex;
             bs.Send("BER_LEN", "");
-            // As SignalGenerator.7.cs:985: one period at the bit rate, plus 500 ms.
+            // As in SignalGenerator's handler: one period at the bit rate, plus 500 ms.
             TimerBER.Interval = (int)Math.Min(Math.Pow(10, cboBERperiod.SelectedIndex + 6) / bsd.xintBS0Rate + 500, int.MaxValue);
             btnRestart_Click(this, e);
         }
@@ -412,7 +412,7 @@ namespace SELDAVO_Controls
         private void cboFSPat_Change()
         {
             uint pattern;
-            // 1 to 32 bits, up to 8 hex characters (SignalGenerator.8.cs ValidateFS)
+            // 1 to 32 bits, up to 8 hex characters (SignalGenerator.ValidateFS)
             if (cboFSPat.Text.Length <= 8 && UInt32.TryParse(cboFSPat.Text, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out pattern))
             {
                 bsd.xstrFSYNC = Presets().xstrFS_Pat2 = cboFSPat.Text;
@@ -477,7 +477,7 @@ namespace SELDAVO_Controls
                 bs.Send("FS_SWL", (Presets().xintFS_WordLen2 = value).ToString());
             else if (sender == cboFS_BPW && key != null && (value > 64 || value < 1))
             {
-                // As SignalGenerator.8.cs: bits per word typed in is limited to 1 to 64.
+                // As in SignalGenerator: bits per word typed in is limited to 1 to 64.
                 System.Media.SystemSounds.Asterisk.Play();
                 cboFS_BPW.Text = Presets().xintFS_BPW2.ToString();
             }
@@ -509,7 +509,7 @@ namespace SELDAVO_Controls
             set
             {
                 cboPNPattern.SelectedIndex = value;
-                // As SignalGenerator.8.cs:49: the BER pattern follows the loaded PN pattern.
+                // As in SignalGenerator.cboPNPattern_Value: the BER pattern follows the loaded PN pattern.
                 bs.Send("BER_POLY", cboPNPattern.SelectedIndex.ToString());
             }
         }
@@ -527,7 +527,7 @@ namespace SELDAVO_Controls
             setPN();
         }
 
-        /// <summary>The board's PN generator at the data rate with pattern, code and FEC, as SignalGenerator.7.cs setPN.</summary>
+        /// <summary>The board's PN generator at the data rate with pattern, code and FEC, as SignalGenerator.setPN.</summary>
         private void setPN()
         {
             bsd.xintPNPOLY = cboPNPattern.SelectedIndex;
