@@ -6,7 +6,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 
 namespace SELDAVO
 {
-    public class _sg
+    public class NumericUpDownHelper
     {
         /// <summary>
         /// Sets the control only when val is within Minimum..Maximum, so out-of-range values are

@@ -946,7 +946,7 @@ namespace SELDAVO
                 // before the control gets it; 2.5 becomes -2.5.
                 if (value > 0)
                     value *= -1;
-                _sg.numerUpDnValue(nudBalance_I, value);
+                NumericUpDownHelper.numerUpDnValue(nudBalance_I, value);
             }
         }
 
@@ -981,7 +981,7 @@ namespace SELDAVO
             {
                 if (value > 0)
                     value *= -1;
-                _sg.numerUpDnValue(nudBalance_Q, value);
+                NumericUpDownHelper.numerUpDnValue(nudBalance_Q, value);
             }
         }
 
