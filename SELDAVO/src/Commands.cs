@@ -13,8 +13,8 @@ namespace SELDAVO
         // Message types of the TCP link (Client.Send / Server.Send and the TCPCommand switches).
         // Each is the save form of its code in Constants, which both ends share.
         public const byte Command = Constants.sSERCMD;
-        public const byte ACome_Command = 0xC0;
-        public const byte PC = ACome_Command;
+        public const byte UnaddressedCommand = 0xC0;
+        public const byte PC = UnaddressedCommand;
         public const byte Prompt = Constants.rSYSSETT;
         public const byte SystemSettings = Constants.sSYSSETT;
         public const byte CEREFLEVEL = Constants.sOUTLVL;
@@ -58,10 +58,10 @@ namespace SELDAVO
         public const byte TS_Slave_LdpcRandomizer = cTCPClient.SigGenCtls.LdpcRndsz;
         public const byte TS_Slave_LDPC_Rate = cTCPClient.SigGenCtls.LdpcRate;
         public const byte TS_Slave_LDPC_Block_Size = cTCPClient.SigGenCtls.LdpcBlkSz;
-        public const byte OSCSHELF = cTCPClient.SigGenCtls.RsEncCtrl;
-        public const byte OSCRSENCASM = cTCPClient.SigGenCtls.RsEncAsm;
-        public const uint TT_Master_ok = Constants.rExtAnalogInput2Installed_x;
-        public const uint TT_Slaved_ptt_command = Constants.sExtAnalogInput2Installed_x;
+        public const byte RsEncCtrl = cTCPClient.SigGenCtls.RsEncCtrl;
+        public const byte RsEncAsm = cTCPClient.SigGenCtls.RsEncAsm;
+        public const uint ExtAnalog2Installed_Request = Constants.rExtAnalogInput2Installed_x;
+        public const uint ExtAnalog2Installed = Constants.sExtAnalogInput2Installed_x;
 
         public SELDAVO Creater;
         /// <summary>

@@ -79,7 +79,7 @@ namespace SELDAVO
 			}
 				else if (tempCmd.CardType == 2)
 		{
-					Globals.Server.Send(Creater.ClientNumber, (byte) Commands.ACome_Command, tempCmd.Delay, tempCmd.Command);
+					Globals.Server.Send(Creater.ClientNumber, Commands.UnaddressedCommand, tempCmd.Delay, tempCmd.Command);
 				}
 			}
 

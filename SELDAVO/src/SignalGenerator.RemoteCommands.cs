@@ -732,23 +732,23 @@ namespace SELDAVO
 					LdpBlockSize_value = (int)e.DataObj;
 					break;
 				#endregion
-				#region T&T
-				case Commands.TT_Master_ok:
+				#region Ext Analog 2
+				case Commands.ExtAnalog2Installed_Request:
 					if (configsettings.ExtAnalogInput2Installed)
-						Creater.Client.Send(Commands.TT_Slaved_ptt_command, configsettings.ExtAnalogInput2Text);
+						Creater.Client.Send(Commands.ExtAnalog2Installed, configsettings.ExtAnalogInput2Text);
 					else
-						Creater.Client.Send(Commands.TT_Slaved_ptt_command, "");
+						Creater.Client.Send(Commands.ExtAnalog2Installed, "");
 					break;
 				#endregion
-				#region Oscillator commands
-				case Commands.OSCSHELF:
+				#region RS encoder
+				case Commands.RsEncCtrl:
 					int temp_value = (int)e.DataObj;
 					// Bit 1 of the value enables the RS encoder ASM and bit 0 is the code rate.
 					// For example, 3 gives ASM on with rate 1.
 					rsEncAsmEn = (((int)e.DataObj & 0x00000002) != 0) ? true : false;
 					rsEncCodeRate = temp_value & 0x00000001;
 					break;
-				case Commands.OSCRSENCASM:
+				case Commands.RsEncAsm:
 					rsEncAsm = (uint)e.DataObj;
 					break;
 				#endregion
