@@ -12,7 +12,7 @@ namespace SELDAVO
     public class BS_Data : INotifyPropertyChanged
     {
         public event PropertyChangedEventHandler PropertyChanged;
-        // The CPU firmware id read from register 59; the tree does not fix the DQM board's id.
+        // The CPU firmware id read from register 59.
         public enum CPU_TYPE
         {
             DQM = 0x0D

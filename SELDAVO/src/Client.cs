@@ -64,7 +64,7 @@ namespace SELDAVO
             REQ_SYSTEMSETTINGS = Constants.rSYSSETT,
             SYSTEMSETTINGS = Constants.sSYSSETT,
             SET_SIGGEN_SETTINGS = Constants.sSGNSETT,
-            // The tree fixes none of these three: codes no other message uses.
+            // Codes that no other message uses.
             SET_SYSTEMSETTINGS = 0x91,
             SET_TITLE = 0x93,
             PRESET_NAME = 0x94

@@ -92,7 +92,7 @@ namespace SELDAVO
     public static class UIUPDATE
     {
         public const byte GC_OUT_PWR = Constants.sOUTLVL;
-        // The tree does not fix the bit-rate report's code: the PN rate's, which no other message uses.
+        // The bit-rate report takes the PN rate's code, which no other message uses.
         public const byte MOD_BITRATE = Constants.sPNRATE;
     }
 

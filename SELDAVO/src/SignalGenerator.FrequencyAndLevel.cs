@@ -65,7 +65,7 @@ namespace SELDAVO
                         // Detach the handler while the loop below writes readback values into
                         // numUpDnRefLev. Otherwise each write would re-enter
                         // numUpDnRefLev_ValueChanged and send the level again. It must be
-                        // reattached at line 62, or later level edits stop reaching the hardware.
+                        // reattached after the loop, or later level edits stop reaching the hardware.
                         numUpDnRefLev.ValueChanged -= new System.EventHandler(numUpDnRefLev_ValueChanged);
 
                         extAmpAdj += (decimal)0.0;

@@ -41,7 +41,7 @@ namespace SELDAVO_Controls
             fec.RsEncAsmEnChanged += new EventHandler(Fec_RsChanged);
             fec.RsEncAsmChanged += new EventHandler(Fec_RsChanged);
 
-            // As the first board at start-up (SignalGenerator.cs:765-769), then its PN generator on.
+            // As the first board at start-up in the SignalGenerator constructor, then its PN generator on.
             bs.Read("Version");
             bs.setDefaults();
             bsd.xintBS0Rate = (int)decimal.Parse(lblBS0rate.Text, NumberStyles.AllowThousands);
@@ -64,8 +64,8 @@ namespace SELDAVO_Controls
             return gbInternalData;
         }
 
-        // The tree holds no touch-screen menu or TCP command of the second board: these take
-        // part in the events the first board's section does, and change nothing.
+        // The second board has no touch-screen menu or TCP command of its own: these take part
+        // in the events the first board's section does, and change nothing.
         public void TsMenuChange(object sender, TSMenuStateEventArgs e)
         {
         }
