@@ -89,7 +89,7 @@ namespace SELDAVO
 
 			public bool isTesting = true;
 
-			private decimal recRate = new decimal(100);
+			private decimal recRate = 100M;
 
 			private ulong timeOutSec = 1200u;
 
@@ -834,11 +834,10 @@ namespace SELDAVO
 
 		private string BertMakeTitle()
 		{
-			string empty = string.Empty;
 			// Rates of 1,000,000 and up are shown in Mbps, others in Kbps; for example 2,500,000
 			// gives "2.5Mbps ".
-			Func<decimal, string> func = (decimal rate) => (rate >= new decimal(1000000)) ? ((object)(rate / new decimal(1000000)).ToString() + "Mbps ").ToString() : ((object)(rate / new decimal(1000)).ToString() + "Kbps ").ToString();
-			empty = "SELDAVO BERT " + bertRecMode + " ";
+			Func<decimal, string> func = rate => rate >= 1000000M ? (rate / 1000000M).ToString() + "Mbps " : (rate / 1000M).ToString() + "Kbps ";
+			string empty = "SELDAVO BERT " + bertRecMode + " ";
 			if (bert1.isTesting)
 			{
 				empty += func(bert1.RecRate);

@@ -1282,8 +1282,7 @@ namespace SELDAVO
             byte[] t1 = BitConverter.GetBytes(firstHalf);
             byte[] t2 = BitConverter.GetBytes(secondHalf);
             byte[] tA = { t1[0], t1[1], t2[0], t2[1] };
-            UInt32 value = BitConverter.ToUInt32(tA, 0);
-            return value;
+            return BitConverter.ToUInt32(tA, 0);
         }
 
         private ulong combine3shorts(UInt16[] shArray)

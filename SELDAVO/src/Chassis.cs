@@ -68,7 +68,7 @@ namespace SELDAVO
         {
             InitializeComponent();
             this.Creater = Creater;
-            this.MdiParent = (System.Windows.Forms.Form)Creater;
+            this.MdiParent = Creater;
             // Mono makes no handle for a hidden MDI child, and without one InvokeRequired is false:
             // the socket handlers below would build the status panels on the socket's threads.
             CreateHandle();
@@ -305,7 +305,7 @@ namespace SELDAVO
                                 Configuring = new Configuring(Creater, strTitle + " CH.1+2");
                             }
 
-                            Configuring.MdiParent = (System.Windows.Forms.Form)Creater;
+                            Configuring.MdiParent = Creater;
                             Configuring.Top = this.Top;
                             Configuring.Left = this.Left;
                             // The main console stays disabled until a DONE arrives for this

@@ -213,7 +213,7 @@ namespace SELDAVO
 					myEnumerator1.MoveNext();
 					j = (int)SystemIndexArray[(int)myEnumerator1.Current];
 
-					Globals.Server.Send(((RemoteSystem)RemoteSysList[j]).ClientNumber, (byte) Commands.Prompt, "Requesting System Settings");
+					Globals.Server.Send(((RemoteSystem)RemoteSysList[j]).ClientNumber, Commands.Prompt, "Requesting System Settings");
 				}
 
 				while (bWait)

@@ -150,8 +150,8 @@ namespace SELDAVO
         /// <summary>
         /// Gains are in dB and are fixed per external amplifier.
         /// </summary>
-        readonly public static decimal EXT_AMP_1_GAIN = (decimal)20.0;  //External amp defined 20 db gain
-        readonly public static decimal EXT_AMP_2_GAIN = (decimal)37.0;  //External amp defined 37 db gain
+        readonly public static decimal EXT_AMP_1_GAIN = 20M;  //External amp defined 20 db gain
+        readonly public static decimal EXT_AMP_2_GAIN = 37M;  //External amp defined 37 db gain
         
         /// <summary>
         /// Holds the endpoint and client together so one object can be passed as state to an

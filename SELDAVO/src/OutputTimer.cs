@@ -75,7 +75,7 @@ namespace SELDAVO
 
 				if (tempCmd.CardType == 0)
 				{
-					Globals.Server.Send(Creater.ClientNumber,(byte) Commands.Command, tempCmd.Delay, tempCmd.Command);
+					Globals.Server.Send(Creater.ClientNumber,Commands.Command, tempCmd.Delay, tempCmd.Command);
 			}
 				else if (tempCmd.CardType == 2)
 		{

@@ -193,7 +193,7 @@ namespace SELDAVO
 		{
 			// Each menu item sets the step size and unchecks the others, so the menu acts as a
 			// single choice.
-			numUpDnFreq.Increment = (decimal)0.1;
+			numUpDnFreq.Increment = 0.1M;
 			toolStripMenuItemRF_01.Checked = true;
 			toolStripMenuItemRF_1.Checked = false;
 			toolStripMenuItemRF_10.Checked = false;
@@ -202,7 +202,7 @@ namespace SELDAVO
 
 		private void toolStripMenuItemRF_1_Click(object sender, System.EventArgs e)
 		{
-			numUpDnFreq.Increment = (decimal)1.0;
+			numUpDnFreq.Increment = 1M;
 			toolStripMenuItemRF_01.Checked = false;
 			toolStripMenuItemRF_1.Checked = true;
 			toolStripMenuItemRF_10.Checked = false;
@@ -211,7 +211,7 @@ namespace SELDAVO
 
 		private void toolStripMenuItemRF_10_Click(object sender, System.EventArgs e)
 		{
-			numUpDnFreq.Increment = (decimal)10.0;
+			numUpDnFreq.Increment = 10M;
 			toolStripMenuItemRF_01.Checked = false;
 			toolStripMenuItemRF_1.Checked = false;
 			toolStripMenuItemRF_10.Checked = true;
@@ -220,7 +220,7 @@ namespace SELDAVO
 
 		private void toolStripMenuItemRF_100_Click(object sender, System.EventArgs e)
 		{
-			numUpDnFreq.Increment = (decimal)100.0;
+			numUpDnFreq.Increment = 100M;
 			toolStripMenuItemRF_01.Checked = false;
 			toolStripMenuItemRF_1.Checked = false;
 			toolStripMenuItemRF_10.Checked = false;

@@ -649,7 +649,7 @@ namespace SELDAVO
                     BinaryReader br = new BinaryReader(fs);
                     for (int i = 0; i < SlaveConfig.Length; i++)
                     {
-                        SlaveConfig[i] = (bool)br.ReadBoolean();
+                        SlaveConfig[i] = br.ReadBoolean();
                     }
                     br.Close();
                     fs.Close();
@@ -845,7 +845,7 @@ namespace SELDAVO
             }
             try
             {
-                SigGen.nudFmDev_Value = (decimal)SigGen.Presets.FmDeviation;
+                SigGen.nudFmDev_Value = SigGen.Presets.FmDeviation;
                 SigGen.SubCarrier1CenterFreq_Value = SigGen.Presets.SubCarrier1CenterFreq;
                 SigGen.SubCarrier1Rate_Value = SigGen.Presets.SubCarrier1Rate;
                 SigGen.SubCarrier1Deviation_Value = SigGen.Presets.SubCarrier1Deviation;
@@ -1262,7 +1262,7 @@ namespace SELDAVO
             ienum.MoveNext();
             mi = (MenuItem)ienum.Current;
 
-            AddressChange theAddrChangeWindow = new AddressChange(this, (string)mi.Text);
+            AddressChange theAddrChangeWindow = new AddressChange(this, mi.Text);
             theAddrChangeWindow.Show();
 
         }

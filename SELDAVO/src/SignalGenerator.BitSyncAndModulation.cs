@@ -79,7 +79,7 @@ namespace SELDAVO
         {
             // The four step-size items act as one exclusive group. Each handler checks its own
             // item, clears the other three and saves the step.
-            numUpDnRefLev.Increment = (decimal)0.1;
+            numUpDnRefLev.Increment = 0.1M;
             toolStripMenuItem0_1.Checked = true;
             toolStripMenuItem0_5.Checked = false;
             toolStripMenuItem1_0.Checked = false;
@@ -91,7 +91,7 @@ namespace SELDAVO
 
         private void toolStripMenuItem0_5_Click(object sender, EventArgs e)
         {
-            numUpDnRefLev.Increment = (decimal)0.5;
+            numUpDnRefLev.Increment = 0.5M;
             toolStripMenuItem0_1.Checked = false;
             toolStripMenuItem0_5.Checked = true;
             toolStripMenuItem1_0.Checked = false;
@@ -109,7 +109,7 @@ namespace SELDAVO
 
         private void toolStripMenuItem1_0_Click(object sender, EventArgs e)
         {
-            numUpDnRefLev.Increment = (decimal)1.0;
+            numUpDnRefLev.Increment = 1M;
             toolStripMenuItem0_5.Checked = false;
             toolStripMenuItem1_0.Checked = true;
             toolStripMenuItem0_1.Checked = false;
@@ -127,7 +127,7 @@ namespace SELDAVO
 
         private void toolStripMenuItem10_0_Click(object sender, EventArgs e)
         {
-            numUpDnRefLev.Increment = (decimal)10.0;
+            numUpDnRefLev.Increment = 10M;
             toolStripMenuItem0_5.Checked = false;
             toolStripMenuItem1_0.Checked = false;
             toolStripMenuItem0_1.Checked = false;
@@ -194,8 +194,7 @@ namespace SELDAVO
         {
             string datRate, datDir;
             // The bit rate value becomes the rate= line, so 1000000 writes "rate=1000000".
-            string srate = numUpDnBitRate.Value.ToString();
-            datRate = srate;
+            datRate = numUpDnBitRate.Value.ToString();
 
             datDir = @"c:\tdp";
             if (!Directory.Exists(datDir))
@@ -344,19 +343,19 @@ namespace SELDAVO
                 numUpDnRefLev.Enabled = false;
                 if (52.5M >= numUpDnFreq.Value && numUpDnFreq.Value >= 50.9M)
                 {
-                    numUpDnRefLev.Value = (decimal)-18.0;
+                    numUpDnRefLev.Value = -18M;
                 }
                 else if (49.4M >= numUpDnFreq.Value && numUpDnFreq.Value >= 44.0M)
                 {
-                    numUpDnRefLev.Value = (decimal)-18.0;
+                    numUpDnRefLev.Value = -18M;
                 }
                 else if (24.85M >= numUpDnFreq.Value && numUpDnFreq.Value >= 14.15M)
                 {
-                    numUpDnRefLev.Value = (decimal)-3.0;
+                    numUpDnRefLev.Value = -3M;
                 }
                 else
                 {
-                    numUpDnRefLev.Value = (decimal)-3.0;
+                    numUpDnRefLev.Value = -3M;
                 }
             }
             else if (cboxHighPowerOutput.SelectedIndex == 0 && cboOutput.SelectedIndex != 0)
@@ -927,8 +926,7 @@ namespace SELDAVO
         {
             // Inverse of _to_dB: -6 dB with square gives 10^(-0.3), about 0.501, and 0 dB gives
             // exactly 1.
-            decimal dbv = (decimal)Math.Pow(10, (double)(V / (square ? 20 : 10)));
-            return dbv;
+            return (decimal)Math.Pow(10, (double)(V / (square ? 20 : 10)));
         }
         #endregion
 

@@ -973,7 +973,7 @@ namespace SELDAVO
             // Example: index 0 at 1,000,000 bps gives 10^6 / 10^6 = 1 ms, so the interval is
             // 501 ms. Index 7 gives 10^13, and a low rate can push the millisecond count past int
             // range.
-            int temp_timebase = (int)(cboBERperiod.SelectedIndex + 6);
+            int temp_timebase = cboBERperiod.SelectedIndex + 6;
             double temp_time = Math.Pow(10, temp_timebase);
             // If xintBS0Rate is 0, the division yields infinity, so the interval, like one past int
             // range, is capped at the largest int value.

@@ -35,7 +35,7 @@ namespace SELDAVO
                 decimal extAmpAdj = (extAmpDetected) ? extAmpGain : 0;
 
                 //operations for when the current band is the C1 Band
-                if ((decVal <= (decimal)5250.0 && decVal >= (decimal)5090.0) && boolC1Band == true)
+                if ((decVal <= 5250M && decVal >= 5090M) && boolC1Band == true)
                 {
                     // The frequency goes to the generator first. The power meter and Presets then
                     // follow the same value.
@@ -55,11 +55,11 @@ namespace SELDAVO
                         // In high-power mode the C bands are pinned to -18. Otherwise the level is
                         // capped at 0 here, before the attenuators are programmed.
                         if (cboxHighPowerOutput.SelectedIndex == 1)
-                        { numUpDnRefLev.Value = (decimal)-18.0; }
+                        { numUpDnRefLev.Value = -18M; }
                         else
                         {
-                            if (numUpDnRefLev.Value > (decimal)0.0)
-                                numUpDnRefLev.Value = (decimal)0.0;
+                            if (numUpDnRefLev.Value > 0M)
+                                numUpDnRefLev.Value = 0M;
                         }
 
                         // Detach the handler while the loop below writes readback values into
@@ -68,22 +68,22 @@ namespace SELDAVO
                         // reattached after the loop, or later level edits stop reaching the hardware.
                         numUpDnRefLev.ValueChanged -= new System.EventHandler(numUpDnRefLev_ValueChanged);
 
-                        extAmpAdj += (decimal)0.0;
+                        extAmpAdj += 0M;
                         for (int i = 0; i < Creater.intNumOfDevs; i++)
                         {
                             // The attenuators take a positive loss, so the displayed level minus
                             // the offset is negated. For example, a level of -5 with extAmpAdj 0
                             // asks for 5 dB of attenuation. The control is then rewritten from the
                             // device readback, so it shows what the device actually accepted.
-                            Creater.VaunixDevices[i].SetAttenuation_dB((decimal)-1.0 * (numUpDnRefLev.Value - extAmpAdj));
-                            numUpDnRefLev.Value = (Creater.VaunixDevices[i].GetAttenuation_dB() / (decimal)-1.0) + extAmpAdj;
+                            Creater.VaunixDevices[i].SetAttenuation_dB(-1M * (numUpDnRefLev.Value - extAmpAdj));
+                            numUpDnRefLev.Value = (Creater.VaunixDevices[i].GetAttenuation_dB() / -1M) + extAmpAdj;
                         }
 
                         numUpDnRefLev.ValueChanged += new System.EventHandler(numUpDnRefLev_ValueChanged);
                     }
                 }
                 //operations for when the current band is the C2 Band
-                else if ((decVal <= (decimal)4940.0 && decVal >= (decimal)4400.0) && boolC1Band == true)
+                else if ((decVal <= 4940M && decVal >= 4400M) && boolC1Band == true)
                 {
                     CmdsOut.CFDC(decVal);
                     
@@ -95,27 +95,27 @@ namespace SELDAVO
                     if (strSigGenFirmwareName != "SELDAVO")
                     {
                         if (cboxHighPowerOutput.SelectedIndex == 1)
-                        { numUpDnRefLev.Value = (decimal)-18.0; }
+                        { numUpDnRefLev.Value = -18M; }
                         else
                         {
-                            if (numUpDnRefLev.Value > (decimal)0.0)
-                                numUpDnRefLev.Value = (decimal)0.0;
+                            if (numUpDnRefLev.Value > 0M)
+                                numUpDnRefLev.Value = 0M;
                         }
 
                         numUpDnRefLev.ValueChanged -= new System.EventHandler(numUpDnRefLev_ValueChanged);
 
-                        extAmpAdj += (decimal)0.0;
+                        extAmpAdj += 0M;
                         for (int i = 0; i < Creater.intNumOfDevs; i++)
                         {
-                            Creater.VaunixDevices[i].SetAttenuation_dB((decimal)-1.0 * (numUpDnRefLev.Value - extAmpAdj));
-                            numUpDnRefLev.Value = (Creater.VaunixDevices[i].GetAttenuation_dB() / (decimal)-1.0) + extAmpAdj;
+                            Creater.VaunixDevices[i].SetAttenuation_dB(-1M * (numUpDnRefLev.Value - extAmpAdj));
+                            numUpDnRefLev.Value = (Creater.VaunixDevices[i].GetAttenuation_dB() / -1M) + extAmpAdj;
                         }
 
                         numUpDnRefLev.ValueChanged += new System.EventHandler(numUpDnRefLev_ValueChanged);
                     }
                 }
                     //operations for when the current band is the S Band
-                else if ((decVal <= (decimal)2485.0 && decVal >= (decimal)2185.0) && boolS1Band == true)
+                else if ((decVal <= 2485M && decVal >= 2185M) && boolS1Band == true)
                 {
                     CmdsOut.CFDC(decVal);
                     
@@ -129,25 +129,25 @@ namespace SELDAVO
                         // In high-power mode the non-C bands are pinned to -3. There is no 0 cap
                         // on this path.
                         if (cboxHighPowerOutput.SelectedIndex == 1)
-                        { numUpDnRefLev.Value = (decimal)-3.0; }
+                        { numUpDnRefLev.Value = -3M; }
 
                         numUpDnRefLev.ValueChanged -= new System.EventHandler(numUpDnRefLev_ValueChanged);
 
                         // Outside the C bands the attenuator path carries a 10 dB offset. With no
                         // external amp, a level of -3 gives an offset of 10, so -1 * (-3 - 10) =
                         // 13 dB is requested. A readback of 13 shows 13 / -1 + 10 = -3 again.
-                        extAmpAdj += (decimal)10;
+                        extAmpAdj += 10M;
                         for (int i = 0; i < Creater.intNumOfDevs; i++)
                         {
-                            Creater.VaunixDevices[i].SetAttenuation_dB((decimal)-1.0 * (numUpDnRefLev.Value - extAmpAdj));
-                            numUpDnRefLev.Value = (Creater.VaunixDevices[i].GetAttenuation_dB() / (decimal)-1.0) + extAmpAdj;
+                            Creater.VaunixDevices[i].SetAttenuation_dB(-1M * (numUpDnRefLev.Value - extAmpAdj));
+                            numUpDnRefLev.Value = (Creater.VaunixDevices[i].GetAttenuation_dB() / -1M) + extAmpAdj;
                         }
 
                         numUpDnRefLev.ValueChanged += new System.EventHandler(numUpDnRefLev_ValueChanged);
                     }
                 }
                     //operations for when the current band is the L2 Band
-                else if ((decVal <= (decimal)1850.0 && decVal >= (decimal)1650.0) && boolL2Band == true)
+                else if ((decVal <= 1850M && decVal >= 1650M) && boolL2Band == true)
                 {
                     CmdsOut.CFDC(decVal);
                     
@@ -159,22 +159,22 @@ namespace SELDAVO
                     if (strSigGenFirmwareName != "SELDAVO")
                     {
                         if (cboxHighPowerOutput.SelectedIndex == 1)
-                        { numUpDnRefLev.Value = (decimal)-3.0; }
+                        { numUpDnRefLev.Value = -3M; }
 
                         numUpDnRefLev.ValueChanged -= new System.EventHandler(numUpDnRefLev_ValueChanged);
 
-                        extAmpAdj += (decimal)10;
+                        extAmpAdj += 10M;
                         for (int i = 0; i < Creater.intNumOfDevs; i++)
                         {
-                            Creater.VaunixDevices[i].SetAttenuation_dB((decimal)-1.0 * (numUpDnRefLev.Value - extAmpAdj));
-                            numUpDnRefLev.Value = (Creater.VaunixDevices[i].GetAttenuation_dB() / (decimal)-1.0) + extAmpAdj;
+                            Creater.VaunixDevices[i].SetAttenuation_dB(-1M * (numUpDnRefLev.Value - extAmpAdj));
+                            numUpDnRefLev.Value = (Creater.VaunixDevices[i].GetAttenuation_dB() / -1M) + extAmpAdj;
                         }
 
                         numUpDnRefLev.ValueChanged += new System.EventHandler(numUpDnRefLev_ValueChanged);
                     }
                 }
                     //operations for when the current band is the L1 BAnd
-                else if ((decVal <= (decimal)1585.0 && decVal >= (decimal)1415.0) && boolL1Band == true)
+                else if ((decVal <= 1585M && decVal >= 1415M) && boolL1Band == true)
                 {
                     CmdsOut.CFDC(decVal);
                     
@@ -186,22 +186,22 @@ namespace SELDAVO
                     if (strSigGenFirmwareName != "SELDAVO")
                     {
                         if (cboxHighPowerOutput.SelectedIndex == 1)
-                        { numUpDnRefLev.Value = (decimal)-3.0; }
+                        { numUpDnRefLev.Value = -3M; }
 
                         numUpDnRefLev.ValueChanged -= new System.EventHandler(numUpDnRefLev_ValueChanged);
 
-                        extAmpAdj += (decimal)10;
+                        extAmpAdj += 10M;
                         for (int i = 0; i < Creater.intNumOfDevs; i++)
                         {
-                            Creater.VaunixDevices[i].SetAttenuation_dB((decimal)-1.0 * (numUpDnRefLev.Value - extAmpAdj));
-                            numUpDnRefLev.Value = (Creater.VaunixDevices[i].GetAttenuation_dB() / (decimal)-1.0) + extAmpAdj;
+                            Creater.VaunixDevices[i].SetAttenuation_dB(-1M * (numUpDnRefLev.Value - extAmpAdj));
+                            numUpDnRefLev.Value = (Creater.VaunixDevices[i].GetAttenuation_dB() / -1M) + extAmpAdj;
                         }
 
                         numUpDnRefLev.ValueChanged += new System.EventHandler(numUpDnRefLev_ValueChanged);
                     }
                 }
                     //operations for when the current band is the P1 Band
-                else if ((decVal <= (decimal)1150.0 && decVal >= (decimal)610.0) && boolP1Band == true)
+                else if ((decVal <= 1150M && decVal >= 610M) && boolP1Band == true)
                 {
                     CmdsOut.CFDC(decVal);
                     
@@ -213,22 +213,22 @@ namespace SELDAVO
                     if (strSigGenFirmwareName != "SELDAVO")
                     {
                         if (cboxHighPowerOutput.SelectedIndex == 1)
-                        { numUpDnRefLev.Value = (decimal)-3.0; }
+                        { numUpDnRefLev.Value = -3M; }
 
                         numUpDnRefLev.ValueChanged -= new System.EventHandler(numUpDnRefLev_ValueChanged);
 
-                        extAmpAdj += (decimal)10;
+                        extAmpAdj += 10M;
                         for (int i = 0; i < Creater.intNumOfDevs; i++)
                         {
-                            Creater.VaunixDevices[i].SetAttenuation_dB((decimal)-1.0 * (numUpDnRefLev.Value - extAmpAdj));
-                            numUpDnRefLev.Value = (Creater.VaunixDevices[i].GetAttenuation_dB() / (decimal)-1.0) + extAmpAdj;
+                            Creater.VaunixDevices[i].SetAttenuation_dB(-1M * (numUpDnRefLev.Value - extAmpAdj));
+                            numUpDnRefLev.Value = (Creater.VaunixDevices[i].GetAttenuation_dB() / -1M) + extAmpAdj;
                         }
 
                         numUpDnRefLev.ValueChanged += new System.EventHandler(numUpDnRefLev_ValueChanged);
                     }
                 }
                     //operations for when the current band is the P2 Band
-                else if ((decVal <= (decimal)500.0 && decVal >= (decimal)200.0) && boolP1Band == true)
+                else if ((decVal <= 500M && decVal >= 200M) && boolP1Band == true)
                 {
                     CmdsOut.CFDC(decVal);
                     
@@ -240,15 +240,15 @@ namespace SELDAVO
                     if (strSigGenFirmwareName != "SELDAVO")
                     {
                         if (cboxHighPowerOutput.SelectedIndex == 1)
-                        { numUpDnRefLev.Value = (decimal)-3.0; }
+                        { numUpDnRefLev.Value = -3M; }
 
                         numUpDnRefLev.ValueChanged -= new System.EventHandler(numUpDnRefLev_ValueChanged);
 
-                        extAmpAdj += (decimal)10;
+                        extAmpAdj += 10M;
                         for (int i = 0; i < Creater.intNumOfDevs; i++)
                         {
-                            Creater.VaunixDevices[i].SetAttenuation_dB((decimal)-1.0 * (numUpDnRefLev.Value - extAmpAdj));
-                            numUpDnRefLev.Value = (Creater.VaunixDevices[i].GetAttenuation_dB() / (decimal)-1.0) + extAmpAdj;
+                            Creater.VaunixDevices[i].SetAttenuation_dB(-1M * (numUpDnRefLev.Value - extAmpAdj));
+                            numUpDnRefLev.Value = (Creater.VaunixDevices[i].GetAttenuation_dB() / -1M) + extAmpAdj;
                         }
 
                         numUpDnRefLev.ValueChanged += new System.EventHandler(numUpDnRefLev_ValueChanged);
@@ -828,11 +828,11 @@ namespace SELDAVO
 
                         // Cards at version 1.52 or lower take the level as two bytes. Later cards
                         // take a decimal with a channel number.
-                        if (decSigGenCardVersion <= (decimal)1.52)
+                        if (decSigGenCardVersion <= 1.52M)
                         {
                             //convert this value to be used in the command.  Required since the
                             //sig gen board doesn't allow for negative numbers
-                            ampValue += (decimal)200.0;
+                            ampValue += 200M;
 
                             //build the msg parameters
                             byte[] Data = new byte[2];
@@ -844,7 +844,7 @@ namespace SELDAVO
                             // example, -12.3 becomes 187.7, which is sent as Data[0] = 187 and
                             // Data[1] = 7. The level must stay between -200 and 55.9, or the cast
                             // to byte overflows.
-                            Data[1] = (byte)Math.Round((decimal)10.0 * (ampValue - Math.Floor(ampValue)));
+                            Data[1] = (byte)Math.Round(10M * (ampValue - Math.Floor(ampValue)));
 
                             //Create a message to set the attenuation
                             CmdsOut.CLVL(Data);
@@ -902,14 +902,14 @@ namespace SELDAVO
                 
                 // Same offset of 200 as the older card encoding. For example, -40.5 becomes 159.5,
                 // sent as Data[0] = 159 and Data[1] = 5.
-                ampValue += (decimal)200.0;
+                ampValue += 200M;
 
                 byte[] Data = new byte[2];
 
                 //Break the output value into 2 bytes.  Should give MSB/LSB of the value with the
                 //LSB portion being precise to the tenth.
                 Data[0] = (byte)Math.Floor(ampValue);
-                Data[1] = (byte)Math.Round((decimal)10.0 * (ampValue - Math.Floor(ampValue)));
+                Data[1] = (byte)Math.Round(10M * (ampValue - Math.Floor(ampValue)));
 
                 //Create a message to set the attenuation
                 CmdsOut.CLVL(Data);
@@ -923,12 +923,12 @@ namespace SELDAVO
             else
             {
                 //in the C bands limit the max output
-                if (((decimal)5250.0 >= numUpDnFreq.Value && numUpDnFreq.Value >= (decimal)5090.0) || ((decimal)4940.0 >= numUpDnFreq.Value && numUpDnFreq.Value >= (decimal)4400.0))
+                if ((5250M >= numUpDnFreq.Value && numUpDnFreq.Value >= 5090M) || (4940M >= numUpDnFreq.Value && numUpDnFreq.Value >= 4400M))
                 {
                     // In either C band the level is capped at 0. This assignment raises
                     // ValueChanged once more while the handler is still attached.
-                    if (numUpDnRefLev.Value > (decimal)0.0)
-                        numUpDnRefLev.Value = (decimal)0.0;
+                    if (numUpDnRefLev.Value > 0M)
+                        numUpDnRefLev.Value = 0M;
                 }
 
                 if (cboxHighPowerOutput.SelectedIndex == 1)
@@ -939,12 +939,12 @@ namespace SELDAVO
 
                     // High-power mode forces -18 in the C bands and -3 everywhere else. Both non-C
                     // branches give the same value.
-                    if ((((decimal)5250.0 >= numUpDnFreq.Value && numUpDnFreq.Value >= (decimal)5090.0) || ((decimal)4940.0 >= numUpDnFreq.Value && numUpDnFreq.Value >= (decimal)4400.0)))
-                        numUpDnRefLev.Value = (decimal)-18.0;
-                    else if (((decimal)2485.0 >= numUpDnFreq.Value && numUpDnFreq.Value >= (decimal)1415.0))
-                        numUpDnRefLev.Value = (decimal)-3.0;
+                    if (((5250M >= numUpDnFreq.Value && numUpDnFreq.Value >= 5090M) || (4940M >= numUpDnFreq.Value && numUpDnFreq.Value >= 4400M)))
+                        numUpDnRefLev.Value = -18M;
+                    else if ((2485M >= numUpDnFreq.Value && numUpDnFreq.Value >= 1415M))
+                        numUpDnRefLev.Value = -3M;
                     else
-                        numUpDnRefLev.Value = (decimal)-3.0;
+                        numUpDnRefLev.Value = -3M;
 
                     numUpDnRefLev.ValueChanged += new System.EventHandler(numUpDnRefLev_ValueChanged);
                 }
@@ -1024,7 +1024,7 @@ namespace SELDAVO
                         {
                             // The value is rounded to a tenth of a dB, with halves away from zero.
                             // For example, -12.35 becomes -12.4 and 3.25 becomes 3.3.
-                            ampValue = Math.Round(ampValue * (decimal)10.0, MidpointRounding.AwayFromZero) / (decimal)10.0;
+                            ampValue = Math.Round(ampValue * 10M, MidpointRounding.AwayFromZero) / 10M;
 
                             Presets.OutputGain = (extAmpDetected) ? ampValue + extAmpGain : ampValue;
 
@@ -1036,14 +1036,14 @@ namespace SELDAVO
                                 numUpDnRefLev.ValueChanged -= new System.EventHandler(numUpDnRefLev_ValueChanged);
                                 for (int i = 0; i < Creater.intNumOfDevs; i++)
                                 {
-                                    if (((decimal)5250.0 >= numUpDnFreq.Value && numUpDnFreq.Value >= (decimal)5090.0) || ((decimal)4940.0 >= numUpDnFreq.Value && numUpDnFreq.Value >= (decimal)4400.0))
+                                    if ((5250M >= numUpDnFreq.Value && numUpDnFreq.Value >= 5090M) || (4940M >= numUpDnFreq.Value && numUpDnFreq.Value >= 4400M))
                                     {
                                         // A non-zero return from SetAttenuation_dB is treated as
                                         // failure. The device is closed, the devices are listed
                                         // again, a new VaunixDevice is built at the same index,
                                         // and the setting is tried once more. The result of that
                                         // second try is not checked.
-                                        if (Creater.VaunixDevices[i].SetAttenuation_dB((decimal)-1.0 * ampValue) != 0)
+                                        if (Creater.VaunixDevices[i].SetAttenuation_dB(-1M * ampValue) != 0)
                                         {
                                             Creater.VaunixDevices[i].CloseDevice();
                                             // The ID array is sized to intNumOfDevs, and index i
@@ -1051,29 +1051,29 @@ namespace SELDAVO
                                             uint[] DeviceID = new uint[Creater.intNumOfDevs];
                                             Creater.intCmdReturn = Vaunix.fnLDA_GetDevInfo(DeviceID);
                                             Creater.VaunixDevices[i] = new VaunixDevice(DeviceID[i]);
-                                            Creater.VaunixDevices[i].SetAttenuation_dB((decimal)-1.0 * ampValue);
+                                            Creater.VaunixDevices[i].SetAttenuation_dB(-1M * ampValue);
                                         }
 
                                         // In the C bands the attenuation maps straight to the
                                         // level. For example, 7.5 dB reads back as -7.5, plus the
                                         // amp gain if one is present.
-                                        numUpDnRefLev.Value = (Creater.VaunixDevices[i].GetAttenuation_dB() / (decimal)-1.0) + ((extAmpDetected) ? extAmpGain : (decimal)0.0);
+                                        numUpDnRefLev.Value = (Creater.VaunixDevices[i].GetAttenuation_dB() / -1M) + ((extAmpDetected) ? extAmpGain : 0M);
                                     }
                                     else
                                     {
                                         // Outside the C bands 10 dB less loss is asked for. For
                                         // example, a level of -3 requests 13 dB, and that readback
                                         // shows 13 / -1 + 10 = -3 again.
-                                        if (Creater.VaunixDevices[i].SetAttenuation_dB((decimal)-1.0 * ampValue + (decimal)10) != 0)
+                                        if (Creater.VaunixDevices[i].SetAttenuation_dB(-1M * ampValue + 10M) != 0)
                                         {
                                             Creater.VaunixDevices[i].CloseDevice();
                                             uint[] DeviceID = new uint[Creater.intNumOfDevs];
                                             Creater.intCmdReturn = Vaunix.fnLDA_GetDevInfo(DeviceID);
                                             Creater.VaunixDevices[i] = new VaunixDevice(DeviceID[i]);
-                                            Creater.VaunixDevices[i].SetAttenuation_dB((decimal)-1.0 * ampValue + (decimal)10);
+                                            Creater.VaunixDevices[i].SetAttenuation_dB(-1M * ampValue + 10M);
                                         }
 
-                                        numUpDnRefLev.Value = (Creater.VaunixDevices[i].GetAttenuation_dB() / (decimal)-1.0) + (decimal)10 + ((extAmpDetected) ? extAmpGain : (decimal)0.0);             
+                                        numUpDnRefLev.Value = (Creater.VaunixDevices[i].GetAttenuation_dB() / -1M) + 10M + ((extAmpDetected) ? extAmpGain : 0M);             
                                     }
                                 }
                                 // The handler is reattached on both the normal path and the

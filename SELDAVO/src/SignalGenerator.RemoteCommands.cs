@@ -42,14 +42,14 @@ namespace SELDAVO
 						}
 						// The maximum is lowered after the value is reduced, because lowering it
 						// first could make the old, higher value fall outside the range.
-						numUpDnRefLev.Maximum = (decimal)10.1;
+						numUpDnRefLev.Maximum = 10.1M;
 						break;
 					case 1:
 						extAmpDetected = true;
 						// The maximum is raised before the value is increased by extAmpGain, so
 						// the new value stays within range. For example, with a gain of 20 the
 						// ceiling becomes 30.1.
-						numUpDnRefLev.Maximum = (decimal)10.1 + extAmpGain;
+						numUpDnRefLev.Maximum = 10.1M + extAmpGain;
 						if ((cboOutput.SelectedIndex != 0) && (cboExtAmpOnOffIndexCurr != cboExtAmpOnOffIndexPrev))
 						{
 							numUpDnRefLev.ValueChanged -= new EventHandler(numUpDnRefLev_ValueChanged);
@@ -127,7 +127,7 @@ namespace SELDAVO
 			// gives (-1, 0), which the multipath calls then receive.
 			Func<string, Tuple<int, decimal>> parseCmdIndexVal = (string s) =>
 			{
-				 Tuple <int, decimal > toReturn = new Tuple<int, decimal>(-1, (decimal)0);
+				 Tuple <int, decimal > toReturn = new Tuple<int, decimal>(-1, 0M);
 				string[] cmds = s.Split(',');
 				if (cmds.Length > 1)
 				{
@@ -141,7 +141,7 @@ namespace SELDAVO
 					}
 					catch
 					{
-						toReturn = new Tuple<int, decimal>(-1, (decimal)0);
+						toReturn = new Tuple<int, decimal>(-1, 0M);
 					}
 				}
 				return toReturn;

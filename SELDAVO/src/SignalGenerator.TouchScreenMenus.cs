@@ -1065,21 +1065,21 @@ namespace SELDAVO
         {
             if (toolStripMenuItem0_5.Checked)
             {
-                numUpDnRefLev.Increment = (decimal)1.0;
+                numUpDnRefLev.Increment = 1M;
                 toolStripMenuItem0_5.Checked = false;
                 toolStripMenuItem1_0.Checked = true;
                 toolStripMenuItem10_0.Checked = false;
             }
             else if (toolStripMenuItem1_0.Checked)
             {
-                numUpDnRefLev.Increment = (decimal)10.0;
+                numUpDnRefLev.Increment = 10M;
                 toolStripMenuItem0_5.Checked = false;
                 toolStripMenuItem1_0.Checked = false;
                 toolStripMenuItem10_0.Checked = true;
             }
             else if (toolStripMenuItem10_0.Checked)
             {
-                numUpDnRefLev.Increment = (decimal)0.5;
+                numUpDnRefLev.Increment = 0.5M;
                 toolStripMenuItem0_5.Checked = true;
                 toolStripMenuItem1_0.Checked = false;
                 toolStripMenuItem10_0.Checked = false;

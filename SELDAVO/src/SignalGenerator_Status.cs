@@ -1171,14 +1171,14 @@ namespace SELDAVO
 				{
 					if (lblModeValue.Text == "PCM/FM" )
 					{
-						lblDeviationValue.Text = (value * (decimal)2 * (decimal).35).ToString("#.######E+0");
+						lblDeviationValue.Text = (value * 2M * .35M).ToString("#.######E+0");
 					}
 				}
 				else
 				{
 					if (lblModeValue.Text == "PCM/FM" )
 					{
-						lblDeviationValue.Text = (value * (decimal).35).ToString("#.######E+0");
+						lblDeviationValue.Text = (value * .35M).ToString("#.######E+0");
 					}
 				}
 			}
@@ -1449,7 +1449,7 @@ namespace SELDAVO
 				{
 					if (lblModeValue.Text == "PCM/FM" )
 					{
-						lblDeviationValue.Text = (BitRate * (new decimal(2))*(new decimal(.35))).ToString("#.######E+0");
+						lblDeviationValue.Text = (BitRate * 2M * .35M).ToString("#.######E+0");
 						return;
 					}
 				}
@@ -1457,7 +1457,7 @@ namespace SELDAVO
 				{
 					if (lblModeValue.Text == "PCM/FM" )
 					{
-						lblDeviationValue.Text = (BitRate * (new decimal(.35))).ToString("#.######E+0");
+						lblDeviationValue.Text = (BitRate * .35M).ToString("#.######E+0");
 						return;
 					}
 				}
@@ -1869,8 +1869,7 @@ namespace SELDAVO
 						}
 						case "ROUT":
 						{
-							short iOutput = System.Convert.ToInt16(e.CmdData);
-							Outputs = iOutput;
+							Outputs = System.Convert.ToInt16(e.CmdData);
 							break;
 						}
 						// BitRate is assigned up to three times. The final value is CmdData halved

@@ -402,7 +402,7 @@ namespace SELDAVO
 									}
 								}
 							}
-							Globals.Server.Send(((RemoteSystem)RemoteSystemList[j]).ClientNumber, (byte) Commands.SystemSettings, ((RemoteSystem)RemoteSystemList[j]).SysSett);
+							Globals.Server.Send(((RemoteSystem)RemoteSystemList[j]).ClientNumber, Commands.SystemSettings, ((RemoteSystem)RemoteSystemList[j]).SysSett);
 							j = RemoteSystemList.Count;
 						}
 					}

@@ -483,9 +483,7 @@ namespace SELDAVO
 		/// </summary>
 		private void timerFreq_Tick(object sender, EventArgs e)
 		{
-			int num = this.intStepCounterFreq;
-			decimal value = this.nudFreqSteps.Value;
-			if ((decimal)num >= value)
+			if (intStepCounterFreq >= nudFreqSteps.Value)
 			{
 				int selectedIndex = this.cboFreqPattern.SelectedIndex;
 				if (selectedIndex != 0)
@@ -605,9 +603,7 @@ namespace SELDAVO
 		/// </summary>
 		private void timerPower_Tick(object sender, EventArgs e)
 		{
-			int num = this.intStepCounterLevel;
-			decimal value = this.nudPowerSteps.Value;
-			if ((decimal)num >= value)
+			if (intStepCounterLevel >= nudPowerSteps.Value)
 			{
 				int selectedIndex = this.cboLevelPattern.SelectedIndex;
 				if (selectedIndex != 0)
