@@ -383,7 +383,7 @@ namespace SELDAVO
 			nudNumOfErrors1.Controls[0].Visible = false;
 			nudNumOfErrors2.Controls[0].Visible = false;
 			sigGen.Creater.Client.TCPCommand += Client_TCPCommand;
-			sigGen.Creater.Client.Send(101, "Request AutoBERT");
+			sigGen.Creater.Client.Send(Constants.rBERTAUTO, "Request AutoBERT");
 		}
 
 		private void Client_TCPCommand(object sender, TCPCommandEventArgs e)
@@ -398,16 +398,16 @@ namespace SELDAVO
 			{
 				switch (e.CmdType)
 				{
-				// Command 229 carries the remote sweep state and shows or hides the remote banner;
-				// 101 is a request for this form's own state, answered with 229.
-				case 229u:
+				// sBERTAUTO carries the remote sweep state and shows or hides the remote banner;
+				// rBERTAUTO is a request for this form's own state, answered with sBERTAUTO.
+				case Constants.sBERTAUTO:
 					if (e.DataObj.GetType() == typeof(bool))
 					{
 						lblBertRemote.Visible = (bool)e.DataObj;
 					}
 					break;
-				case 101u:
-					sigGen.Creater.Client.Send(229, btnBertStart.Checked);
+				case Constants.rBERTAUTO:
+					sigGen.Creater.Client.Send(Constants.sBERTAUTO, btnBertStart.Checked);
 					break;
 				}
 			}
@@ -552,7 +552,7 @@ namespace SELDAVO
 			sigGen.Presets.AutoBertStepLevel = nudBertStep.Value;
 			sigGen.Presets.AutoBertBitCountLimit = cboBertGate1.SelectedIndex;
 			sigGen.Presets.AutoBertErrorCountLimit = nudNumOfErrors1.Value;
-			sigGen.Creater.Client.Send(229, true);
+			sigGen.Creater.Client.Send(Constants.sBERTAUTO, true);
 			timer1.Start();
 		}
 
@@ -562,7 +562,7 @@ namespace SELDAVO
 			bert2.Stop();
 			timer1.Stop();
 			SetButtons(on: false);
-			sigGen.Creater.Client.Send(229, false);
+			sigGen.Creater.Client.Send(Constants.sBERTAUTO, false);
 			if (btnBertStart.Checked)
 			{
 				// The handler is detached while unchecking so BertStop is not reentered through

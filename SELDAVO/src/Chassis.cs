@@ -337,7 +337,7 @@ namespace SELDAVO
         }
 
         /// <summary>
-        /// Answers arrive in a set order: card config (129) asks for system settings (144), which
+        /// Answers arrive in a set order: card config asks for system settings, which
         /// builds the layout and shows the form.
         /// </summary>
         private void myChassisSocket_TCPCommand(object sender, TCPCommandEventArgs e) {
@@ -352,7 +352,7 @@ namespace SELDAVO
                 switch (e.CmdType) {
 
                     //card config message received
-                    case 129: {
+                    case (byte)Client.CmdType.CARD_CONFIG: {
                             // The card config must be stored before settings arrive, since
                             // SetUpSystem reads it when 144 comes in.
                             MySystem.SysCardConfig = (CardInfoType[])e.DataObj;
@@ -361,7 +361,7 @@ namespace SELDAVO
                         }
 
                     //system names were received
-                    case 131: {
+                    case (byte)Client.CmdType.TCPNAMINGOPTIONS: {
                             MySystem.SysNames = (SystemNaming)e.DataObj;
                             UpdateSystemNames();
 
@@ -384,7 +384,7 @@ namespace SELDAVO
                         }
 
                     //system settings from the seldavo module
-                    case 144: {
+                    case (byte)Client.CmdType.SYSTEMSETTINGS: {
                             ((RemoteSystem)Creater.RemoteSystemList[ClientNumber - 1]).SysSett = (SystemSettings)e.DataObj;
                             // The settings go into the console's shared list at ClientNumber - 1,
                             // so client numbers are taken to start at 1, and this chassis keeps
@@ -406,7 +406,7 @@ namespace SELDAVO
                         }
 
                     //sig gen changed message received
-                    case 146: {
+                    case (byte)Client.CmdType.SET_SIGGEN_SETTINGS: {
                             // This replaces the stored settings of the given channel; the status
                             // controls are not redrawn here.
                             MySystem.SysSett.SetSigGenSetting((SigGenSettings)e.DataObj, e.Chan);
@@ -414,7 +414,7 @@ namespace SELDAVO
                         }
 
                     //extra analog channel
-                    case 100663425: {
+                    case Commands.ExtAnalog2Installed: {
                             // The ext analog 2 title changes only when the data is a string; any
                             // other payload leaves the old title.
                             if (e.DataObj.GetType() == typeof(string)) {

@@ -221,7 +221,7 @@ namespace SELDAVO
                 {
                     case FrameState.idle:
                         {
-                            if (packetData[i] == 0xa5)
+                            if (packetData[i] == frameStart)
                             {
                                 state = FrameState.go;
                             }
@@ -237,7 +237,7 @@ namespace SELDAVO
                             }
 
                             //Check if End FLag is 0x5A for frame integrity
-                            if (packetData[i + Constants_DQM.FrameLength - 2] == 0x5a)      //This seem redundant but actually helps identify trash data, we can do better but this works
+                            if (packetData[i + Constants_DQM.FrameLength - 2] == frameEnd)      //This seem redundant but actually helps identify trash data, we can do better but this works
                             {
                                 //One Frame Found
                                 ++frameFoundCnt;
@@ -257,7 +257,7 @@ namespace SELDAVO
 
                                 // Runs outside the try, so an exception here reaches the read
                                 // callback and drops the remainder of this packet.
-                                Creater.Client.Send((byte)0xDF, frame);
+                                Creater.Client.Send(Constants.sDQMDATA, frame);
                                
                             }
 

@@ -47,7 +47,7 @@ namespace SELDAVO
 			// The handler is removed before closing; otherwise the socket would keep this form
 			// alive and raise events on a closed window.
 			Creater.Creater.myChassisSocket.TCPCommand -= new TCPCommandEventHandler(myChassisSocket_TCPCommand);
-			Globals.Server.Send(Creater.Creater.ClientNumber, 219, "Close Ref Voltage Cal Window");
+			Globals.Server.Send(Creater.Creater.ClientNumber, Constants.sCALCLOSE, "Close Ref Voltage Cal Window");
 			base.OnClosing (e);
 		}
 
@@ -77,7 +77,7 @@ namespace SELDAVO
 					{
 						switch(e.CmdType)
 						{
-							case 216 :
+							case Constants.sREFCAL :
 								RefCalArgs args = (RefCalArgs)e.DataObj;
 								// The sample is shown as a base-2 string, so a negative value
 								// appears as its full 32-bit two's-complement pattern.
@@ -121,7 +121,7 @@ namespace SELDAVO
 										break;						
 								}
 								break;
-							case 217 :
+							case Constants.sREFVOLT :
 								numUpDnRefVoltage.ValueChanged -= new EventHandler(numUpDnRefVoltage_ValueChanged);
 								try
 								{
@@ -147,14 +147,14 @@ namespace SELDAVO
 			// stream of 217 commands.
 			Creater.Presets.RefVoltage = Convert.ToInt32(numUpDnRefVoltage.Value);
 			intRefVoltage = Convert.ToInt32(numUpDnRefVoltage.Value);
-			Globals.Server.Send(Creater.Creater.ClientNumber, 217, intRefVoltage);
+			Globals.Server.Send(Creater.Creater.ClientNumber, Constants.sREFVOLT, intRefVoltage);
 		}
 
 		private void btnCalRefVoltage_Click(object sender, EventArgs e)
 		{
 			// The button stays disabled until a command 216 arrives with state 0 or 3.
 			btnCalRefVoltage.Enabled = false;
-			Globals.Server.Send(Creater.Creater.ClientNumber, 220, intRefVoltage);
+			Globals.Server.Send(Creater.Creater.ClientNumber, Constants.sCALSTRT, intRefVoltage);
 		}
 
 		/// <summary>

@@ -246,8 +246,8 @@ namespace SELDAVO
 			}
 
 			// send off the naming options
-			Creater.Client.Send(131, SysNames);
-			Creater.Client.Send(132, SysNames.SysName);
+			Creater.Client.Send((byte)Client.CmdType.TCPNAMINGOPTIONS, SysNames);
+			Creater.Client.Send((byte)Client.CmdType.CMD_TITLE, SysNames.SysName);
 
 			this.Hide();
 

@@ -657,7 +657,7 @@ namespace SELDAVO
 
                                 OnCommand(new CommandEventArgs(strXlxStatus, strXlxResp, dataStr));
 
-                                Creater.Client.Send(0, 0, "[" + strXlxStatus + strXlxResp + dataStr + "]");
+                                Creater.Client.Send(Commands.Command, 0, "[" + strXlxStatus + strXlxResp + dataStr + "]");
 
                                 // Releases OutputData, which is blocked waiting for this reply or
                                 // for its timeout.
@@ -789,7 +789,7 @@ namespace SELDAVO
                                     // These commands are echoed to the forms and to the network
                                     // client from what was sent, not from the reply.
                                     OnCommandQ(new CommandEventArgs(CT.Command.Substring(1, 4), CT.Command.Substring(5, 4), CT.Command.Substring(9, 6)));
-                                    Creater.Client.Send(0, 0, "[" + CT.Command.Substring(1, 4) + CT.Command.Substring(5, 4) + CT.Command.Substring(9, 6) + "]");
+                                    Creater.Client.Send(Commands.Command, 0, "[" + CT.Command.Substring(1, 4) + CT.Command.Substring(5, 4) + CT.Command.Substring(9, 6) + "]");
                                     if ((CT.Command.Substring(5, 4) == "CLVL") || (CT.Command.Substring(5, 4) == "CFDP") || (CT.Command.Substring(5, 4) == "CFDR"))
                                     {
                                         /// these commands are only replied once

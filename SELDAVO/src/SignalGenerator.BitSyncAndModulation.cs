@@ -22,7 +22,7 @@ namespace SELDAVO
             // Trigger value 0 stops playback on the hardware; the buttons change first so the
             // other control is the only one available.
             CmdsOut.PlaybackTrigger(0);
-            Creater.Client.Send(225, "Stop File Playback");
+            Creater.Client.Send(Commands.CTOFFFIL, "Stop File Playback");
 
             // Update TS
             if (Creater.TS != null && Creater.TS.CurrentMenuState == TouchScreen.MENUSTATE.Playback)
@@ -39,7 +39,7 @@ namespace SELDAVO
             {
                 btnStartPlybck.Enabled = true;
                 chkLoopPlybck.Enabled = true;
-                Creater.Client.Send(227, new FilePlybkArgs(strLoadedFile, chkLoopPlybck.Checked, btnStartPlybck.Enabled, btnStopPlybck.Enabled, btnStartPlybck.BackColor, btnStopPlybck.BackColor, ""));
+                Creater.Client.Send(Commands.FilePlaybackStatus, new FilePlybkArgs(strLoadedFile, chkLoopPlybck.Checked, btnStartPlybck.Enabled, btnStopPlybck.Enabled, btnStartPlybck.BackColor, btnStopPlybck.BackColor, ""));
                 txtFileName.Text = strLoadedFile;
                 txtPercentage.Text = "";
                 TimerFileLoadStatus.Enabled = false;
@@ -56,14 +56,14 @@ namespace SELDAVO
             }
             else
             {
-                Creater.Client.Send(227, new FilePlybkArgs("Loading...", chkLoopPlybck.Checked, btnStartPlybck.Enabled, btnStopPlybck.Enabled, btnStartPlybck.BackColor, btnStopPlybck.BackColor, intPercentage.ToString() + " %"));
+                Creater.Client.Send(Commands.FilePlaybackStatus, new FilePlybkArgs("Loading...", chkLoopPlybck.Checked, btnStartPlybck.Enabled, btnStopPlybck.Enabled, btnStartPlybck.BackColor, btnStopPlybck.BackColor, intPercentage.ToString() + " %"));
                 txtPercentage.Text = intPercentage.ToString() + " %";
             }
         }
 
         private void chkLoopPlybck_CheckedChanged(object sender, EventArgs e)
         {
-            Creater.Client.Send(226, chkLoopPlybck.Checked);
+            Creater.Client.Send(Commands.CLOOPF, chkLoopPlybck.Checked);
 
             // Update TS
             if (Creater.TS != null && Creater.TS.CurrentMenuState == TouchScreen.MENUSTATE.Playback)
@@ -299,7 +299,7 @@ namespace SELDAVO
             Presets.BERperiod = this.cboBERperiod.SelectedIndex;
             Creater.bsd.xintBERlen = cboBERperiod.SelectedIndex;
             Creater.bs?.Send("BER_LEN", "");
-            Creater.Client.Send(211, cboBERperiod.SelectedIndex);
+            Creater.Client.Send(Commands.CBT, cboBERperiod.SelectedIndex);
 
             // Update TS
             if (Creater.TS != null && Creater.TS.CurrentMenuState == TouchScreen.MENUSTATE.BitSync)
@@ -370,7 +370,7 @@ namespace SELDAVO
             }
 
             Presets.HighPowerOutput = cboxHighPowerOutput.SelectedIndex;
-            Creater.Client.Send(177, cboxHighPowerOutput.SelectedIndex);
+            Creater.Client.Send(Commands.CHPO, cboxHighPowerOutput.SelectedIndex);
         }
         #endregion
 
@@ -391,7 +391,7 @@ namespace SELDAVO
                 btnFS.BackColor = System.Drawing.SystemColors.Control;
                 Creater.bsd.xbFSenable = false;
                 boolFS_ON = false;
-                Creater.Client.Send(244, false);
+                Creater.Client.Send(Commands.TS_Slave_button_FS_TS0, false);
                 lblFSLock.Text = "OFF";
                 lblFSLock.ForeColor = System.Drawing.Color.Blue;
             }
@@ -404,7 +404,7 @@ namespace SELDAVO
                 Creater.bsd.xbFSenable = true;
                 btnFS.BackColor = System.Drawing.SystemColors.ControlDark;
                 boolFS_ON = true;
-                Creater.Client.Send(244, true);
+                Creater.Client.Send(Commands.TS_Slave_button_FS_TS0, true);
                 // Parameters go out before the FS_SW command and the pattern check, so the sync
                 // word is set up against the current word length and threshold.
                 Creater.bs?.Send("FS_BPW", cboFS_BPW.Text);
@@ -502,7 +502,7 @@ namespace SELDAVO
                 // Writing the formatted text back drops any fraction, since the value came from an
                 // int cast.
                 lblBS0rate.Text = String.Format("{0:n0}", Creater.bsd.xintBS0Rate);
-                Creater.Client.Send(240, lblBS0rate.Text);
+                Creater.Client.Send(Commands.TS_Slave_BS0_ClockRate, lblBS0rate.Text);
 
                 // Update TS
                 if (Creater.TS != null)
@@ -560,13 +560,13 @@ namespace SELDAVO
             {
                 Creater.bsd.xb103Errors = false;
                 btn103Errors.BackColor = System.Drawing.SystemColors.Control;
-                Creater.Client.Send(245, false);
+                Creater.Client.Send(Commands.TS_Slave_button_G103, false);
             }
             else
             {
                 Creater.bsd.xb103Errors = true;
                 btn103Errors.BackColor = System.Drawing.SystemColors.ControlDark;
-                Creater.Client.Send(245, true);
+                Creater.Client.Send(Commands.TS_Slave_button_G103, true);
             }
             // The pattern code is saved before PCM_ENC is sent, and PN_RATE depends on it below.
             Creater.bsd.xintPNPCM = cboPNCode.SelectedIndex;
@@ -638,13 +638,13 @@ namespace SELDAVO
                 // Single-ended input stays on whatever the high-impedance setting is. Only the
                 // impedance flag follows the checkbox.
                 Creater.bsd.xbSE0in = true;
-                Creater.Client.Send(230, true);
+                Creater.Client.Send(Commands.TS_Slave_checkHiZTS0, true);
             }
             else
             {
                 Creater.bsd.xbHighZ0in = false;
                 Creater.bsd.xbSE0in = true;
-                Creater.Client.Send(230, false);
+                Creater.Client.Send(Commands.TS_Slave_checkHiZTS0, false);
             }
             Creater.bs?.Send("BS0_CFG", "");
 
@@ -661,13 +661,13 @@ namespace SELDAVO
         {
             if (chkDCOffset.Checked)
             {
-                Creater.Client.Send(231, true);
+                Creater.Client.Send(Commands.TS_Slave_checkOffsetTS0, true);
                 Creater.bsd.xbDC0enable = true;
             }
             else
             {
                 Creater.bsd.xbDC0enable = false;
-                Creater.Client.Send(231, false);
+                Creater.Client.Send(Commands.TS_Slave_checkOffsetTS0, false);
             }
             Creater.bs?.Send("BS0_CFG", "");
 
@@ -685,12 +685,12 @@ namespace SELDAVO
             if (chkAGC.Checked)
             {
                 Creater.bsd.xbAGC0enable = true;
-                Creater.Client.Send(232, true);
+                Creater.Client.Send(Commands.TS_Slave_checkAGCTS0, true);
             }
             else
             {
                 Creater.bsd.xbAGC0enable = false;
-                Creater.Client.Send(232, false);
+                Creater.Client.Send(Commands.TS_Slave_checkAGCTS0, false);
             }
             Creater.bs?.Send("BS0_CFG", "");
 
@@ -708,12 +708,12 @@ namespace SELDAVO
             if (chkFilter.Checked)
             {
                 Creater.bsd.xbCF0enable = true;
-                Creater.Client.Send(233, true);
+                Creater.Client.Send(Commands.TS_Slave_checkFilterTS0, true);
             }
             else
             {
                 Creater.bsd.xbCF0enable = false;
-                Creater.Client.Send(233, false);
+                Creater.Client.Send(Commands.TS_Slave_checkFilterTS0, false);
             }
             Creater.bs?.Send("BS0_CFG", "");
 
@@ -734,7 +734,7 @@ namespace SELDAVO
         {
             Creater.bsd.xintDescram0 = cmbDescramble.SelectedIndex;
             Creater.bs?.Send("DEC0_CFG", "");
-            Creater.Client.Send(241, cmbDescramble.SelectedIndex.ToString());
+            Creater.Client.Send(Commands.TS_Slave_comboUncodeTS0, cmbDescramble.SelectedIndex.ToString());
 
             // Update TS
             if (Creater.TS != null && Creater.TS.CurrentMenuState == TouchScreen.MENUSTATE.BitSync)
@@ -790,7 +790,7 @@ namespace SELDAVO
             Creater.bsd.xintBS0LoopBW = cboLoopBW.SelectedIndex;
             Creater.bs?.Send("LBW0", "");
             Presets.LoopBW = cboLoopBW.SelectedIndex;
-            Creater.Client.Send(222, cboLoopBW.SelectedIndex);
+            Creater.Client.Send(Commands.CT, cboLoopBW.SelectedIndex);
 
             // Update TS
             if (Creater.TS != null && Creater.TS.CurrentMenuState == TouchScreen.MENUSTATE.BitSync)
@@ -1251,7 +1251,7 @@ namespace SELDAVO
         {
             bsd.FEC = Presets.xintBsGenFec = fec.Fec_value;
             Creater.bs?.Send("PCM_ENC", cboPNCode.SelectedIndex.ToString());
-            Creater.Client.Send(234, fec.Fec_value);
+            Creater.Client.Send(Commands.TS_Slave_FEC, fec.Fec_value);
 
             // The FEC setting changes the rate gain, so the bit rate is checked again right after
             // the new value is stored and sent.

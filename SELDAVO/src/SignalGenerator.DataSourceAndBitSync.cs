@@ -625,7 +625,7 @@ namespace SELDAVO
                 // The depth is saved when the fader turns off and sent again when it turns on.
                 // While the fader is off, both channels are set to 0 depth.
                 decFaderDepthON = numUpDnFaderDepth.Value;
-                Creater.Client.Send((byte)193, false); //Stratascope Command "*FDRENBL"
+                Creater.Client.Send(Commands.FADERON, false); //Stratascope Command "*FDRENBL"
 
                 CmdsOut.CFDD(1, 0);
                 CmdsOut.CFDD(2, 0);
@@ -638,7 +638,7 @@ namespace SELDAVO
                 numUpDnFaderPhase.Enabled = true;
                 numUpDnFaderRate.Enabled = true;
                 boolFaderOn = true;
-                Creater.Client.Send((byte)193, true); //Stratascope Command "*FDRENBL"
+                Creater.Client.Send(Commands.FADERON, true); //Stratascope Command "*FDRENBL"
                 CmdsOut.CFDD(1, decFaderDepthON);
                 CmdsOut.CFDD(2, decFaderDepthON);
             }
@@ -707,7 +707,7 @@ namespace SELDAVO
                 numUpDnFaderRate.Enabled = false;
                 boolFaderOn = false;
                 decFaderDepthON = numUpDnFaderDepth.Value;
-                Creater.Client.Send((byte)193, false); //Stratascope Command "*FDRENBL"
+                Creater.Client.Send(Commands.FADERON, false); //Stratascope Command "*FDRENBL"
 
                 CmdsOut.CFDD(1, 0);
                 CmdsOut.CFDD(2, 0);
@@ -720,7 +720,7 @@ namespace SELDAVO
                 numUpDnFaderPhase.Enabled = true;
                 numUpDnFaderRate.Enabled = true;
                 boolFaderOn = true;
-                Creater.Client.Send((byte)193, true); //Stratascope Command "*FDRENBL"
+                Creater.Client.Send(Commands.FADERON, true); //Stratascope Command "*FDRENBL"
                 CmdsOut.CFDD(1, decFaderDepthON);
                 CmdsOut.CFDD(2, decFaderDepthON);
             }
@@ -774,7 +774,7 @@ namespace SELDAVO
             Creater.bsd.xintDat0INV = cboPolarity0.SelectedIndex;
             Presets.Data0Polarity = cboPolarity0.SelectedIndex;
             Creater.bs?.Send("DEC0_CFG", "");
-            Creater.Client.Send((byte)221, (cboPolarity0.SelectedIndex)); //Stratascope Command "*DAT0POL" {0=POS, 1=NEG}
+            Creater.Client.Send(Commands.CP, (cboPolarity0.SelectedIndex)); //Stratascope Command "*DAT0POL" {0=POS, 1=NEG}
             if (Creater.TS != null && Creater.TS.CurrentMenuState == TouchScreen.MENUSTATE.BitSync)
             {
                 SetPolarityBitSyncMenu();
@@ -835,7 +835,7 @@ namespace SELDAVO
                 Creater.bs?.Send("LBW0", "");
             }
 
-            Creater.Client.Send((byte)208, (cboCode0Input.SelectedIndex)); //Stratascope Command "*COD0INP" {0=NRZ-L, 1=DNRZ-L, 2=NRZ-H, 3=DNRZ-H, 4=NRZ-M, 5=NRZ-S, 6=BIP-L, 7=RNRZ-L, 8=RZ-L, 9=RBPH-L}
+            Creater.Client.Send(Commands.CB, (cboCode0Input.SelectedIndex)); //Stratascope Command "*COD0INP" {0=NRZ-L, 1=DNRZ-L, 2=NRZ-H, 3=DNRZ-H, 4=NRZ-M, 5=NRZ-S, 6=BIP-L, 7=RNRZ-L, 8=RZ-L, 9=RBPH-L}
 
             if (Creater.TS != null && Creater.TS.CurrentMenuState == TouchScreen.MENUSTATE.BitSync)
             {
@@ -859,7 +859,7 @@ namespace SELDAVO
         }
         private void cboCode0Output_SelectedIndexChanged(Object sender, EventArgs e)
         {
-            Creater.Client.Send((byte)214, (cboCode0Output.SelectedIndex)); //Stratascope Command "*COD0OUT" {0=NRZ/RZ-L, 1=NRZ/RZ-M, 2=NRZ/RZ-S, 3=BI-Phase-L, 4=BI-Phase-M, 5=BI-Phase-S, 6=NRZI, 7=BI-I, 8=NRZ/RZ-H, 9=RNRZ-L, 10=NRZ-H/RZ-H, 11=NRZ-H/RZ-L, 12=BI-Phase-H}
+            Creater.Client.Send(Constants.sBSNCODEOUT, (cboCode0Output.SelectedIndex)); //Stratascope Command "*COD0OUT" {0=NRZ/RZ-L, 1=NRZ/RZ-M, 2=NRZ/RZ-S, 3=BI-Phase-L, 4=BI-Phase-M, 5=BI-Phase-S, 6=NRZI, 7=BI-I, 8=NRZ/RZ-H, 9=RNRZ-L, 10=NRZ-H/RZ-H, 11=NRZ-H/RZ-L, 12=BI-Phase-H}
 
             Presets.Code0Output = cboCode0Output.SelectedIndex;
             bsd.xintENC0mode = cboCode0Output.SelectedIndex;
@@ -896,7 +896,7 @@ namespace SELDAVO
             // to the new one.
             Creater.bs?.Send("BER_POLY", cboPattern.SelectedIndex.ToString());
             Presets.Pattern = cboPattern.SelectedIndex;
-            Creater.Client.Send((byte)209, (cboPattern.SelectedIndex)); //Stratascope Command "*PTCBS" {0="2^7-1", 1="2^9-1", 2="2^11-1", 3="2^15-1", 4="2^20-1", 5="2^23-1", 6="2^24-1", 7="2^29-1", 8="User"}
+            Creater.Client.Send(Commands.CPT, (cboPattern.SelectedIndex)); //Stratascope Command "*PTCBS" {0="2^7-1", 1="2^9-1", 2="2^11-1", 3="2^15-1", 4="2^20-1", 5="2^23-1", 6="2^24-1", 7="2^29-1", 8="User"}
             if (Creater.TS != null && Creater.TS.CurrentMenuState == TouchScreen.MENUSTATE.BitSync)
             {
                 WritePatternBitSyncMenu();
@@ -922,7 +922,7 @@ namespace SELDAVO
         {
             Presets.BitSyncSource = cboBitSyncSource.SelectedIndex;
             Creater.bs?.Send("BER_IN", cboBitSyncSource.SelectedIndex.ToString());
-            Creater.Client.Send((byte)210, (cboBitSyncSource.SelectedIndex)); //Stratascope Command "*BSRCBS"
+            Creater.Client.Send(Constants.sBSNSRC, (cboBitSyncSource.SelectedIndex)); //Stratascope Command "*BSRCBS"
         }
 
         private void cboBitSyncSource_MouseDown(object sender, MouseEventArgs e)
@@ -945,7 +945,7 @@ namespace SELDAVO
             bsd.xintClk0Phase = cboClk0Phase.SelectedIndex;
             Creater.bs?.Send("DEC0_CFG", "");
             Presets.xintClk0Phase = cboClk0Phase.SelectedIndex;
-            Creater.Client.Send((byte)246, (cboClk0Phase.SelectedIndex.ToString())); //Stratascope Command "*PHSCBS" {0=POS, 1=NEG}
+            Creater.Client.Send(Commands.TS_Slave_comboBoxTS0ClkPhase, (cboClk0Phase.SelectedIndex.ToString())); //Stratascope Command "*PHSCBS" {0=POS, 1=NEG}
 
             if (Creater.TS != null && Creater.TS.CurrentMenuState == TouchScreen.MENUSTATE.BitSync)
             {
@@ -980,7 +980,7 @@ namespace SELDAVO
             temp_time = temp_time / Creater.bsd.xintBS0Rate;
             TimerBER.Interval = (int)Math.Min(temp_time + 500, int.MaxValue);
             Presets.BERperiod = cboBERperiod.SelectedIndex;
-            Creater.Client.Send((byte)211, (cboBERperiod.SelectedIndex)); //Stratascope Command "*BERLEN" {0=100us, 1=100ms, 2=1sec, 3=10sec, 4=100sec, 5=1kSec, 6=10kSec, 7=100kSec, 8=Free Run}
+            Creater.Client.Send(Commands.CBT, (cboBERperiod.SelectedIndex)); //Stratascope Command "*BERLEN" {0=100us, 1=100ms, 2=1sec, 3=10sec, 4=100sec, 5=1kSec, 6=10kSec, 7=100kSec, 8=Free Run}
 
             if (Creater.TS != null && Creater.TS.CurrentMenuState == TouchScreen.MENUSTATE.BitSync)
             {
@@ -1066,7 +1066,7 @@ namespace SELDAVO
                 cboBERperiod_SelectedIndexChanged(this, e);
             }
 
-            Creater.Client.Send((byte)212, boolBER_ON); //Stratascope Command "*DSTENBL"
+            Creater.Client.Send(Commands.CBON, boolBER_ON); //Stratascope Command "*DSTENBL"
             if (Creater.TS != null)
             {
                 if (Creater.TS.CurrentMenuState == TouchScreen.MENUSTATE.MainMenu)

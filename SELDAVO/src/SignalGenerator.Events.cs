@@ -48,7 +48,7 @@ namespace SELDAVO
                             extAmpOtherInstalled = 1;
                             lblHighPowerOutput.Text = "High Power Amp\n37dB";
                             lblHighPowerOutput.Visible = true;
-                            extAmpGain = 37;
+                            extAmpGain = EXT_AMP_2_GAIN;
                             cboExtAmpOnOff.SelectedIndex = 0;
                             // The handler is attached only after the first SelectedIndex
                             // assignment, so that write does not trigger it. The second assignment
@@ -100,12 +100,12 @@ namespace SELDAVO
                             // value above 10.1 would throw or be refused. Example: 5 becomes 25,
                             // which is within 30.1.
                             numUpDnRefLev.Maximum = 30.1M;
-                            extAmpGain = 20;
+                            extAmpGain = EXT_AMP_1_GAIN;
                             extAmpDetected = true;
                             numUpDnRefLev.ValueChanged -= numUpDnRefLev_ValueChanged;
                             // The handler is detached so that only the displayed level moves by
                             // the amplifier gain and nothing is sent to the card.
-                            numUpDnRefLev.Value = numUpDnRefLev.Value + 20;
+                            numUpDnRefLev.Value = numUpDnRefLev.Value + EXT_AMP_1_GAIN;
                             numUpDnRefLev.ValueChanged += numUpDnRefLev_ValueChanged;
                             Presets.OutputGain = numUpDnRefLev.Value;
                             WriteOutputLevelMainMenu();
@@ -183,7 +183,7 @@ namespace SELDAVO
                         {
                             try
                             {
-                                Creater.Client.Send(176, Creater.SigGen[0].numUpDnRefLev.Value);
+                                Creater.Client.Send((byte)Message.MessageTypes.MsgSetRFLevel, Creater.SigGen[0].numUpDnRefLev.Value);
                                 numUpDnRefLev.ValueChanged -= numUpDnRefLev_ValueChanged;
                                 for (int i = 0; i < Creater.intNumOfDevs; i++)
                                 {
@@ -286,9 +286,9 @@ namespace SELDAVO
                             // The client receives the level without the amplifier gain, which
                             // matches what the card itself produces.
                             if (extAmpDetected)
-                                Creater.Client.Send(176, Creater.SigGen[0].numUpDnRefLev.Value - extAmpGain);
+                                Creater.Client.Send((byte)Message.MessageTypes.MsgSetRFLevel, Creater.SigGen[0].numUpDnRefLev.Value - extAmpGain);
                             else
-                                Creater.Client.Send(176, Creater.SigGen[0].numUpDnRefLev.Value);
+                                Creater.Client.Send((byte)Message.MessageTypes.MsgSetRFLevel, Creater.SigGen[0].numUpDnRefLev.Value);
                             if (Creater.TS != null && Creater.TS.CurrentMenuState == TouchScreen.MENUSTATE.MainMenu)
                                 WriteOutputLevelMainMenu();
                         }

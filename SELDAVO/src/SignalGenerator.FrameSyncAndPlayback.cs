@@ -34,7 +34,7 @@ namespace SELDAVO
             // The code numbers sent to Client identify which setting changed: 247 Viterbi, 248
             // pattern, 249 to 252 frame sync word length, bits per word, words per frame and
             // threshold, 253 PN polynomial, and 254 PN code.
-            Creater.Client.Send((byte)247, cboViterbi0.SelectedIndex.ToString());
+            Creater.Client.Send(Commands.TS_Slave_comboBoxViterbiTS0, cboViterbi0.SelectedIndex.ToString());
             if (Creater.TS?.CurrentMenuState == TouchScreen.MENUSTATE.BitSync)
                 WriteViterbiBitSyncMenu();
         }
@@ -57,7 +57,7 @@ namespace SELDAVO
             Creater.bsd.xintPNPOLY = cboPNPattern.SelectedIndex; // save data for later use when PN on after PCM changed
             if (Creater.bsd.xbPNenable) setPN();
             Presets.xintPNPattern = cboPNPattern.SelectedIndex;
-            Creater.Client.Send((byte)253, cboPNPattern.SelectedIndex.ToString());
+            Creater.Client.Send(Commands.TS_Slave_comboPattTS0, cboPNPattern.SelectedIndex.ToString());
         }
 
         private void cboPNCode_SelectedIndexChanged(object sender, EventArgs e)
@@ -98,7 +98,7 @@ namespace SELDAVO
                     numUpDnBitRate_ValueChanged(this, e);
 
                 // report the change.
-                Creater.Client.Send((byte)254, cboPNCode.SelectedIndex.ToString());
+                Creater.Client.Send(Commands.TS_Slave_comboPNTS0, cboPNCode.SelectedIndex.ToString());
 
             }
             catch { }
@@ -127,7 +127,7 @@ namespace SELDAVO
             Creater.bsd.xstrFSYNC = cboFSPat.Text;
             Creater.bs?.Send("FS_SW", cboFSPat.Text);
             Presets.xstrFS_Pat = cboFSPat.Text;
-            Creater.Client.Send((byte)248, cboFSPat.Text);
+            Creater.Client.Send(Commands.TS_Slave_comboFSpTS0, cboFSPat.Text);
             if (Creater.TS?.CurrentMenuState == TouchScreen.MENUSTATE.FrameSync)
                 WritePatternFrameSyncMenu();
         }
@@ -146,7 +146,7 @@ namespace SELDAVO
                 Creater.bsd.xstrFSYNC = cboFSPat.Text;
                 Creater.bs?.Send("FS_SW", cboFSPat.Text);
                 Presets.xstrFS_Pat = cboFSPat.Text;
-                Creater.Client.Send((byte)248, cboFSPat.Text);
+                Creater.Client.Send(Commands.TS_Slave_comboFSpTS0, cboFSPat.Text);
                 if (Creater.TS?.CurrentMenuState == TouchScreen.MENUSTATE.FrameSync)
                     WritePatternFrameSyncMenu();
             }
@@ -155,7 +155,7 @@ namespace SELDAVO
                 // Invalid text reverts to the last accepted preset and sends it back, so the
                 // client matches the form.
                 cboFSPat.Text = Presets.xstrFS_Pat;
-                Creater.Client.Send((byte)248, cboFSPat.Text);
+                Creater.Client.Send(Commands.TS_Slave_comboFSpTS0, cboFSPat.Text);
             }
         }
 
@@ -232,7 +232,7 @@ namespace SELDAVO
                 // Text passing TryParse is converted again for the preset, so the two always
                 // agree.
                 Presets.xintFS_WordLen = Convert.ToInt32(txtFS_WL.Text);
-                Creater.Client.Send((byte)249, txtFS_WL.Text);
+                Creater.Client.Send(Commands.TS_Slave_textFS_WLTS0, txtFS_WL.Text);
                 if (Creater.TS?.CurrentMenuState == TouchScreen.MENUSTATE.FrameSync)
                     WriteLenFrameSyncMenu();
             }
@@ -252,7 +252,7 @@ namespace SELDAVO
         {
             Creater.bs?.Send("FS_BPW", cboFS_BPW.Text);
             Presets.xintFS_BPW = Convert.ToInt32(cboFS_BPW.Text);
-            Creater.Client.Send((byte)250, cboFS_BPW.Text);
+            Creater.Client.Send(Commands.TS_Slave_comboBPWTS0, cboFS_BPW.Text);
 
             if (Creater.TS?.CurrentMenuState == TouchScreen.MENUSTATE.FrameSync)
                 WriteBPWFrameSyncMenu();
@@ -276,7 +276,7 @@ namespace SELDAVO
                     {
                         Creater.bs?.Send("FS_BPW", cboFS_BPW.Text);
                         Presets.xintFS_BPW = bpw;
-                        Creater.Client.Send((byte)250, cboFS_BPW.Text);
+                        Creater.Client.Send(Commands.TS_Slave_comboBPWTS0, cboFS_BPW.Text);
 
                         if (Creater.TS?.CurrentMenuState == TouchScreen.MENUSTATE.FrameSync)
                             WriteBPWFrameSyncMenu();
@@ -299,7 +299,7 @@ namespace SELDAVO
         {
             Creater.bs?.Send("FS_WPF", cboFS_WPF.Text);
             Presets.xintFS_WPF = Convert.ToInt32(cboFS_WPF.Text);
-            Creater.Client.Send((byte)251, cboFS_WPF.Text);
+            Creater.Client.Send(Commands.TS_Slave_comboBoxFSTS0, cboFS_WPF.Text);
 
             if (Creater.TS?.CurrentMenuState == TouchScreen.MENUSTATE.FrameSync)
                 WriteWPFFrameSyncMenu();
@@ -314,7 +314,7 @@ namespace SELDAVO
                 {
                    Creater.bs?.Send("FS_WPF", cboFS_WPF.Text);
                    Presets.xintFS_WPF = Convert.ToInt32(cboFS_WPF.Text);
-                   Creater.Client.Send((byte)251, cboFS_WPF.Text);
+                   Creater.Client.Send(Commands.TS_Slave_comboBoxFSTS0, cboFS_WPF.Text);
 
                    if (Creater.TS?.CurrentMenuState == TouchScreen.MENUSTATE.FrameSync)
                         WriteWPFFrameSyncMenu();
@@ -336,7 +336,7 @@ namespace SELDAVO
         {
             Creater.bs?.Send("FS_THR", cboFS_Thresh.Text);
             Presets.xintFS_Thresh = Convert.ToInt32(cboFS_Thresh.Text);
-            Creater.Client.Send((byte)252, cboFS_Thresh.Text);
+            Creater.Client.Send(Commands.TS_Slave_textFS_TSTS0, cboFS_Thresh.Text);
 
             if (Creater.TS?.CurrentMenuState == TouchScreen.MENUSTATE.FrameSync)
                 WriteThreshFrameSyncMenu();
@@ -351,7 +351,7 @@ namespace SELDAVO
                 {
                     Creater.bs?.Send("FS_THR", cboFS_Thresh.Text);
                     Presets.xintFS_Thresh = Convert.ToInt32(cboFS_Thresh.Text);
-                    Creater.Client.Send((byte)252, cboFS_Thresh.Text);
+                    Creater.Client.Send(Commands.TS_Slave_textFS_TSTS0, cboFS_Thresh.Text);
 
                     if (Creater.TS?.CurrentMenuState == TouchScreen.MENUSTATE.FrameSync)
                         WriteThreshFrameSyncMenu();
@@ -452,7 +452,7 @@ namespace SELDAVO
                 lblBERstatus.ForeColor = Color.Blue;
             }
 
-            Creater.Client.Send((byte)213, new DraratiaStatusEventArgs(
+            Creater.Client.Send(Constants.sBSNSTAT, new DraratiaStatusEventArgs(
                 lblBERstatus.Text,
                 lblBERseconds.Text,
                 lblBERcurrent.Text,
@@ -575,7 +575,7 @@ namespace SELDAVO
                     GetBER();
                 else
                 {
-                    Creater.Client.Send((byte)213, new DraratiaStatusEventArgs(
+                    Creater.Client.Send(Constants.sBSNSTAT, new DraratiaStatusEventArgs(
                         lblBERstatus.Text,
                         lblBERseconds.Text,
                         lblBERcurrent.Text,
@@ -834,7 +834,7 @@ namespace SELDAVO
             FilePlybckLoadThread = new Thread(LoadFilePlayback); //Thread setup
             FilePlybckLoadThread.IsBackground = true;
             FilePlybckLoadThread.Start();
-            Creater.Client.Send((byte)227,
+            Creater.Client.Send(Commands.FilePlaybackStatus,
                 new FilePlybkArgs("Loading...", chkLoopPlybck.Checked, btnStartPlybck.Enabled, btnStopPlybck.Enabled, btnStartPlybck.BackColor, btnStopPlybck.BackColor, "0 %"));
             txtPercentage.Text = "0 %";
 
@@ -880,7 +880,7 @@ namespace SELDAVO
                     FilePlybckLoadThread = new Thread(LoadFilePlayback); //Thread setup
                     FilePlybckLoadThread.IsBackground = true;
                     FilePlybckLoadThread.Start();
-                    Creater.Client.Send((byte)227,
+                    Creater.Client.Send(Commands.FilePlaybackStatus,
                         new FilePlybkArgs("Loading...", chkLoopPlybck.Checked, btnStartPlybck.Enabled, btnStopPlybck.Enabled, btnStartPlybck.BackColor, btnStopPlybck.BackColor, "0 %"));
                     txtPercentage.Text = "0 %";
 
@@ -905,7 +905,7 @@ namespace SELDAVO
                 CmdsOut.PlaybackTrigger(1);
             else
                 CmdsOut.PlaybackTrigger(2);
-            Creater.Client.Send((byte)224, "Start File Playback");
+            Creater.Client.Send(Commands.CTONFIL, "Start File Playback");
             if (Creater.TS?.CurrentMenuState == TouchScreen.MENUSTATE.Playback)
                 SetPlaybackStartStopPlaybackMenu();
         }
@@ -921,7 +921,7 @@ namespace SELDAVO
                 CmdsOut.PlaybackTrigger(1);
             else
                 CmdsOut.PlaybackTrigger(2);
-            Creater.Client.Send((byte)224, "Start File Playback");
+            Creater.Client.Send(Commands.CTONFIL, "Start File Playback");
             if (Creater.TS?.CurrentMenuState == TouchScreen.MENUSTATE.Playback)
                 SetPlaybackStartStopPlaybackMenu();
         }
@@ -934,7 +934,7 @@ namespace SELDAVO
             btnStartPlybck.Enabled = true;
             btnStopPlybck.Enabled = false;
             CmdsOut.PlaybackTrigger(0);
-            Creater.Client.Send((byte)225, "Stop File Playback");
+            Creater.Client.Send(Commands.CTOFFFIL, "Stop File Playback");
             if (Creater.TS?.CurrentMenuState == TouchScreen.MENUSTATE.Playback)
                 SetPlaybackStartStopPlaybackMenu();
         }

@@ -1043,7 +1043,7 @@ namespace SELDAVO
             }
 
             Creater.bs?.Send("SYSOPT", "");
-            Creater.Client.Send((byte)244, boolFS_ON);
+            Creater.Client.Send(Commands.TS_Slave_button_FS_TS0, boolFS_ON);
         }
         /// <summary>
         /// Adding or subtracting past the control's limits throws ArgumentOutOfRangeException, and

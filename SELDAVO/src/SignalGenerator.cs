@@ -42,7 +42,7 @@ namespace SELDAVO
         // 6.0.9.0
         private object modTypeCheckLock = new object();
         //
-        private decimal extAmpGain = 20;
+        private decimal extAmpGain = EXT_AMP_1_GAIN;
 
         // 6.0.9.0 - BS2
         private string[] strBoth = new String[]{
