@@ -682,13 +682,7 @@ namespace SELDAVO
                             }
                             else
                             {
-                                // An opening "[" without its closing "]\r" means the frame is
-                                // incomplete. Marking every byte as already copied stops the next
-                                // read from appending them a second time.
-                                if ((ePos != -1) && (strInput.Length > 0))
-                                {
-                                    intLastIndex = intIndex;
-                                }
+                                // No complete frame: the bytes wait in strInput for the next read.
                                 break;
                             }
                         }
