@@ -1030,8 +1030,6 @@ namespace SELDAVO
 
             if (Creater.bSystemUpdated)
             {
-                nMode = cboModeSelectedToModeIndex;
-
                 // The external analog input is sent to the hardware as NTSC Bars mode. The analog
                 // source selected below tells the two apart.
                 CmdsOut.Mode((int)(nMode == ModeIndex.ExtAnalog2 ? ModeIndex.NTSCBars : nMode));
