@@ -620,27 +620,14 @@ namespace SELDAVO
 					{
 						fsPlayback = new FileStream(Application.StartupPath + "\\Temp.out", FileMode.Create);
 						wPlayback = new BinaryWriter(fsPlayback);
-						wPlayback.Write(arg.DataArray);
-						txtFileName.Text = "Receiving...";
-						if (arg.Total == 1)
-						{
-							wPlayback.Close();
-							fsPlayback.Close();
-							LoadRemoteFile(arg.FileName);
-						}
 					}
-					else if (arg.Index == arg.Total - 1)
+					wPlayback.Write(arg.DataArray);
+					txtFileName.Text = "Receiving...";
+					if (arg.Index == arg.Total - 1)
 					{
-						wPlayback.Write(arg.DataArray);
-						txtFileName.Text = "Receiving...";
 						wPlayback.Close();
 						fsPlayback.Close();
 						LoadRemoteFile(arg.FileName);
-					}
-					else
-					{
-						wPlayback.Write(arg.DataArray);
-						txtFileName.Text = "Receiving...";
 					}
 					// The percentage is taken from the index, so the last chunk shows less than
 					// 100. For example, index 9 of 10 shows 90 %.
