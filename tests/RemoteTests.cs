@@ -147,6 +147,15 @@ namespace SELDAVO.Tests
             Assert.True(antenna.G > 100 && antenna.R < 50);
         }
 
+        [Fact]
+        public void ProgramConnectsAgainOnceTheConsoleClosesItsConnection()
+        {
+            Chassis ch = Newest();
+            cs.Ui(() => { ch.myChassisSocket.mySocket.Close(); return 0; });
+            Assert.True(Until(() => !fx.Ui(() => fx.Main.Client.IsConnected)));
+            Assert.True(Until(() => (Newest()?.ClientNumber ?? 0) > ch.ClientNumber, 30000));
+        }
+
         /// <summary>After Reset Connection: Group Preset, Save of every system; the program's frequency
         /// changed; Group Preset, Load: the saved frequency in the window and the card.</summary>
         [Fact]

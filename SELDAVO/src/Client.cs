@@ -83,7 +83,7 @@ namespace SELDAVO
 
         public bool IsConnected
         {
-            get { return m_serverSocket.Connected; }
+            get { return m_serverSocket != null && m_serverSocket.Connected; }
         }
         public string ServerAddress
         {
@@ -198,6 +198,7 @@ namespace SELDAVO
             }
             catch (ObjectDisposedException)//DQM
             {
+                m_serverSocket = null;  // closed while it connected: the next try takes a new one
                 ReConnectTmr.Change(5000, 5000);//DQM
             }
             catch (System.Exception se)
@@ -258,7 +259,14 @@ namespace SELDAVO
             {
                 int iRx = theSockId.m_currentSocket.EndReceive(asyn);
                 if (iRx == 0)
-                    return;  // this socket's other side is closed; receiving again would return at once, forever
+                {
+                    // the server closed its side: the connection is lost, as below
+                    theSockId.m_currentSocket.Close();
+                    m_serverSocket = null;
+                    OnConnectionStatus(new StringEventArgs("Disconnected"));
+                    ReConnectTmr.Change(5000, 5000);
+                    return;
+                }
 
                 byte[] byData = new byte[iRx];
                 for (int i = 0; i < iRx; i++)
@@ -343,7 +351,8 @@ namespace SELDAVO
             catch (System.Exception)
             {
                 byCommandArray = new byte[0];
-                WaitForData();
+                if (m_serverSocket != null)
+                    WaitForData();
             }
         }
 

@@ -78,6 +78,7 @@ namespace SELDAVO
             using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
             {
                 BinaryFormatter bf = new BinaryFormatter();
+                bf.Binder = new SettingsFileBinder();
                 try
                 {
                     Creater.OTPresetConfig.sysSettings[slot] = (SystemSettings)bf.Deserialize(fs);

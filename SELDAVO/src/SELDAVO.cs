@@ -332,6 +332,7 @@ namespace SELDAVO
                 using (FileStream cfgstream = new FileStream(pathOut, FileMode.Open))
                 {
                     BinaryFormatter cfgformatter = new BinaryFormatter();
+                    cfgformatter.Binder = new SettingsFileBinder();
                     try
                     {
                         cfgSet = (ConfigFileSettings)cfgformatter.Deserialize(cfgstream);
@@ -1212,6 +1213,7 @@ namespace SELDAVO
                 using (FileStream fs = (FileStream)openFileDialogSystem.OpenFile())
                 {
                     BinaryFormatter bf = new BinaryFormatter();
+                    bf.Binder = new SettingsFileBinder();
                     try
                     {
                         SystemSetting = (SystemSettings)bf.Deserialize(fs);

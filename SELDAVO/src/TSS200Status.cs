@@ -435,6 +435,7 @@ namespace SELDAVO
 				{
 					Group tempGrp;
 					BinaryFormatter binformatterSerializer = new BinaryFormatter();
+					binformatterSerializer.Binder = new SettingsFileBinder();
 
 					try
 					{
