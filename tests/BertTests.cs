@@ -119,6 +119,25 @@ namespace SELDAVO.Tests
             Assert.Equal(4, b[107] & 0x0F);              // BIP-L: the PN generator at twice the data rate
             Assert.Equal((uint)(2 * fx.Ui(() => sg.numUpDnBitRate_Value)), Long(b, 98));
             Assert.Equal(0x11, b[1] & 0x11);
+            fx.Ui(() => { sg.cboViterbi0_Value = 1; sg.cboViterbi0_Value = 0; });
+            Assert.Equal(0x500, b[2] & 0xFF00);          // the dual-decoder word: NRZ-S, no descrambling, no Viterbi
+        }
+
+        [Fact]
+        public void StatusReadsOfAClosedBoardPortEnd()
+        {
+            BSBERT bs = fx.Main.bs;
+            fx.Ui(() => bs.spClose());
+            try
+            {
+                System.Threading.Thread.Sleep(2500);     // the status timer reads the board
+                Assert.True(fx.Main.BeginInvoke(new Action(() => { })).AsyncWaitHandle.WaitOne(5000), "the window hangs");
+                Assert.Equal("LOSS", Text(sg, "lblBSstatus0"));
+            }
+            finally
+            {
+                bs.spOpen("COM4");
+            }
         }
 
         [Fact]

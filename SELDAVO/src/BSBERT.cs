@@ -220,17 +220,18 @@ namespace SELDAVO
             try
             {
                 System.Threading.Thread.Sleep(1);
-                // This loops with no limit until a CRC-valid reply arrives, so an unplugged or
-                // silent card blocks the caller forever. Each failed attempt costs up to the 1000
-                // ms read timeout.
-                while (!SendFc3Query(System.Convert.ToByte(id), start, noReg, ref shTemp))
+                // This tries three times for a CRC-valid reply, so a closed port, an unplugged or
+                // silent card, or error replies end the read. Each failed attempt costs up to the
+                // 1000 ms read timeout.
+                int tries = 0;
+                while (!SendFc3Query(System.Convert.ToByte(id), start, noReg, ref shTemp) && ++tries < 3)
                 {
 
                 }
             }
             catch { }
-            // If the query throws, the array is returned still zero-filled, so callers cannot tell
-            // a failed read from registers that are all zero.
+            // If the query throws or never succeeds, the array is returned still zero-filled, so
+            // callers cannot tell a failed read from registers that are all zero.
             return shTemp;
         }
 
@@ -382,12 +383,10 @@ namespace SELDAVO
                     if (bsd.xintDEC0code >= 4 && bsd.xintDEC0code <= 6)
                     {
                         shOutput[0] += 256;
-                        // Decoder codes 4..6 set bit 8 and place (code - 4) in bits 10-11. The
-                        // later else branch also adds code * 1024, so both terms are summed for
-                        // these codes.
+                        // Decoder codes 4..6 set bit 8 and place (code - 4) in bits 10-11.
                         shOutput[0] += (UInt16)((bsd.xintDEC0code - 4) * 1024);
                     }
-                    if (bsd.xintDEC0code >= 8)
+                    else if (bsd.xintDEC0code >= 8)
                     {
                         shOutput[0] += 512;
                         // Codes 8 and up set bit 9 and place (code - 8) at bit 10. For example,
@@ -537,7 +536,7 @@ namespace SELDAVO
                         arrSend16[0] += 256;
                         arrSend16[0] += (UInt16)((bsd.xintDEC1code - 4) * 1024);
                     }
-                    if (bsd.xintDEC1code >= 8)
+                    else if (bsd.xintDEC1code >= 8)
                     {
                         arrSend16[0] += 512;
                         arrSend16[0] += (UInt16)((bsd.xintDEC1code - 8) * 1024);
@@ -561,8 +560,7 @@ namespace SELDAVO
                     // the phase flag from above.
                     arrSend16[1] += (UInt16)((bsd.xintENC1mode & 15) << 4);
 
-                    // Both words are written starting at register 30, so this covers registers 30
-                    // and 31.
+                    // Only the first word is written, to register 30: register 31 holds BS1_CFG.
                     WritePCB(30, 1, arrSend16);
                     break;
                 case "BS0_CFG":
@@ -572,6 +570,8 @@ namespace SELDAVO
                         shOutput[0] += 2;
                     if (bsd.xbCF0enable)
                         shOutput[0] += 4;
+                    if (bsd.xbMF0enable)
+                        shOutput[0] += 8;
                     // Bit 4 is always set for BS0, and Read always reports xbSE0in as true to
                     // match.
                     shOutput[0] += (UInt16)16;
@@ -897,11 +897,11 @@ namespace SELDAVO
                 case "DEC0_CFG":
                     shArray = readPCB(10, 2);
 
-                    // Phase is rebuilt from bit 1 of the first word and bit 0 of the second, with
-                    // 1 and 2 swapped back. This is the inverse of the DEC1_CFG write mapping.
+                    // Phase is rebuilt from bit 1 of the first word and bit 0 of register 110, with
+                    // 1 and 2 swapped back. This is the inverse of the DEC0_CFG write mapping.
                     if ((shArray[0] & 2) == 2)
                         shIndex = 1;
-                    if ((shArray[1] & 1) == 1)
+                    if ((readPCB(110, 1)[0] & 1) == 1)
                         shIndex += 2;
                     
                     switch (Convert.ToUInt32(shIndex))
@@ -1044,10 +1044,9 @@ namespace SELDAVO
                 case "BER_LEN":
                     shArray = readPCB(82, 2);
                     // The stored length is assumed to be a power of ten. For 1,000,000, log10 is 6
-                    // and the index is 3. A stored 0 gives -infinity, which ToInt32 rejects with
-                    // an exception.
-                    iTemp = Convert.ToInt32(Math.Log10(combineShorts(shArray[0], shArray[1])));
-                    bsd.xintBERlen = iTemp - 3;
+                    // and the index is 3. A stored 0 is Free Run, index 7, as BER_LEN sends it.
+                    val = combineShorts(shArray[0], shArray[1]);
+                    bsd.xintBERlen = val == 0 ? 7 : Convert.ToInt32(Math.Log10(val)) - 3;
                     break;
                 case "TEST_ERRORS":
                     shArray = readPCB(84, 2);
