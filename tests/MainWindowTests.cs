@@ -102,6 +102,14 @@ namespace SELDAVO.Tests
         }
 
         [Fact]
+        public void StartInACommaCultureTakesTheCardsDottedReplies()
+        {
+            using (var other = new OtherStart(true, 0, culture: "de-DE"))
+                Assert.True(other.WaitFor(p => p.Main.SigGen[0].numUpDnFreq.Value == decimal.Parse(
+                    ((SerialStandIn.CardChassis)SerialStandIn.Devices.Get("COM1")).Cards[0].Held["FDC"], System.Globalization.CultureInfo.InvariantCulture), 10000));
+        }
+
+        [Fact]
         public void SystemPresetFileBringsTheWindowsBack()
         {
             decimal f = InBand();

@@ -8,14 +8,15 @@ namespace SELDAVO.Tests
     /// The program started once more beside the fixture's, in an AppDomain of its own, so that its
     /// statics and the stand-in devices behind its ports are its own; the attenuators' stand-in
     /// library is the process's and is shared. The BERT boards are left out of it; its chassis
-    /// holds the cards given as SELDAVO_CHASSIS does (null: the stand-in's own).
+    /// holds the cards given as SELDAVO_CHASSIS does (null: the stand-in's own); its threads take the
+    /// culture given (null: the process's).
     /// Run calls f on its UI thread, in its domain: f and what it returns cross the domain.
     /// </summary>
     public sealed class OtherStart : IDisposable
     {
         private readonly Host host;
 
-        public OtherStart(bool touchScreen, int attenuators, SystemSettings saved = null, string chassis = null)
+        public OtherStart(bool touchScreen, int attenuators, SystemSettings saved = null, string chassis = null, string culture = null)
         {
             var settings = new Dictionary<string, string>
             {
@@ -28,7 +29,7 @@ namespace SELDAVO.Tests
                 foreach (var s in settings)
                     Environment.SetEnvironmentVariable(s.Key, s.Value);
                 host = (Host)domain.CreateInstanceAndUnwrap(typeof(Host).Assembly.FullName, typeof(Host).FullName);
-                host.Start(touchScreen, saved);
+                host.Start(touchScreen, saved, culture);
             }
             finally
             {
@@ -59,8 +60,10 @@ namespace SELDAVO.Tests
         {
             private ProgramFixture fx;
 
-            public void Start(bool touchScreen, SystemSettings saved)
+            public void Start(bool touchScreen, SystemSettings saved, string culture)
             {
+                if (culture != null)
+                    System.Globalization.CultureInfo.DefaultThreadCurrentCulture = new System.Globalization.CultureInfo(culture);
                 fx = new ProgramFixture(touchScreen, saved);
             }
 

@@ -12,6 +12,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
 using System.Windows.Forms;
 using System.Diagnostics;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 
@@ -129,6 +130,9 @@ namespace SELDAVO
         // constructor
         public SELDAVO() 
         {
+            // The cards, the panel and the program's own texts write numbers with a ".", whatever the
+            // machine's culture: the program reads and writes them in that form on every thread.
+            CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             //
             // Required for Windows Form Designer support
             //
