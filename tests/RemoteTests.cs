@@ -140,19 +140,22 @@ namespace SELDAVO.Tests
             fx.Ui(() => programs.SelectedIndex = other);
             Assert.True(Until(() => cs.Ui(() => polarity.Text) == (other == 1 ? "INV" : "NOR")));
 
-            // the program started before the console: its connection is the one Reset Connection made
-            // (RemoteTests' set-up), with the antenna green
+            // the program started before the console: its connection is the one its retries or Reset
+            // Connection (RemoteTests' set-up) made, with the antenna green
             Assert.True(fx.Ui(() => fx.Main.Client.IsConnected));
             var antenna = fx.Ui(() => { var b = fx.Main.Icon.ToBitmap(); return b.GetPixel(b.Width / 2, b.Height * 5 / 8); });
             Assert.True(antenna.G > 100 && antenna.R < 50);
         }
 
         [Fact]
-        public void ProgramConnectsAgainOnceTheConsoleClosesItsConnection()
+        public void ProgramConnectsAgainOnceTheConsoleIsBack()
         {
             Chassis ch = Newest();
-            cs.Ui(() => { ch.myChassisSocket.mySocket.Close(); return 0; });
+            Field<System.Net.Sockets.Socket>(Globals.Server, "m_socListener").Close();   // the console goes: it takes no connection
+            cs.Ui(() => { ch.myChassisSocket.mySocket.Close(); return 0; });           // and closes the program's
             Assert.True(Until(() => !fx.Ui(() => fx.Main.Client.IsConnected)));
+            Thread.Sleep(7000);                                                        // the program's next try is refused
+            cs.Ui(() => { Globals.Server.Listen(); return 0; });
             Assert.True(Until(() => (Newest()?.ClientNumber ?? 0) > ch.ClientNumber, 30000));
         }
 

@@ -230,6 +230,7 @@ namespace SELDAVO
             }
             catch(SocketException)
             {
+                m_serverSocket = null;  // a socket whose connect failed connects no more: the next try takes a new one
                 ReConnectTmr.Change(5000, 5000);//DQM
             }
         }
