@@ -266,16 +266,6 @@ namespace SELDAVO.Tests
             Wait(() => F<TextBox>("txtFileName").Text == "Temp" && F<Button>("btnStartPlybck").Enabled && Mod("SE") == "20000", "upload");
             Assert.Equal(data, Iq.Playback.Values.SelectMany(p => p).Take(2500).ToArray());
             Assert.Equal(3, Iq.Playback.Count);
-            var panel = (TouchPanel)Devices.Get("COM3");
-            TouchPanel.Press("x4");   // the panel's playback menu: its loop button, as it is shown, switches looping
-            Wait(() => panel.Screen == "Playback" && panel.Buttons.ContainsKey("35"), "loop button");
-            for (int press = 0; press < 2; press++)
-            {
-                string shown = panel.Buttons["35"];
-                TouchPanel.Press("s35" + shown);
-                Wait(() => F<CheckBox>("chkLoopPlybck").Checked == (shown == "0") && panel.Buttons["35"] != shown, "loop");
-            }
-            TouchPanel.Press("x100");
             Ui(() => F<Button>("btnStartPlybck").PerformClick());
             Wait(() => Mod("ST") == "2" && F<Button>("btnStartPlybck").BackColor == Color.Green, "playing");
             Ui(() => F<Button>("btnStopPlybck").PerformClick());

@@ -102,14 +102,14 @@ namespace SELDAVO
         //Playback Menu Button Presses
         private void LoopONButtonPressPlaybackMenu()
         {
-            // The loop checkbox is set when OFF is shown and cleared when ON is shown, following
+            // The loop checkbox is cleared when ON is shown and set when OFF is shown, following
             // the shown-state rule.
-            chkLoopPlybck.Checked = true;
+            chkLoopPlybck.Checked = false;
         }
 
         private void LoopOFFButtonPressPlaybackMenu()
         {
-            chkLoopPlybck.Checked = false;
+            chkLoopPlybck.Checked = true;
         }
         private void PlybckSTARTButtonPressPlaybackMenu()
         {
