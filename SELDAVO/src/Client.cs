@@ -215,6 +215,7 @@ namespace SELDAVO
             {
                 m_serverSocket = (System.Net.Sockets.Socket)asyn.AsyncState;
                 m_serverSocket.EndConnect(asyn);
+                byCommandArray = new byte[0];  // what a closed connection left unfinished is no part of this one
 
                 OnConnectionStatus(new StringEventArgs("Connected"));
                 String ServerAddress = ((IPEndPoint)m_serverSocket.RemoteEndPoint).Address.ToString();
