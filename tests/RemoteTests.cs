@@ -217,6 +217,9 @@ namespace SELDAVO.Tests
             decimal freq = CardFreq() + 1;
             cs.Ui(() => ctrl.SigGen[0].numUpDnFreq.Value = freq);
             Assert.True(Until(() => CardFreq() == freq));
+            // its menus of the system's own windows, which it has not, open nothing
+            foreach (string menu in new[] { "SystemConfig", "Calibration", "FullSystemPresetConfig", "PresetBar" })
+                cs.Ui(() => { Field<MenuItem>(ctrl, menu).PerformClick(); return 0; });
             // its card commands are through before it closes
             Assert.True(Until(() => ctrl.SyncdOutputCmdsQueue.Count == 0 && fx.Main.SyncdOutputCmdsQueue.Count == 0, 60000));
             cs.Ui(() => { ctrl.Close(); return 0; });

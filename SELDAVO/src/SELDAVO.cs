@@ -1205,7 +1205,7 @@ namespace SELDAVO
 
         private void SystemConfig_Click(object sender, System.EventArgs e)
         {
-            SysConfig.Show();
+            SysConfig?.Show();
         }
 
         private void SystemLoad_Click(object sender, System.EventArgs e)
@@ -1249,17 +1249,17 @@ namespace SELDAVO
 
         private void Calibration_Click(object sender, System.EventArgs e)
         {
-            WarningWindow.Show();
+            WarningWindow?.Show();
         }
 
         private void FullSystemPresetConfig_Click(object sender, System.EventArgs e)
         {
-            PresetConfigWindow.Show();
+            PresetConfigWindow?.Show();
         }
 
         private void PresetBar_Click(object sender, System.EventArgs e)
         {
-            PresetsWindow.Show();
+            PresetsWindow?.Show();
         }
         public void ServerAddressItems_Click(object sender, System.EventArgs e)
         {
