@@ -217,9 +217,12 @@ namespace SELDAVO.Tests
             decimal freq = CardFreq() + 1;
             cs.Ui(() => ctrl.SigGen[0].numUpDnFreq.Value = freq);
             Assert.True(Until(() => CardFreq() == freq));
-            // its menus of the system's own windows, which it has not, open nothing
+            // its menus of the system's own windows, which it has not, open nothing, and its network
+            // settings leave the console's link to the system alone
             foreach (string menu in new[] { "SystemConfig", "Calibration", "FullSystemPresetConfig", "PresetBar" })
                 cs.Ui(() => { Field<MenuItem>(ctrl, menu).PerformClick(); return 0; });
+            cs.Ui(() => { ctrl.menuRemoteReset.PerformClick(); ctrl.menuServerAddress.MenuItems[0].PerformClick(); return 0; });
+            Assert.True(cs.Ui(() => ch.myChassisSocket.mySocket.Connected && !Application.OpenForms.OfType<AddressChange>().Any()));
             // its card commands are through before it closes
             Assert.True(Until(() => ctrl.SyncdOutputCmdsQueue.Count == 0 && fx.Main.SyncdOutputCmdsQueue.Count == 0, 60000));
             cs.Ui(() => { ctrl.Close(); return 0; });

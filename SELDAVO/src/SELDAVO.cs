@@ -1263,6 +1263,8 @@ namespace SELDAVO
         }
         public void ServerAddressItems_Click(object sender, System.EventArgs e)
         {
+            if (myChassisSocket != null)
+                return;     // a Control Window's link is the console's own socket to its system
             System.Collections.IEnumerator ienum = menuServerAddress.MenuItems.GetEnumerator();
             MenuItem mi;
             ienum.MoveNext();
@@ -1275,7 +1277,8 @@ namespace SELDAVO
 
         private void menuRemoteReset_Click(object sender, System.EventArgs e)
         {
-            Client.Reset();
+            if (myChassisSocket == null)
+                Client.Reset();
         }
 
         private void NamingOptions_Click(object sender, System.EventArgs e)
