@@ -50,10 +50,11 @@ namespace SELDAVO.Tests
         }
 
         /// <summary>Closes its main window, as a user does. The domain stays: under Mono, X errors
-        /// of the other windows may still be reported to the handler it set.</summary>
+        /// of the other windows may still be reported to the handler it set. Its process would end
+        /// there: its Client, which tries the console again every 5 s, is stopped.</summary>
         public void Dispose()
         {
-            host.Run(p => { p.Main.Close(); return true; });
+            host.Run(p => { p.Main.Close(); p.Main.Client.ReConnectTmr.Change(System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite); p.Main.Client.SocketClose(); return true; });
         }
 
         internal sealed class Host : MarshalByRefObject

@@ -153,7 +153,7 @@ namespace SELDAVO.Tests
             Chassis ch = Newest();
             Field<System.Net.Sockets.Socket>(Globals.Server, "m_socListener").Close();   // the console goes: it takes no connection
             cs.Ui(() => ch.myChassisSocket.mySocket.Send(new byte[] { Constants.rSYSNAMES, 9, 0, 0, 0 }));   // cut off in a message
-            cs.Ui(() => { ch.myChassisSocket.mySocket.Close(); return 0; });           // as it closes the program's
+            cs.Ui(() => { ch.myChassisSocket.mySocket.Shutdown(System.Net.Sockets.SocketShutdown.Both); return 0; });   // as it closes the program's
             Assert.True(Until(() => !fx.Ui(() => fx.Main.Client.IsConnected)));
             Thread.Sleep(7000);                                                        // the program's next try is refused
             cs.Ui(() => { Globals.Server.Listen(); return 0; });
