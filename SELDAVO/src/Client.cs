@@ -175,9 +175,11 @@ namespace SELDAVO
                 {
                     m_serverSocket = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 }
-                else if (m_serverSocket.Connected)
+                else
                 {
-                    m_serverSocket.Disconnect(false);
+                    // a socket whose connect failed or that was closed connects no more either
+                    if (m_serverSocket.Connected)
+                        m_serverSocket.Disconnect(false);
                     m_serverSocket.Close();
                     m_serverSocket = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 }
@@ -198,7 +200,6 @@ namespace SELDAVO
             }
             catch (ObjectDisposedException)//DQM
             {
-                m_serverSocket = null;  // closed while it connected: the next try takes a new one
                 ReConnectTmr.Change(5000, 5000);//DQM
             }
             catch (System.Exception se)
@@ -231,7 +232,6 @@ namespace SELDAVO
             }
             catch(SocketException)
             {
-                m_serverSocket = null;  // a socket whose connect failed connects no more: the next try takes a new one
                 ReConnectTmr.Change(5000, 5000);//DQM
             }
         }
