@@ -127,12 +127,17 @@ namespace SELDAVO
         private System.Windows.Forms.MenuItem menuItemAutoBERT;
         private System.Windows.Forms.MenuItem menuItemDqmLog;
 
+        // The cards, the panel and the program's own texts write numbers with a ".", whatever the
+        // machine's culture: the program, and the console's Control Windows, read and write them in
+        // that form on every thread.
+        static SELDAVO()
+        {
+            CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+        }
+
         // constructor
         public SELDAVO() 
         {
-            // The cards, the panel and the program's own texts write numbers with a ".", whatever the
-            // machine's culture: the program reads and writes them in that form on every thread.
-            CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             //
             // Required for Windows Form Designer support
             //
